@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+
+using Microsoft.Win32;
+
+using ICSharpCode.Core;
+using ICSharpCode.SharpDevelop;
+using ICSharpCode.SharpDevelop.Gui;
+
+namespace ShareDevelopToolbar
+{
+    /// <summary>
+    /// Brings forward any pad whose class contains "BackUpConfigPad".
+    /// </summary>
+    public class BackUpConfigCommand : AbstractToolbarClickCommand
+    {
+        public override string GetPadClass()
+        {
+            return "BackUpConfigPad";
+        }
+    }
+}
