@@ -222,4 +222,10 @@ namespace ICSharpCode.SharpDevelop
 		#endregion
 	}
 
+	/// <summary>
+	/// The older name of EvraroButton, as the login window's designer still uses it.
+	/// </summary>
+	public class JsmButton : EvraroButton
+	{
+	}
 }

@@ -587,8 +587,8 @@ namespace ICSharpCode.SharpDevelop
                             }
                             else
                             {
-                                this.M.ReleaseMutex();
-                                this.M.Close();
+                                this.M?.ReleaseMutex();
+                                this.M?.Close();
                                 result = "无法连接网络";
                             }
 
@@ -609,14 +609,14 @@ namespace ICSharpCode.SharpDevelop
                             }
                             if (sphone == "")
                             {
-                                this.M.ReleaseMutex();
-                                this.M.Close();
+                                this.M?.ReleaseMutex();
+                                this.M?.Close();
                                 result = "找不到该用户";
                             }
                             if (!active)
                             {
-                                this.M.ReleaseMutex();
-                                this.M.Close();
+                                this.M?.ReleaseMutex();
+                                this.M?.Close();
                                 result = "密码无效，请查看手机端是否开启PC端密码验证或使用手机扫码登录";
                             }
                         }
@@ -635,8 +635,8 @@ namespace ICSharpCode.SharpDevelop
                             }
                             else
                             {
-                                this.M.ReleaseMutex();
-                                this.M.Close();
+                                this.M?.ReleaseMutex();
+                                this.M?.Close();
                                 result = "密码无效，请重新登录验证身份信息";
                             }
                         }

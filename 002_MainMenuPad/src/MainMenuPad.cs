@@ -5,6 +5,8 @@ namespace MainMenuPad
 {
 	public partial class MainMenuPad : AbstractPadContent
 	{
+		System.Windows.Forms.Panel panel;
+		
 		public MainMenuPad()
 		{
 			panel = new System.Windows.Forms.Panel();

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using MongoDB.Bson;
-using MongoDB.Driver;
-using MongoDB.Driver.Builders;
 using System.Reflection; 
 
 namespace DraneNex.DB
