@@ -21,15 +21,8 @@ namespace JsmSoapService.PubData
 		/// <summary>
 		/// Folder of the table files (&lt;table&gt;.json): the JsmServiceDataDirectory setting, else "jsmdata" beside the program.
 		/// </summary>
-		public static string DataDirectory { get; set; } = GetDefaultDirectory();
-		
-		static string GetDefaultDirectory()
-		{
-			string dir = ConfigurationManager.AppSettings["JsmServiceDataDirectory"];
-			if(string.IsNullOrEmpty(dir))
-				dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory,"jsmdata");
-			return dir;
-		}
+		public static string DataDirectory { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+			ConfigurationManager.AppSettings["JsmServiceDataDirectory"] ?? "jsmdata");
 		
 		/// <summary>
 		/// Stores the document; a missing, null or empty _id gets a new ObjectId.
