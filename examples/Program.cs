@@ -8,7 +8,7 @@ namespace Examples
 {
 	/// <summary>
 	/// Examples of the parts that other programs use. `Examples.exe addins`: 005's registries create the object and the
-	/// contact module of an add-in (Examples.addin) by class name.
+	/// contact module of an add-in (Examples.addin) by class name. `Examples.exe sync`: see SyncExample.
 	/// </summary>
 	static class Program
 	{
@@ -18,8 +18,11 @@ namespace Examples
 				case "addins":
 					AddIns();
 					return 0;
+				case "sync":
+					SyncExample.Run();
+					return 0;
 				default:
-					Console.WriteLine("usage: Examples.exe addins");
+					Console.WriteLine("usage: Examples.exe addins | sync");
 					return 2;
 			}
 		}

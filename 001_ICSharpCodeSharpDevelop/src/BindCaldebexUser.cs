@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using DorneFen;
 using DraneNex.DataServer;
 
@@ -15,7 +14,7 @@ namespace ICSharpCode.SharpDevelop
 		/// </summary>
 		public string GetDBPath(string caldebexId)
 		{
-			return Path.Combine(DataContext.GetAppDataPath(caldebexId), caldebexId + ".db");
+			return DataContext.GetAppDataPath(caldebexId) + "\\" + caldebexId + ".db";
 		}
 
 		/// <summary>

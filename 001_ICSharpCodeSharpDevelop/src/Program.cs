@@ -31,7 +31,11 @@ namespace ICSharpCode.SharpDevelop
 			LoginCaldebex login = new LoginCaldebex();
 			if (login.ShowDialog() != DialogResult.OK)
 				return;
-			DataContext.InitDataContext();
+			// a cloud user's database, fetched by the login, is applied and opened by InitSqlDBContact
+			if (PersonOptionService.UserInfo.CaldebexId == "")
+				DataContext.InitDataContext();
+			else
+				DataContext.InitSqlDBContact();
 			AddInTree.Load(Path.Combine(Application.StartupPath, "ShareDevelop.addin"));
 			WorkbenchSingleton.InitializeWorkbench();
 			Application.Run(WorkbenchSingleton.MainForm);

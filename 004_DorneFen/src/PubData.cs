@@ -9,7 +9,6 @@ namespace DorneFen
         public PubData() 
         {
             _caldebexWebService = new CaldebexMngService();
-            _caldebexWebService.Url = "http://mindsync.example/CaldebexMngService.asmx";
             _caldebexWebService.Timeout = 300000;
         }
         private static CaldebexMngService _caldebexWebService = null;

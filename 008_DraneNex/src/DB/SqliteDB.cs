@@ -46,6 +46,18 @@ namespace DraneNex.DB
 		}
 		
 		/// <summary>
+		/// 表是否已存在
+		/// </summary>
+		public bool HasTable(string TableName)
+		{
+			using(SqliteCommand cmd = CreateCommand("SELECT COUNT(*) FROM sqlite_master WHERE type='table' AND name=@name;",
+			                                        new SqliteParameter[] { new SqliteParameter("@name",TableName) }))
+			{
+				return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
+			}
+		}
+		
+		/// <summary>
 		/// 插入一条记录: 对象的每个公共属性一列(跳过 id/_id)
 		/// </summary>
 		public void InsertData(string TableName,object ob)

@@ -19,8 +19,9 @@ namespace DraneNex.DataServer
 		
 		public void InsertData(string TableName, object ob)
 		{
-			// Serialized with the MongoDB.Bson ToJson extension before sending.
-			string data = ob.ToJson();
+			// Serialized with the MongoDB.Bson ToJson extension before sending, as its own class
+			// (MongoDB.Bson does not write a record class given as an object).
+			string data = ob.ToJson(ob.GetType());
 			JsmService.InsertData(TableName,data);
 		}
 		

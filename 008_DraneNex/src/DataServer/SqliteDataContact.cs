@@ -11,6 +11,12 @@ namespace DraneNex.DataServer
 		public SqliteDataContact(string connStr)
 		{
 			sqliteDB = new SqliteDB(connStr);
+			// 数据库中还没有的表, 按记录类建立
+			foreach(Type type in typeof(SqliteDataContact).Assembly.GetTypes())
+			{
+				if(type.IsPublic && type.Namespace == "DraneNex.DataBase" && !sqliteDB.HasTable(type.Name))
+					InitSQliteTable(sqliteDB,type);
+			}
 		}
 
 		public void CloseContact()

@@ -65,8 +65,9 @@ namespace DraneNex.DataServer
 			Type t = typeof(T);
 			List<T> tag = new List<T>();
 			//查询一类
+			bool or = "or".Equals(type, StringComparison.OrdinalIgnoreCase);
 			foreach (T data in source) {
-				bool eq = true;
+				bool eq = !or;
 				for (int i = 0; i < Names.Length; i++) {
 					bool equB = false;
 					string name = Names[i];
@@ -79,8 +80,8 @@ namespace DraneNex.DataServer
 							equB = true;
 						}
 					}
-					if(!equB) {
-						eq = false;
+					if(equB == or) {
+						eq = or;
 					}
 				}
 				if(eq) {
