@@ -96,6 +96,18 @@ namespace ShareDevelop.Tests
 			Assert.Equal("u1", saved.CaldebexId);
 		}
 
+		[Fact]
+		public void CloudUserLogsInEvenWhenItsDatabaseCannotBeFetched()
+		{
+			new DorneFen.PubData();
+			DorneFen.PubData.CaldebexWebService.Url = "http://127.0.0.1:1/CaldebexMngService.asmx";
+			LoginCaldebex login = Open();
+			Type(login, "13800000001", "123456");
+			Call(login, "btnLogin_Click", null, null);
+			PumpUntil(() => login.DialogResult == DialogResult.OK);
+			Assert.False(File.Exists(Root + "/localdata/u1/u1bak.db"));
+		}
+
 		[Theory]
 		[InlineData("", "123456", "用户名不能为空！")]
 		[InlineData("12345", "123456", "手机号格式不对，请重新输入！")]
