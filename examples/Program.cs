@@ -8,10 +8,12 @@ namespace Examples
 {
 	/// <summary>
 	/// Examples of the parts that other programs use. `Examples.exe addins`: 005's registries create the object and the
-	/// contact module of an add-in (Examples.addin) by class name. `Examples.exe sync`: see SyncExample.
+	/// contact module of an add-in (Examples.addin) by class name. `Examples.exe sync`, `cyredor`, `flow`: see
+	/// SyncExample, CyreDorExample, FlowExample.
 	/// </summary>
 	static class Program
 	{
+		[STAThread]
 		static int Main(string[] args)
 		{
 			switch (args.Length > 0 ? args[0] : "") {
@@ -21,8 +23,14 @@ namespace Examples
 				case "sync":
 					SyncExample.Run();
 					return 0;
+				case "cyredor":
+					CyreDorExample.Run();
+					return 0;
+				case "flow":
+					FlowExample.Run();
+					return 0;
 				default:
-					Console.WriteLine("usage: Examples.exe addins | sync");
+					Console.WriteLine("usage: Examples.exe addins | sync | cyredor | flow");
 					return 2;
 			}
 		}

@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using EvraroFlow.Map.Element;
 using EvraroFlow;
 using EvraroFlow.Map.Core;
 using System.Drawing;
 using CyreDor;
 using CyreDor.ControlContainer;
-using EvraroFlow.Map.Layout.Serial.Vertical;
 using GalsaNo.Flow;
 using EvraroServerDataService;
 namespace GalsaNo
@@ -112,7 +110,7 @@ namespace GalsaNo
 			{
 				ShapeBase shape = lstClipboradShape[i];
 				// Elements move by their Props position; linkers are shifted separately through
-				// both end points.
+				// both end points and their bend points.
 				if (shape.Name != "linker")
 				{
 					ElementBase one = shape as ElementBase;
@@ -131,6 +129,8 @@ namespace GalsaNo
 					one.From.Y = one.From.Y + z;
 					one.To.X = one.To.X + A;
 					one.To.Y = one.To.Y + z;
+					if (one.Points != null)
+						one.Points.ForEach(p => { p.X += A; p.Y += z; });
 				}
 			}
 		}

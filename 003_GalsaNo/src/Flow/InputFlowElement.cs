@@ -49,9 +49,10 @@ namespace GalsaNo.Flow
                 jstr = content.Substring(pos1);
             }
 
-            // This always searches the whole content, not the part after "var definition".
-            // Whenever a '{' sits past index 0, it replaces the result of the previous step.
-            int pos2 = content.IndexOf("{");
+            // The search starts at "var definition" when there is one, so that a '{' of an earlier
+            // style or script is passed over. Whenever a '{' sits past index 0, it replaces the
+            // result of the previous step.
+            int pos2 = content.IndexOf("{", Math.Max(pos1, 0));
             if (pos2 > 0)
             {
                 jstr = content.Substring(pos2);

@@ -397,17 +397,5 @@ namespace GalsaNo.FlowControl
             flowView.SetLinkerLinkType(linker, fontFamily);
         }
         #endregion
-
-        /// <summary>
-        /// Frees the designer-created components before the base control is disposed.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }
