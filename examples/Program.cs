@@ -8,8 +8,8 @@ namespace Examples
 {
 	/// <summary>
 	/// Examples of the parts that other programs use. `Examples.exe addins`: 005's registries create the object and the
-	/// contact module of an add-in (Examples.addin) by class name. `Examples.exe sync`, `cyredor`, `flow`: see
-	/// SyncExample, CyreDorExample, FlowExample.
+	/// contact module of an add-in (Examples.addin) by class name. `Examples.exe sync`, `cyredor`, `flow`, `screens`,
+	/// `flowview`: see SyncExample, CyreDorExample, FlowExample, ScreensExample.
 	/// </summary>
 	static class Program
 	{
@@ -29,8 +29,14 @@ namespace Examples
 				case "flow":
 					FlowExample.Run();
 					return 0;
+				case "screens":
+					ScreensExample.Run();
+					return 0;
+				case "flowview":
+					ScreensExample.RunFlowView();
+					return 0;
 				default:
-					Console.WriteLine("usage: Examples.exe addins | sync | cyredor | flow");
+					Console.WriteLine("usage: Examples.exe addins | sync | cyredor | flow | screens | flowview");
 					return 2;
 			}
 		}

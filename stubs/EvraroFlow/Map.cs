@@ -282,9 +282,21 @@ namespace EvraroFlow.Map.Theme
 
 namespace EvraroFlow.Map.Style
 {
+	/// <summary>
+	/// The view's settings (MindDocView.MapStyle, SetMapStyle by property name); of them only BackColor goes into the
+	/// diagram file. GridLineSize is the grid's step in the diagram's units; the Brush flags say what the format brush
+	/// copies: the styles, the custom properties, the custom rules.
+	/// </summary>
 	public class MapStyles
 	{
 		public bool ShowRulerLine { get; set; }
+		public bool ShowGridLine { get; set; }
+		public bool SnapGridLine { get; set; }
+		public float GridLineSize { get; set; } = 19.68f;
+		public bool BrushStyle { get; set; } = true;
+		public bool BrushProperty { get; set; }
+		public bool BrushRuler { get; set; }
 		public Color BackColor { get; set; } = Color.White;
+		public Image BackgroundImage { get; set; }
 	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for the diagram engine's view EvraroFlow.MindDocView, its document side: a plain control that holds the
-// shapes, the diagram's data, theme and style, applies the custom rules, copies shapes out and draws boxes, lines and text.
+// shapes, the diagram's data, theme and style, applies the custom rules and copies shapes out. The editor side is in
+// MindDocView.Editor.cs, the styles in MindDocView.Styles.cs, the drawing in MindDocView.Drawing.cs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -17,17 +18,21 @@ using EvraroFlow.Map.Theme;
 
 namespace EvraroFlow
 {
-	public class MindDocView : Control
+	public partial class MindDocView : Control
 	{
 		List<ShapeBase> shapes = new List<ShapeBase>();
 		FlowData mapData;
 		FlowTheme theme;
 		MapStyles mapStyle = new MapStyles();
+		// where the diagram's point 0,0 is on the control; a diagram point p is drawn at offset + p * zoom
 		PointF offset;
+		float zoom = 1;
 
 		public MindDocView()
 		{
 			DoubleBuffered = true;
+			ResizeRedraw = true;
+			SetStyle(ControlStyles.Selectable, true);
 		}
 
 		public MapStyles MapStyle {
@@ -47,41 +52,46 @@ namespace EvraroFlow
 		}
 
 		/// <summary>
-		/// Holds the shapes (in the order given) and the diagram's data, which may be null.
+		/// Holds the shapes (in the order given) and the diagram's data, which may be null. A new document: nothing is
+		/// selected and there is nothing to undo.
 		/// </summary>
 		public void LoadFlowDoc(List<ShapeBase> shapes, FlowData data)
 		{
 			this.shapes = new List<ShapeBase>(shapes);
 			mapData = data;
+			ResetEditor();
 			Invalidate();
 		}
 
 		/// <summary>
 		/// The theme shows where a shape has no style of its own; true clears the elements' (first) or the linkers'
-		/// (second) own styles, so that the theme shows on all of them.
+		/// (second) own styles, so that the theme shows on all of them. Clearing styles is a step that Undo takes back;
+		/// a theme given with false, false (as when a diagram is loaded) is not.
 		/// </summary>
 		public void SetMapTheme(FlowTheme theme, bool clearElementStyle, bool clearLinkerStyle)
 		{
-			this.theme = theme;
-			foreach (ShapeBase shape in shapes) {
-				ElementBase element = shape as ElementBase;
-				if (element != null ? !clearElementStyle : !clearLinkerStyle)
-					continue;
-				shape.FontStyle = null;
-				shape.LineStyle = null;
-				if (element != null)
-					element.FillStyle = null;
+			if (!clearElementStyle && !clearLinkerStyle) {
+				this.theme = theme;
+				Invalidate();
+				return;
 			}
-			Invalidate();
+			Edit(delegate {
+				this.theme = theme;
+				foreach (ShapeBase shape in shapes) {
+					ElementBase element = shape as ElementBase;
+					if (element != null ? clearElementStyle : clearLinkerStyle)
+						ClearStyle(shape);
+				}
+			});
 		}
 
 		/// <summary>
-		/// Places the drawing so that the middle of its shapes is in the middle of the control.
+		/// Places the drawing so that the middle of its shapes is in the middle of the control, at the present zoom.
 		/// </summary>
 		public void AdjustFlowCenter()
 		{
 			RectangleF bound = GetShapesBound(shapes);
-			offset = new PointF(ClientSize.Width / 2f - (bound.X + bound.Width / 2), ClientSize.Height / 2f - (bound.Y + bound.Height / 2));
+			offset = new PointF(ClientSize.Width / 2f - (bound.X + bound.Width / 2) * zoom, ClientSize.Height / 2f - (bound.Y + bound.Height / 2) * zoom);
 			Invalidate();
 		}
 
@@ -245,62 +255,6 @@ namespace EvraroFlow
 			if (linker.To != null)
 				line.Add(new PointF(linker.To.X, linker.To.Y));
 			return line;
-		}
-
-		/// <summary>
-		/// Boxes in their fill and line colours with their text, and linkers as lines, on the map's back colour.
-		/// </summary>
-		protected override void OnPaint(PaintEventArgs e)
-		{
-			base.OnPaint(e);
-			Graphics g = e.Graphics;
-			g.Clear(mapStyle.BackColor);
-			g.TranslateTransform(offset.X, offset.Y);
-			foreach (ShapeBase shape in shapes.OrderBy(s => s.Props != null ? s.Props.Zindex : 0)) {
-				ElementLineStyle line = shape.LineStyle ?? (theme == null ? null : shape is LinkerBase ? theme.LinkerLineStyle : theme.ElementLineStyle);
-				ElementFontStyle font = shape.FontStyle ?? (theme == null ? null : shape is LinkerBase ? theme.LinkerFontStyle : theme.ElementFontStyle);
-				using (Pen pen = new Pen(ToColor(line == null ? null : line.LineColor, Color.Black), line != null && line.LineWidth > 0 ? line.LineWidth : 1))
-				using (Brush textBrush = new SolidBrush(ToColor(font == null ? null : font.Color, Color.Black))) {
-					LinkerBase linker = shape as LinkerBase;
-					if (linker != null) {
-						List<PointF> points = LinkerLine(linker);
-						if (points.Count > 1)
-							g.DrawLines(pen, points.ToArray());
-						if (!string.IsNullOrEmpty(linker.Text) && points.Count > 0)
-							g.DrawString(linker.Text, Font, textBrush, points[points.Count / 2]);
-						continue;
-					}
-					ElementBase element = (ElementBase)shape;
-					if (element.Props == null)
-						continue;
-					RectangleF box = new RectangleF(element.Props.X, element.Props.Y, element.Props.W, element.Props.H);
-					ElementFillStyle fill = element.FillStyle ?? (theme == null ? null : theme.ElementFillStyle);
-					if (fill != null && fill.Type != "none" && fill.Color != null) {
-						using (Brush brush = new SolidBrush(ToColor(fill.Color, Color.White)))
-							g.FillRectangle(brush, box);
-					}
-					g.DrawRectangle(pen, box.X, box.Y, box.Width, box.Height);
-					string text = string.Join("\n", (element.TextBlock ?? new List<ElementTextBlock>()).Select(t => t.Text));
-					using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
-						g.DrawString(text, Font, textBrush, box, format);
-				}
-			}
-		}
-
-		/// <summary>
-		/// A colour written "r,g,b" or "#rrggbb".
-		/// </summary>
-		static Color ToColor(string text, Color otherwise)
-		{
-			if (string.IsNullOrEmpty(text))
-				return otherwise;
-			if (text.StartsWith("#"))
-				return ColorTranslator.FromHtml(text);
-			string[] parts = text.Split(',');
-			int r, g, b;
-			if (parts.Length == 3 && int.TryParse(parts[0], out r) && int.TryParse(parts[1], out g) && int.TryParse(parts[2], out b))
-				return Color.FromArgb(r, g, b);
-			return otherwise;
 		}
 	}
 }

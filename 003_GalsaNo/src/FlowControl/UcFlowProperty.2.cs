@@ -305,7 +305,7 @@ namespace GalsaNo.FlowControl
         private void ckFlowGridSnap_Click(object sender, EventArgs e)
         {
             bool visible = ckFlowGridSnap.Checked;
-            SetFlowRulerLine(visible);
+            flowView.SetMapStyle("SnapGridLine", visible);
         }
 
         private void dplistFlowGridSize_SelectedValueChanged(object sender, EventArgs e)
