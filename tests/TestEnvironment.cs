@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -61,6 +62,41 @@ namespace ShareDevelop.Tests
 				action();
 			}
 			return texts;
+		}
+
+		/// <summary>
+		/// Runs the action; each common dialog it shows is answered and confirmed: a colour dialog with the colour, an open
+		/// or save dialog with the file's full path.
+		/// </summary>
+		protected static void Answer(Action action, object answer)
+		{
+			HashSet<Form> answered = new HashSet<Form>();
+			using (Timer timer = new Timer { Interval = 50 }) {
+				timer.Tick += delegate {
+					foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible && answered.Add(f)).ToList()) {
+						object dialog = Field(form, "owner");
+						if (dialog is ColorDialog) {
+							((ColorDialog)dialog).Color = (Color)answer;
+							form.DialogResult = DialogResult.OK;
+						} else {
+							((ComboBox)Field(dialog, "fileNameComboBox")).Text = (string)answer;
+							typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+						}
+					}
+				};
+				timer.Start();
+				action();
+			}
+		}
+
+		/// <summary>The field, declared on the object's type or on one of its base types.</summary>
+		static object Field(object target, string name)
+		{
+			for (Type t = target.GetType(); ; t = t.BaseType) {
+				FieldInfo field = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+				if (field != null)
+					return field.GetValue(target);
+			}
 		}
 
 		protected static object Call(object target, string method, params object[] args)

@@ -138,9 +138,10 @@ namespace GalsaNo.Output
             printView.LoadPrintMargin();
             float rate = printView.GetPrintRate();
             float width = image.Width * rate, height = image.Height * rate;
-            // as in the preview: a picture smaller than the page is centred on it
-            float left = width < printView.ViewRect.Width ? (printView.ViewRect.Width - width) / 2 : printView.PrintLeftMargin;
-            float top = height < printView.ViewRect.Height ? (printView.ViewRect.Height - height) / 2 : printView.PrintTopMargin;
+            // as in the preview: a picture that fits on the page is centred on it, a larger one is where it was dragged
+            bool fits = width <= printView.ViewRect.Width && height <= printView.ViewRect.Height;
+            float left = fits ? (printView.ViewRect.Width - width) / 2 : printView.PrintLeftMargin;
+            float top = fits ? (printView.ViewRect.Height - height) / 2 : printView.PrintTopMargin;
             PrintDocument document = new PrintDocument();
             document.DocumentName = this.Text;
             document.PrinterSettings.PrinterName = cbPrinter.SelectedItem as string;
