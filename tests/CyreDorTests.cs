@@ -128,6 +128,19 @@ namespace ShareDevelop.Tests
 		}
 
 		[Fact]
+		public void DatePickerCalendarOpensOnTheValueAndATimeChangeKeepsTheDate()
+		{
+			EvraroDatePicker picker = Show(new EvraroDatePicker());
+			picker.InitTimeControl();
+			picker.Value = new DateTime(2021, 3, 9, 8, 30, 0);
+			picker.ShowDropDown();
+			EvraroDateTimeView view = (EvraroDateTimeView)picker.DropDownControl;
+			Assert.Equal(new DateTime(2021, 3, 9), view.Controls.OfType<MonthCalendar>().Single().SelectionStart);
+			view.Controls.OfType<DateTimePicker>().Single().Value = DateTime.Today.AddHours(10);
+			Assert.Equal(new DateTime(2021, 3, 9, 10, 0, 0), picker.Value);
+		}
+
+		[Fact]
 		public void TagListWrapsScrollsNamesItsTagsAndShowsOnlyTheVisibleOnes()
 		{
 			TagListView list = Show(new TagListView { Size = new Size(200, 70), ShowSelectedButton = true });

@@ -539,6 +539,7 @@ namespace CyreDor
             if (DropDownContainer != null && m_dropDownHost != null && !IsDroppedDown)
             {
                 AutoSizeDropDown();
+                if (dateTimeView != null) dateTimeView.Value = value;
                 // Opens directly under the control, aligned to its left edge.
                 m_dropDown.Show(this, 0, this.Height);
                 m_bDroppedDown = true;
