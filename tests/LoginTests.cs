@@ -201,17 +201,22 @@ namespace ShareDevelop.Tests
 
 			LoginRecordService.WriteXml(new LoginRecordInfo { Name = "13800000001", Pwd = "0" });
 			Assert.Equal("密码无效，请重新登录验证身份信息", LoginDefault());
+			// A refused login leaves the user free to log in again.
+			LoginRecordService.WriteXml(new LoginRecordInfo { Name = "13800000001", Pwd = "E10ADC3949BA59ABBE56E057F20F883E" });
+			Assert.Equal("", LoginDefault());
 
 			LoginRecordService.WriteXml(new LoginRecordInfo { Name = "13800000009", Pwd = "0" });
-			Assert.NotEqual("", LoginDefault());
+			Assert.Equal("找不到该用户", LoginDefault());
 		}
 
 		string LoginDefault()
 		{
 			LoginCaldebex login = new LoginCaldebex();
 			string result = login.LoginDefault();
-			login.M.ReleaseMutex();
-			login.M.Close();
+			if (result == "") {
+				login.M.ReleaseMutex();
+				login.M.Close();
+			}
 			login.Dispose();
 			return result;
 		}

@@ -144,12 +144,12 @@ namespace ICSharpCode.SharpDevelop
 			hoverd = false;
 			Invalidate();
 		}
-		protected ToolTip toolTip1 = new ToolTip();
+		protected ToolTip toolTip1;
 		
 		
 		#region drawing
 		protected virtual void DrawBackground(Graphics g, Rectangle r) {
-			g.FillRectangle(new SolidBrush(BackColor), r);
+			using (SolidBrush brush = new SolidBrush(BackColor)) g.FillRectangle(brush, r);
 		}
 		protected virtual void DrawButton(Graphics g, Rectangle r) {
 			// The rectangle is one pixel smaller than the client area because DrawRectangle draws
@@ -158,9 +158,9 @@ namespace ICSharpCode.SharpDevelop
 			Rectangle rect = new Rectangle(r.Left, r.Top, r.Width - 1, r.Height - 1);
 			if (hoverd) {
 				// Alpha 128 blends the hover colour half over the background painted just before.
-				g.FillRectangle(new SolidBrush(Color.FromArgb(128, hoverColor)), rect);
+				using (SolidBrush brush = new SolidBrush(Color.FromArgb(128, hoverColor))) g.FillRectangle(brush, rect);
 				if (hoverBorder)
-					g.DrawRectangle(new Pen(hoverColor, 1), rect);
+					using (Pen pen = new Pen(hoverColor, 1)) g.DrawRectangle(pen, rect);
 			}
 			int offset = 0;
 			// When pressed, content moves one pixel right only; the vertical position never
@@ -179,7 +179,7 @@ namespace ICSharpCode.SharpDevelop
 			// side and shifts when pressed.
 			if(colorbutton){
 				Rectangle r2 = new Rectangle(rect.Left + 4 + offset, rect.Top + 4, rect.Width -8, rect.Height - 8);
-				g.FillRectangle(new SolidBrush(this.buttonColor), r2);
+				using (SolidBrush brush = new SolidBrush(this.buttonColor)) g.FillRectangle(brush, r2);
 				g.DrawRectangle(Pens.Gray,r2);
 			}else{
 			
@@ -191,7 +191,7 @@ namespace ICSharpCode.SharpDevelop
 				// alone.
 				Rectangle rectImage = new Rectangle(rect.Left + (rect.Width - showImage.Width) / 2 + 1 + offset, rect.Top + ((rect.Height - showImage.Height - (int)rs.Height)) / 2 + 1, showImage.Width, showImage.Height);
 				g.DrawImage(showImage, rectImage.Left, rectImage.Top);
-				g.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), rs.Left, rectImage.Bottom + 2);
+				using (SolidBrush brush = new SolidBrush(this.ForeColor)) g.DrawString(this.Text, this.Font, brush, rs.Left, rectImage.Bottom + 2);
 			}else {
 				if (imageButton && showImage != null) {
 					if (this.strechImage) {
@@ -205,16 +205,16 @@ namespace ICSharpCode.SharpDevelop
 					if (showImage != null) {
 						g.DrawImage(showImage, rect.Left + 1 + offset, rect.Top + (rect.Height - showImage.Height) / 2 + 1, showImage.Width, showImage.Height);
 						rs = HelperTool._TextAlignLeftMiddle(g, rect, this.Text, this.Font, 0);
-						g.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), rect.Left + 1 + offset + showImage.Width, rs.Top + 1);
+						using (SolidBrush brush = new SolidBrush(this.ForeColor)) g.DrawString(this.Text, this.Font, brush, rect.Left + 1 + offset + showImage.Width, rs.Top + 1);
 					} else {
-						g.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), HelperTool._TextAlignCenterMiddle(g, rect, this.Text, this.Font));
+						using (SolidBrush brush = new SolidBrush(this.ForeColor)) g.DrawString(this.Text, this.Font, brush, HelperTool._TextAlignCenterMiddle(g, rect, this.Text, this.Font));
 					}
 				}
 			}
 			}
 			// The border is drawn last so it stays on top of the hover fill and the content.
 			if (borderStyle == BorderStyle.FixedSingle) {
-				g.DrawRectangle(new Pen(borderColor, 1), rect);
+				using (Pen pen = new Pen(borderColor, 1)) g.DrawRectangle(pen, rect);
 			}
 
 		}

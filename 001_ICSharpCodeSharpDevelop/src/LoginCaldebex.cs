@@ -26,6 +26,7 @@ namespace ICSharpCode.SharpDevelop
 
             float xdpi = g.DpiX;
             float ydpi = g.DpiY;
+            g.Dispose();
             if (xdpi != 96 || ydpi != 96)
             {
                 label2.Text = xdpi.ToString() + "," + ydpi.ToString();
@@ -587,8 +588,6 @@ namespace ICSharpCode.SharpDevelop
                             }
                             else
                             {
-                                this.M?.ReleaseMutex();
-                                this.M?.Close();
                                 result = "无法连接网络";
                             }
 
@@ -609,14 +608,10 @@ namespace ICSharpCode.SharpDevelop
                             }
                             if (sphone == "")
                             {
-                                this.M?.ReleaseMutex();
-                                this.M?.Close();
                                 result = "找不到该用户";
                             }
-                            if (!active)
+                            else if (!active)
                             {
-                                this.M?.ReleaseMutex();
-                                this.M?.Close();
                                 result = "密码无效，请查看手机端是否开启PC端密码验证或使用手机扫码登录";
                             }
                         }
@@ -635,8 +630,6 @@ namespace ICSharpCode.SharpDevelop
                             }
                             else
                             {
-                                this.M?.ReleaseMutex();
-                                this.M?.Close();
                                 result = "密码无效，请重新登录验证身份信息";
                             }
                         }
@@ -654,7 +647,12 @@ namespace ICSharpCode.SharpDevelop
             {
                 result = "该用户已登录！不能重复登陆";
             }
-            if(result!="")return result;
+            if(result!="")
+            {
+                if (createNew) this.M.ReleaseMutex();
+                this.M.Close();
+                return result;
+            }
             if (phone == "Admin")
             {
                 this.caldebexID = "";
