@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using EvraroFlow;
 using EvraroFlow.Map.Core;
@@ -108,6 +110,9 @@ namespace ShareDevelop.Tests
 			string backColor;
 			List<ShapeBase> shapes = Read("<style>body{margin:0}</style><script>var definition = {\"elements\":{\"a1\":{\"id\":\"a1\",\"name\":\"rectangle\"}}};</script>"
 			                              + "<script>var more = {};</script>", out theme, out data, out backColor);
+			Assert.Equal("a1", shapes.Single().Id);
+			// A theme or map data of null is passed over.
+			shapes = Read("var definition = {\"theme\":null,\"mapData\":null,\"elements\":{\"a1\":{\"id\":\"a1\",\"name\":\"rectangle\"}}};", out theme, out data, out backColor);
 			Assert.Equal("a1", shapes.Single().Id);
 		}
 
@@ -217,6 +222,17 @@ namespace ShareDevelop.Tests
 			Assert.Equal(7, read.Count);
 			Assert.Equal(0.5f, read.Rate);
 			Assert.Null(read.Name);
+
+			// A fractional font size written where the decimal separator is a comma reads back with its style.
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try {
+				json = MindJsonManage.CreateJsonObject(new Sample { Font = new Font(FontFamily.GenericSansSerif, 9.5f, FontStyle.Italic) });
+				read = (Sample)MindJsonManage.CreateObjectByJson(json, new Sample());
+			} finally {
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
+			Assert.True(read.Font.Size == 9.5f && read.Font.Italic && !read.Font.Bold);
 		}
 
 		[Fact]
@@ -312,6 +328,15 @@ namespace ShareDevelop.Tests
 			view.DrawToBitmap(shot, new Rectangle(0, 0, 460, 660));
 			Assert.Equal(Color.Red.ToArgb(), shot.GetPixel(100, 100).ToArgb());
 			Assert.Equal(Color.WhiteSmoke.ToArgb(), shot.GetPixel(10, 10).ToArgb());
+
+			// A page wider than the area but not as high: a click beside it centres it on the click's height, kept in the area.
+			view.ThumbnailImage = new Bitmap(1000, 1000);
+			view.ViewZoom = 0.25f;
+			view.DrawToBitmap(shot, new Rectangle(0, 0, 460, 660));
+			view.Drag(new Point(10, 400), new Point(10, 400));
+			Assert.Equal(132, view.SelectRect.Y);
+			view.LoadPrintMargin();
+			Assert.Equal(51, view.PrintTopMargin);
 		}
 	}
 }

@@ -484,8 +484,18 @@ namespace ShareDevelop.Tests
 		{
 			Open();
 			Click(a);
+			Set("numFlowElementFillAlpha", 50);
+			Set("numFlowFillGradentAngle", 45);
 			Click(a);
 			Click(a);
+			// A region's own fill type, alpha and angle, also when they go back to the shape's
+			P<RadioButton>("rdFlowElementFillNone").PerformClick();
+			Assert.Equal(new[] { "none", "gradient" }, new[] { a.Path[1].FillStyle.Type, a.FillStyle.Type });
+			Set("numFlowElementFillAlpha", 80);
+			Set("numFlowElementFillAlpha", 50);
+			Set("numFlowFillGradentAngle", 90);
+			Set("numFlowFillGradentAngle", 45);
+			Assert.Equal(new[] { 0.5f, (float)(Math.PI / 4) }, new[] { a.Path[1].FillStyle.Alpha, a.Path[1].FillStyle.Angle });
 			Colour("btnFlowElementFillColor", Color.Lime);
 			Pick("dplistFlowElementBorderWidth", "4");
 			Assert.Equal(new object[] { "0,255,0", 4, "gradient", 3 }, new object[] { a.Path[1].FillStyle.Color, a.Path[1].LineStyle.LineWidth, a.FillStyle.Type, a.LineStyle.LineWidth });

@@ -304,6 +304,7 @@ namespace GalsaNo
 
             FrmPrint frmPrint = new FrmPrint(saveContent);
             frmPrint.ShowDialog();
+            frmPrint.Dispose();
         }
 
         #endregion

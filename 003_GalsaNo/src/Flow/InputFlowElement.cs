@@ -124,7 +124,7 @@ namespace GalsaNo.Flow
                 if (jobj["theme"] != null)
                 {
                     JObject theme = jobj["theme"] as JObject;
-                    if (theme.HasValues)
+                    if (theme != null && theme.HasValues)
                     {
                         flowTheme = CreateTheme( theme);
                     } 
@@ -133,7 +133,7 @@ namespace GalsaNo.Flow
                 if (jobj["mapData"] != null)
                 {
                     JObject mapData = jobj["mapData"] as JObject;
-                    if (mapData.HasValues)
+                    if (mapData != null && mapData.HasValues)
                     {
                         flowData = CreateMapData(mapData);
                     }

@@ -46,7 +46,7 @@ namespace GalsaNo.Flow
                     Font f = (Font)p.GetValue(ob, null);
                     // Order is name, size, bold, italic, underline, for example "Arial,9,1,0,0";
                     // the reader needs at least four fields.
-                    jo[pName] = string.Format("{0},{1},{2},{3},{4}", f.Name, f.Size.ToString(), (f.Bold ? "1" : "0"), (f.Italic ? "1" : "0"), (f.Underline ? "1" : "0"));
+                    jo[pName] = string.Format("{0},{1},{2},{3},{4}", f.Name, f.Size.ToString(System.Globalization.CultureInfo.InvariantCulture), (f.Bold ? "1" : "0"), (f.Italic ? "1" : "0"), (f.Underline ? "1" : "0"));
                 }
                 else if (p.PropertyType == typeof(List<string>)) //列表string
                 {
@@ -126,7 +126,7 @@ namespace GalsaNo.Flow
                         if (farry[3] == "1") fs |= FontStyle.Italic;
                         // Underline is optional, so four-field font text still reads.
                         if ((farry.Length > 4) && farry[4] == "1") fs |= FontStyle.Underline;
-                        Font f = new System.Drawing.Font(farry[0], float.Parse(farry[1]), fs);
+                        Font f = new System.Drawing.Font(farry[0], float.Parse(farry[1], System.Globalization.CultureInfo.InvariantCulture), fs);
                         p.SetValue(ob, f, null);
                     }
                     else if (p.PropertyType == typeof(List<string>))

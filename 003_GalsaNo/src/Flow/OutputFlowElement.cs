@@ -623,9 +623,9 @@ namespace GalsaNo.Flow
         public void SaveFileContent(string fileName, string content)
         {
             string folder = Path.GetDirectoryName(fileName);
-            // GetDirectoryName returns an empty string for a bare file name, and CreateDirectory
-            // throws on an empty path, so a folder part is expected.
-            if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
+            // GetDirectoryName returns an empty string for a bare file name, which is written in
+            // the current folder.
+            if (folder != "" && !Directory.Exists(folder)) Directory.CreateDirectory(folder);
 
             // Encoding.UTF8.GetBytes writes no byte order mark.
             byte[] bytes = Encoding.UTF8.GetBytes(content);

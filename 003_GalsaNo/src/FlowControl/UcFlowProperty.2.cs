@@ -714,19 +714,42 @@ namespace GalsaNo.FlowControl
                 string beginColor = FlowJsonConvert.GetColorStr(btnFlowElementFillBeginColor.ButtonColor);
                 string endColor = FlowJsonConvert.GetColorStr(btnFlowElementFillEndColor.ButtonColor);
                 string direction = "linear";
-                flowView.SetElementFillStyle(elementNode, "gradient",
+                if (flowView.SelectedShapePathIndex < 0)
+                {
+                    flowView.SetElementFillStyle(elementNode, "gradient",
                         new string[] { "BeginColor", "EndColor", "GradientType" },
                         new object[] { beginColor, endColor, direction });
+                }
+                else
+                {
+                    flowView.SetElementPathFillStyle(elementNode, flowView.SelectedShapePathIndex, "gradient",
+                        new string[] { "BeginColor", "EndColor", "GradientType" },
+                        new object[] { beginColor, endColor, direction });
+                }
             }
             else if (fillType == "solid")
             {
                 string fillColor = FlowJsonConvert.GetColorStr(btnFlowElementFillColor.ButtonColor);
-                flowView.SetElementFillStyle(elementNode, "solid", "Color", fillColor);
+                if (flowView.SelectedShapePathIndex < 0)
+                {
+                    flowView.SetElementFillStyle(elementNode, "solid", "Color", fillColor);
+                }
+                else
+                {
+                    flowView.SetElementPathFillStyle(elementNode, flowView.SelectedShapePathIndex, "solid", "Color", fillColor);
+                }
             }
             else
             {
                 // "none" clears the fill colour to an empty string.
-                flowView.SetElementFillStyle(elementNode, "none", "Color", "");
+                if (flowView.SelectedShapePathIndex < 0)
+                {
+                    flowView.SetElementFillStyle(elementNode, "none", "Color", "");
+                }
+                else
+                {
+                    flowView.SetElementPathFillStyle(elementNode, flowView.SelectedShapePathIndex, "none", "Color", "");
+                }
             }
         }
 

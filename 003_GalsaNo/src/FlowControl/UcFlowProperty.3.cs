@@ -74,11 +74,12 @@ namespace GalsaNo.FlowControl
             // pi, about 1.5708.
             float value = (float)((angle / 180) * Math.PI);
 
-            // An angle of -1 in the stored style means unset and is treated as 0, so choosing 0 on
-            // an unset shape writes nothing.
+            // An angle of -1 in the stored style (the selected region's, else the shape's) means
+            // unset and is treated as 0, so choosing 0 on an unset shape writes nothing.
+            ElementFillStyle fillStyle = flowView.SelectedShapePathIndex < 0 ? element.FillStyle : element.Path[flowView.SelectedShapePathIndex].FillStyle;
             float oldAngle = 0f;
-            if (element.FillStyle != null && element.FillStyle.Angle != -1f)
-                oldAngle = element.FillStyle.Angle;
+            if (fillStyle != null && fillStyle.Angle != -1f)
+                oldAngle = fillStyle.Angle;
             // Exact float comparison against the stored radians; it only avoids a redundant write
             // when the same value is already stored.
             if (oldAngle == value) return;
@@ -176,11 +177,12 @@ namespace GalsaNo.FlowControl
             if (element == null) return;
             // The box holds a percentage and the style stores 0 to 1, e.g. 75 becomes 0.75.
             float alpha = (float)(numFlowElementFillAlpha.Value / new Decimal(100));
-            // An alpha of -1 means unset and is treated as fully opaque, so picking 100 on an
-            // unset shape writes nothing.
+            // An alpha of -1 in the stored style (the selected region's, else the shape's) means
+            // unset and is treated as fully opaque, so picking 100 on an unset shape writes nothing.
+            ElementFillStyle fillStyle = flowView.SelectedShapePathIndex < 0 ? element.FillStyle : element.Path[flowView.SelectedShapePathIndex].FillStyle;
             float oldAplha = 1f;
-            if (element.FillStyle != null && element.FillStyle.Alpha != -1f)
-                oldAplha = element.FillStyle.Alpha;
+            if (fillStyle != null && fillStyle.Alpha != -1f)
+                oldAplha = fillStyle.Alpha;
             if (oldAplha == alpha) return;
 
             if (flowView.SelectedShapePathIndex < 0)

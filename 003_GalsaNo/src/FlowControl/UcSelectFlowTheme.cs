@@ -47,6 +47,8 @@ namespace GalsaNo.FlowControl
 
         public void LoadTheme()
         {
+            foreach (ImageButton button in this.pictureView.ImageButtons)
+                if (button.Image != null) button.Image.Dispose();
             this.pictureView.ImageButtons.Clear();
             string schemaPath = Path.Combine(Application.StartupPath, @"AppData\sysdata\schema\theme");
             InputFlowElement flowMl = new InputFlowElement();
@@ -57,10 +59,9 @@ namespace GalsaNo.FlowControl
                 string[] files = Directory.GetFiles(schemaPath);
                 foreach (string file in files)
                 {
-                    // Takes everything from the last dot, so a file name without any dot makes
-                    // LastIndexOf return -1 and Substring throw. Only files ending exactly in
-                    // ".js" are read.
-                    string ext = file.Substring(file.LastIndexOf("."));
+                    // Only files ending exactly in ".js" are read; a file name without any dot has
+                    // an empty extension.
+                    string ext = Path.GetExtension(file);
                     if (ext != ".js")
                         continue;
                     json = "";
@@ -73,15 +74,13 @@ namespace GalsaNo.FlowControl
                     {
                         // A null theme is skipped, so an unreadable file adds no button.
                         FlowTheme theme = flowMl.InputTheme(json);
-                        // Replace changes every ".js" in the full path, not only the extension, so
-                        // a folder name containing ".js" also alters the picture path.
-                        string picPath = file.Replace(".js", ".png");
+                        // Only the extension changes, so a folder name containing ".js" is kept.
+                        string picPath = Path.ChangeExtension(file, ".png");
                         Image img = null;
-                        if (File.Exists(picPath))
+                        if (theme != null && File.Exists(picPath))
                         {
-                            // The Bitmap keeps the png file open while the image lives, and
-                            // earlier images are not disposed when Clear runs on reload.
-                            img = new Bitmap(picPath);
+                            // A copy is kept, so the png file is not held open.
+                            using (Bitmap png = new Bitmap(picPath)) img = new Bitmap(png);
                         }
                         if (theme != null)
                         {

@@ -93,6 +93,8 @@ namespace GalsaNo.Output
             set
             {
                 viewWidth = value;
+                LoadThumnail();
+                this.Invalidate();
             }
         }
 
@@ -105,6 +107,8 @@ namespace GalsaNo.Output
             set
             {
                 viewHeight = value;
+                LoadThumnail();
+                this.Invalidate();
             }
         }
 
@@ -246,18 +250,19 @@ namespace GalsaNo.Output
                 if (dy + rectArea.Height > imageArea.Bottom)
                     dy = imageArea.Bottom - rectArea.Height;
                 // The screen offset is turned into image coordinates; for example, 60 pixels at
-                // rate 0.5 gives 120.
+                // rate 0.5 gives 120. selectRect itself stays in screen pixels, as the drag and
+                // the paint use it.
                 int x = (int)((dx - imageArea.Left) / rate);
                 int y = (int)((dy - imageArea.Top) / rate);
                 bool change = false;
                 if (x >= 0 && x < thumbnailImage.Width - selectRect.Width)
                 {
-                    selectRect.X = x;
+                    selectRect.X = dx;
                     change = true;
                 }
                 if (y >= 0 && y < thumbnailImage.Height - selectRect.Height)
                 {
-                    selectRect.Y = y;
+                    selectRect.Y = dy;
                     change = true;
                 }
                 if (change)
@@ -271,6 +276,7 @@ namespace GalsaNo.Output
 
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
             this.Invalidate();
         }
 
@@ -302,11 +308,12 @@ namespace GalsaNo.Output
         {
             // The clip starts 1 pixel in from imageArea, so the black page frame drawn into the
             // background is never painted over.
-            g.Clip = new Region(new Rectangle(imageArea.Left + 1, imageArea.Top + 1, imageArea.Width - 1, imageArea.Height - 1));
+            using (Region clip = new Region(new Rectangle(imageArea.Left + 1, imageArea.Top + 1, imageArea.Width - 1, imageArea.Height - 1))) g.Clip = clip;
             g.DrawImage(thumbnailImage, rectArea);
             Pen penRect = new Pen(Color.LightGray);
             penRect.DashStyle = DashStyle.Dot;
             g.DrawRectangle(penRect, rectArea);
+            penRect.Dispose();
             g.ResetClip();
         }
 
@@ -416,6 +423,9 @@ namespace GalsaNo.Output
             Rectangle rc2 = new Rectangle(pt3.X - ((int)size.Width - h1) / 2 - 2, imageArea.Top + (imageArea.Height - (int)size.Height) / 2 - 2, (int)size.Width - 2, (int)size.Height + 2);
             g.FillRectangle(Brushes.WhiteSmoke, rc2);
             g.DrawString(strHeight, font, Brushes.Black, rc2.X + 2, rc2.Y + 2);
+            font.Dispose();
+            g.Dispose();
+            if (this.BackgroundImage != null) this.BackgroundImage.Dispose();
             this.BackgroundImage = bmp;
             this.BackgroundImageLayout = ImageLayout.Stretch;
             // This has to run after rate and imageArea are recomputed, because the print size

@@ -23,10 +23,12 @@ namespace GalsaNo.Output
             // WQL key below; a null name becomes an empty string.
             string escapedName = (this.printer_name ?? "").Replace("\\", "\\\\").Replace("'", "\\'");
             string path = "win32_printer.DeviceId='" + escapedName + "'";
-            ManagementObject printer = new ManagementObject(path);
-            // Get loads the instance and fails here if no printer has that DeviceId.
-            printer.Get();
-            return Convert.ToInt32(printer.Properties["PrinterStatus"].Value);
+            using (ManagementObject printer = new ManagementObject(path))
+            {
+                // Get loads the instance and fails here if no printer has that DeviceId.
+                printer.Get();
+                return Convert.ToInt32(printer.Properties["PrinterStatus"].Value);
+            }
         }
     }
 }

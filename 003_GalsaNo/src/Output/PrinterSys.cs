@@ -17,8 +17,6 @@ namespace GalsaNo.Output
 
         stop,
 
-        printing,
-
         offline
     }
     public class PrinterSys:Printer
@@ -28,7 +26,7 @@ namespace GalsaNo.Output
         { }
         public enum_printerSys_status getStatus()
         {
-            // This casts the raw status code; a value outside 1 to 8 passes through as an unnamed
+            // This casts the raw status code; a value outside 1 to 7 passes through as an unnamed
             // enum value.
             return (enum_printerSys_status)base.getStatus();
         }
