@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -105,6 +106,8 @@ namespace ShareDevelop.Tests
 			Assert.Equal(ColorTranslator.FromHtml("#27408B"), clicked);
 
 			strip.InitColorList(new List<Color> { Color.Red, Color.Lime });
+			// Until the next paint a press hits no swatch.
+			On(strip, "MouseDown", At(800, 10));
 			Paint(strip).Dispose();
 			On(strip, "MouseDown", At(60, 10));
 			Assert.Equal(Color.Lime, clicked);
@@ -131,6 +134,8 @@ namespace ShareDevelop.Tests
 		public void DatePickerCalendarOpensOnTheValueAndATimeChangeKeepsTheDate()
 		{
 			EvraroDatePicker picker = Show(new EvraroDatePicker());
+			int raised = 0;
+			picker.SelectedValueChanged += (s, e) => raised++;
 			picker.InitTimeControl();
 			picker.Value = new DateTime(2021, 3, 9, 8, 30, 0);
 			picker.ShowDropDown();
@@ -138,6 +143,7 @@ namespace ShareDevelop.Tests
 			Assert.Equal(new DateTime(2021, 3, 9), view.Controls.OfType<MonthCalendar>().Single().SelectionStart);
 			view.Controls.OfType<DateTimePicker>().Single().Value = DateTime.Today.AddHours(10);
 			Assert.Equal(new DateTime(2021, 3, 9, 10, 0, 0), picker.Value);
+			Assert.Equal(2, raised);
 		}
 
 		[Fact]
@@ -174,6 +180,12 @@ namespace ShareDevelop.Tests
 			Assert.Same(tags[3], deleted);
 			On(list, "MouseDown", At(Field<Rectangle>(list, "rectAdd")));
 			Assert.Same(list, added);
+			int left = 0;
+			list.MouseLeave += (s, e) => left++;
+			On(list, "MouseLeave", EventArgs.Empty);
+			Paint(list).Dispose();
+			Assert.Equal(1, left);
+			Assert.Equal(Rectangle.Empty, Field<Rectangle>(list, "rectClose"));
 
 			list.SetTagVisible(new List<string> { "beta", "eta" });
 			Paint(list).Dispose();
@@ -197,10 +209,15 @@ namespace ShareDevelop.Tests
 			On(view, "MouseMove", At(110, 55));
 			On(view, "MouseUp", At(110, 55));
 			Assert.Equal(new Point(1360, 688), view.SelectRect.Location);
+			// A minimized form gives it no height.
+			view.Height = 0;
 
 			// An 800 x 800 image shown at 1/8 in (52, 2, 96, 96).
-			ThumbnailAreaView area = Show(new ThumbnailAreaView { Size = new Size(200, 100), BackgroundImage = new Bitmap(800, 800), SelectRect = new Rectangle(0, 0, 160, 160) });
+			ThumbnailAreaView area = Show(new ThumbnailAreaView { Size = new Size(200, 100), SelectRect = new Rectangle(0, 0, 160, 160) });
 			area.SelectRectChange += (s, e) => changes++;
+			// A press before there is a picture moves nothing.
+			On(area, "MouseDown", At(100, 50));
+			area.BackgroundImage = new Bitmap(800, 800);
 			Paint(area).Dispose();
 			On(area, "MouseDown", At(100, 50));
 			Assert.Equal(new Point(320, 320), area.SelectRect.Location);
@@ -271,11 +288,17 @@ namespace ShareDevelop.Tests
 				if (own != null)
 					hosted.Size = own.Value;
 				list.DropDownSizeMode = mode;
+				// The designer writes every mode but the default.
+				Assert.Equal(mode != SizeMode.UseControlSize, TypeDescriptor.GetProperties(list)["DropDownSizeMode"].ShouldSerializeValue(list));
 				list.ShowDropDown();
 				Assert.Equal(expected, hosted.Size);
 				Assert.Equal(expected, ((ToolStripDropDown)hosted.Parent).Items[0].Size);
 				list.HideDropDown();
 			}
+			list.AllowResizeDropDown = true;
+			list.ShowDropDown();
+			Assert.False(hosted.IsDisposed);
+			Assert.True(list.IsDroppedDown);
 		}
 
 		[Fact]

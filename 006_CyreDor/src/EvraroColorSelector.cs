@@ -39,8 +39,8 @@ namespace CyreDor
         public EvraroColorSelector()
             : base()
         {
-            // Must exist before the first paint or mouse event, because DrawRows clears it and
-            // NodeInNodeRow reads it.
+            // Must exist before InitColorList and the first paint or mouse event, because both
+            // clear it and NodeInNodeRow reads it.
             nodeRowRects = new System.Collections.Specialized.ListDictionary();
             InitColorList();
         }
@@ -146,6 +146,7 @@ namespace CyreDor
                                                     "#FFFAFA" });
             // Clearing first makes a repeated call replace the palette instead of appending to it.
             this.colorDatas.Clear();
+            this.nodeRowRects.Clear();
             foreach (string col in lstColorString)
             {
                 this.colorDatas.Add(System.Drawing.ColorTranslator.FromHtml(col));
@@ -153,11 +154,12 @@ namespace CyreDor
         }
         /// <summary>
         /// Replaces the palette with the given colours in their order. A null list makes AddRange
-        /// throw. No repaint is requested here.
+        /// throw. No repaint is requested here, and until the next paint no swatch is hit.
         /// </summary>
         public void InitColorList(List<Color> lstColor)
         {
             this.colorDatas.Clear();
+            this.nodeRowRects.Clear();
             this.colorDatas.AddRange(lstColor);
         }
         #endregion
@@ -206,8 +208,8 @@ namespace CyreDor
             base.OnResize(e);
         }
         /// <summary>
-        /// Only a press inside a swatch raises ColorClick. A press before the first paint finds no
-        /// rectangles and raises nothing.
+        /// Only a press inside a swatch raises ColorClick. A press before the first paint after a
+        /// palette is loaded finds no rectangles and raises nothing.
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
@@ -258,6 +260,7 @@ namespace CyreDor
         }
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
             if (this.activeColorIndex != -1)
             {
                 this.activeColorIndex = -1;
@@ -284,7 +287,7 @@ namespace CyreDor
         /// <param name="r"></param>
         protected override void DrawRows(Graphics g, Rectangle r)
         {
-            g.Clip = new Region(r);
+            using (Region clip = new Region(r)) g.Clip = clip;
             // One pixel less than the area, so the hover outline's bottom edge, drawn at Top +
             // Height, stays inside r.
             itemheight = r.Height - 1;
@@ -297,7 +300,7 @@ namespace CyreDor
             if (itemwidth < 6) itemwidth = 6;
             if (itemwidth > 40) itemwidth = 40;
             Rectangle sr = r;
-            g.FillRectangle(new SolidBrush(System.Drawing.Color.White), sr);
+            using (SolidBrush brush = new SolidBrush(System.Drawing.Color.White)) g.FillRectangle(brush, sr);
             // Rebuilt on every paint so hit-testing matches what was last drawn. Keys stay
             // distinct because each swatch starts at least 7 px further right.
             nodeRowRects.Clear(); 
@@ -321,7 +324,7 @@ namespace CyreDor
         /// <param name="r"></param>
         protected override void DrawBackground(Graphics g, Rectangle r)
         {
-            g.FillRectangle(new SolidBrush(this.BackColor), r);
+            using (SolidBrush brush = new SolidBrush(this.BackColor)) g.FillRectangle(brush, r);
         }
         /// <summary>
         /// 绘制边框
@@ -346,8 +349,8 @@ namespace CyreDor
             nodeRowRects.Add(rr, n);
             // The clip is one pixel larger than the swatch so the outline's right and bottom edges
             // are not cut off.
-            g.Clip = new Region(new Rectangle(rr.Left, rr.Top, rr.Width + 1, rr.Height + 1));
-            g.FillRectangle(new SolidBrush(c), rr.Left, rr.Top, rr.Width, rr.Height);
+            using (Region clip = new Region(new Rectangle(rr.Left, rr.Top, rr.Width + 1, rr.Height + 1))) g.Clip = clip;
+            using (SolidBrush brush = new SolidBrush(c)) g.FillRectangle(brush, rr.Left, rr.Top, rr.Width, rr.Height);
             if (this.activeColorIndex == n)
             {
                 g.DrawRectangle(System.Drawing.Pens.Black, rr.Left, rr.Top, rr.Width, rr.Height);

@@ -81,7 +81,7 @@ namespace CyreDor
         #region private void dateTimeView_DateValueChanged()
         private void dateTimeView_DateValueChanged(object sender, DateTime oldValue)
         {
-            this.value = dateTimeView.Value;
+            this.Value = dateTimeView.Value;
             this.Invalidate();
         }
         #endregion
@@ -101,8 +101,11 @@ namespace CyreDor
             get { return value; }
             set
             {
+                DateTime oldValue = this.value;
                 this.value = value;
                 Invalidate();
+                // Raised when the value changes, whether set from code or picked in the drop-down.
+                if (value != oldValue && SelectedValueChanged != null) SelectedValueChanged(this, EventArgs.Empty);
             }
         }
         #endregion
@@ -328,7 +331,7 @@ namespace CyreDor
 
             // Centres the text vertically and then adds 1 px. For example, height 32 and text
             // height 17 give Top + 8.
-            g.DrawString(strShow, this.Font, new SolidBrush(this.ForeColor), offset + 2, r.Top + (r.Height - (int)sf.Height) / 2 + 1);
+            using (SolidBrush brush = new SolidBrush(this.ForeColor)) g.DrawString(strShow, this.Font, brush, offset + 2, r.Top + (r.Height - (int)sf.Height) / 2 + 1);
         }
 
         /// <summary>
@@ -351,8 +354,10 @@ namespace CyreDor
             {
                 string str = value.Day.ToString();
                 SizeF sf = g.MeasureString(str, f);
-                g.DrawString(str, f, new SolidBrush(this.ForeColor), left + (PicWidth - (int)sf.Width) / 2, top + (PicHeigth - (int)sf.Height + PicOffsetTop) / 2);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor)) g.DrawString(str, f, brush, left + (PicWidth - (int)sf.Width) / 2, top + (PicHeigth - (int)sf.Height + PicOffsetTop) / 2);
             }
+            p.Dispose();
+            f.Dispose();
         }
         #endregion
         #endregion
@@ -429,7 +434,7 @@ namespace CyreDor
             }
         }
 
-        [Category("Custom Drop-Down"), DefaultValue(typeof(SizeMode), "UseComboSize"), Description("Indicates current sizing mode.")]
+        [Category("Custom Drop-Down"), DefaultValue(typeof(SizeMode), "UseControlSize"), Description("Indicates current sizing mode.")]
         public SizeMode DropDownSizeMode
         {
             get { return m_sizeMode; }
@@ -624,7 +629,9 @@ namespace CyreDor
             }
             m_dropDownCnt = PrepareDropDown(control);
 
-            if (m_dropDownHost != null)
+            // Disposing a host disposes its control too, so the host of a container that is
+            // hosted again is dropped without being disposed.
+            if (m_dropDownHost != null && m_dropDownHost.Control != DropDownContainer)
             {
                 m_dropDownHost.Dispose();
                 m_dropDownHost = null;

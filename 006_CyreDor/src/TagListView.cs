@@ -180,6 +180,8 @@ namespace CyreDor
 
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
+            activeTagButton = null;
             Invalidate();
         }
 
@@ -215,7 +217,7 @@ namespace CyreDor
 
         protected override void DrawBackground(Graphics g, Rectangle r)
         {
-            g.FillRectangle(new SolidBrush(this.BackColor), r);
+            using (SolidBrush brush = new SolidBrush(this.BackColor)) g.FillRectangle(brush, r);
         }
 
         protected override void DrawRows(Graphics g, Rectangle r)
@@ -329,10 +331,11 @@ namespace CyreDor
                             // its right edge 4 px short of the tag's width.
                             Rectangle rectDel = new Rectangle(currentX + tagWidth - 16, currentY + 2, 12, 12);
                             rectClose = rectDel;
-                            Pen delPen = new Pen(new SolidBrush(Color.White), 2F);
+                            Pen delPen = new Pen(Color.White, 2F);
                             g.FillEllipse(Brushes.Gray, rectDel);
                             g.DrawLine(delPen, rectDel.Left + 2, rectDel.Top + 2, rectDel.Right - 2, rectDel.Bottom - 2);
                             g.DrawLine(delPen, rectDel.Left + 2, rectDel.Bottom - 2, rectDel.Right - 2, rectDel.Top + 2);
+                            delPen.Dispose();
                         }
                     }
                     currentX = currentX + tagWidth + tagSplitWidth;
@@ -353,10 +356,12 @@ namespace CyreDor
                 g.DrawEllipse(delPen, rectDel);
                 g.DrawLine(delPen, rectDel.Left + 4, rectDel.Top + rectDel.Height / 2, rectDel.Right - 4, rectDel.Top + rectDel.Height / 2);
                 g.DrawLine(delPen, rectDel.Left + rectDel.Width / 2, rectDel.Top + 4, rectDel.Left + rectDel.Width / 2, rectDel.Bottom - 4);
+                delPen.Dispose();
             }
             // Adding back the scroll value keeps totalRend fixed while scrolling. Example: a last
             // row at y 70 with Value 30 gives 70 + 24 + 30 = 124.
             totalRend = currentY + 20 + 4 + vscrollBar.Value;
+            gmFont.Dispose();
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.Default;
         }
 

@@ -51,8 +51,8 @@ namespace CyreDor
             // rectArea is the on-screen frame, inset 2 px. Mouse hit tests use this value from the
             // last paint.
             rectArea = new Rectangle(imageArea.Left + (int)(selectRect.X * rate) + 2, imageArea.Top + (int)(selectRect.Y * rate) + 2, (int)(selectRect.Width * rate) - 4, (int)(selectRect.Height * rate) - 4);
-            Pen selectPen = new Pen(Color.Red, 2f);
-            g.DrawRectangle(selectPen, rectArea);
+            using (Pen selectPen = new Pen(Color.Red, 2f))
+                g.DrawRectangle(selectPen, rectArea);
         }
         
         protected override void OnMouseMove(MouseEventArgs e)
@@ -102,6 +102,8 @@ namespace CyreDor
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
+            if (this.BackgroundImage == null)
+                return;
             if (MouseInSelectRect(e))
             {
                 this.dragRect = true;
@@ -173,6 +175,7 @@ namespace CyreDor
         /// </summary>
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
             Invalidate();
         }
    

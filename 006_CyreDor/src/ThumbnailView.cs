@@ -210,6 +210,7 @@ namespace CyreDor
 
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
             Invalidate();
         }
 
@@ -237,10 +238,13 @@ namespace CyreDor
 
         /// <summary>
         /// Renders a WhiteSmoke fill, the fitted thumbnail and a black border into a client-sized
-        /// bitmap, stretched as BackgroundImage.
+        /// bitmap, stretched as BackgroundImage. With no width or height (a minimized form) the
+        /// last one stays until the next resize.
         /// </summary>
         private void LoadThumnail()
         {
+            if (ClientRectangle.Width == 0 || ClientRectangle.Height == 0)
+                return;
             Bitmap bitmap = new Bitmap(ClientRectangle.Width, ClientRectangle.Height);
             Graphics g = Graphics.FromImage(bitmap);
             g.FillRectangle(Brushes.WhiteSmoke, 0, 0, ClientRectangle.Width, ClientRectangle.Height);
@@ -276,6 +280,9 @@ namespace CyreDor
                     g.DrawRectangle(Pens.Black, imageArea);
                 }
             }
+            g.Dispose();
+            if (this.BackgroundImage != null)
+                this.BackgroundImage.Dispose();
             this.BackgroundImage = bitmap;
             this.BackgroundImageLayout = ImageLayout.Stretch;
         }
