@@ -138,6 +138,20 @@ namespace ShareDevelop.Tests
 		}
 
 		[Fact]
+		public void UploadsKeepLocalFilesWithAnUppercaseExtension()
+		{
+			Directory.CreateDirectory(Root + "/maps");
+			File.WriteAllText(Root + "/maps/u1.DB", "数据库");
+			File.WriteAllText(Root + "/maps/Torlaromsln.XML", "<Solution />");
+			new EvraroMindSyncManage().Upload("u1", Local("maps\\u1.DB"), null, null);
+			long current = 0, total = 0;
+			new MindSyncService().UploadMindSolution("u1", Local("maps\\Torlaromsln.XML"), ref current, ref total);
+			Assert.Equal("数据库", File.ReadAllText(Root + "/maps/u1.DB"));
+			Assert.Equal("<Solution />", File.ReadAllText(Root + "/maps/Torlaromsln.XML"));
+			Assert.Equal("<Solution />", File.ReadAllText(cloud + "/MindFile/u1/Torlaromsln.xml"));
+		}
+
+		[Fact]
 		public void MindMapFilesGoUpAndComeDown()
 		{
 			MindSyncService sync = new MindSyncService();
@@ -176,12 +190,15 @@ namespace ShareDevelop.Tests
 		public void SharingAMapAddsItThenUpdatesIt()
 		{
 			MindSyncService sync = new MindSyncService();
+			// another holder of the proxy, as the program's start makes one, keeps it on this service
+			new PubData();
 			Assert.True(sync.ShareMindMap("m1", "地图一", "说明", "map", "h1", "", "张三"));
 			Assert.True(sync.ShareMindMap("m1", "地图一改", "说明", "map", "h2", "", "张三"));
 			System.Data.DataTable rows = PubData.CaldebexWebService.GetDataInfo("EvraroShareMap", "GUID", "m1", "id").Tables["SQL"];
 			Assert.Equal(1, rows.Rows.Count);
 			Assert.Equal("地图一改", rows.Rows[0]["Name"]);
 			Assert.Equal("h2", rows.Rows[0]["Hash"]);
+			Assert.True(File.Exists(cloud + "/tables/EvraroShareMap.json"));
 		}
 	}
 }

@@ -34,7 +34,7 @@ namespace DorneFen
             if (System.IO.File.Exists(dbPath))
             {
                 //先复制到临时文件
-                string tmppath = dbPath.Replace(".db", "bak.db");
+                string tmppath = System.IO.Path.ChangeExtension(dbPath, null) + "bak" + System.IO.Path.GetExtension(dbPath);
                 if (System.IO.File.Exists(tmppath))
                 {//文件存在先删除
                     System.IO.File.Delete(tmppath);
@@ -55,7 +55,7 @@ namespace DorneFen
         /// </summary>
         public void Download(string userdID, string dbPath, System.Windows.Forms.ProgressBar progressBar1, System.Windows.Forms.Label lblProcess)
         {
-            string localTmpPath = dbPath.Replace(".db", "bak.db");
+            string localTmpPath = System.IO.Path.ChangeExtension(dbPath, null) + "bak" + System.IO.Path.GetExtension(dbPath);
             if (System.IO.File.Exists(localTmpPath))
             {
                 System.IO.File.Delete(localTmpPath);
@@ -90,32 +90,39 @@ namespace DorneFen
             //计数器
             int i = 0;
             //循环传文件
-            while (fs.Length != fs.Position)
+            try
             {
-                if (fs.Length - startIndex > maxLength)
+                while (fs.Length != fs.Position)
                 {
-                    byte[] fileByte = new byte[maxLength];
-                    int readSize = fs.Read(fileByte, 0, (int)maxLength);
-                    startIndex = startIndex + readSize;
-                    string strFile = System.Convert.ToBase64String(fileByte);
-                    PubData.CaldebexWebService.ReceiveString(strFile, i, targetPath + fileName);
-                }
-                else
-                {
-                    byte[] fileByte = new byte[fs.Length - startIndex];
-                    int read_size = fs.Read(fileByte, 0, System.Convert.ToInt32(fs.Length) - startIndex);
-                    string strFile = System.Convert.ToBase64String(fileByte);
-                    PubData.CaldebexWebService.ReceiveString(strFile, i, targetPath + fileName);
-                }
-                i = i + 1;
-                if (progressBar1 != null)
-                {
-                    progressBar1.Value = (int)((startIndex * 100.0) / size);
-                    lblProcess.Text = "进度：" + progressBar1.Value + "/100";
-                    System.Windows.Forms.Application.DoEvents();
+                    if (fs.Length - startIndex > maxLength)
+                    {
+                        byte[] fileByte = new byte[maxLength];
+                        int readSize = fs.Read(fileByte, 0, (int)maxLength);
+                        startIndex = startIndex + readSize;
+                        string strFile = System.Convert.ToBase64String(fileByte);
+                        PubData.CaldebexWebService.ReceiveString(strFile, i, targetPath + fileName);
+                    }
+                    else
+                    {
+                        byte[] fileByte = new byte[fs.Length - startIndex];
+                        int read_size = fs.Read(fileByte, 0, System.Convert.ToInt32(fs.Length) - startIndex);
+                        startIndex = startIndex + read_size;
+                        string strFile = System.Convert.ToBase64String(fileByte);
+                        PubData.CaldebexWebService.ReceiveString(strFile, i, targetPath + fileName);
+                    }
+                    i = i + 1;
+                    if (progressBar1 != null)
+                    {
+                        progressBar1.Value = (int)((startIndex * 100.0) / size);
+                        lblProcess.Text = "进度：" + progressBar1.Value + "/100";
+                        System.Windows.Forms.Application.DoEvents();
+                    }
                 }
             }
-            fs.Close();
+            finally
+            {
+                fs.Close();
+            }
         }
         private void DownOneFile(string RemotePath, string Localpath, System.Windows.Forms.ProgressBar progressBar1, System.Windows.Forms.Label lblProcess)
         {
@@ -139,30 +146,34 @@ namespace DorneFen
                     if (i == 0)
                     {
                         int Readpoint = (i == end) ? Convert.ToInt32(Filelength) : Readlength;
-                        System.IO.FileStream fs = new System.IO.FileStream(Localpath, System.IO.FileMode.Create);
-                        string file = PubData.CaldebexWebService.downfile(RemotePath, Readlength, 0, Readlength);
+                        using (System.IO.FileStream fs = new System.IO.FileStream(Localpath, System.IO.FileMode.Create))
+                        {
+                            string file = PubData.CaldebexWebService.downfile(RemotePath, Readlength, 0, Readlength);
 
-                        byte[] readByte = Convert.FromBase64String(file);
+                            byte[] readByte = Convert.FromBase64String(file);
 
-                        fs.Write(readByte, 0, Readpoint);
-                        fs.Close();
+                            fs.Write(readByte, 0, Readpoint);
+                            fs.Close();
+                        }
                     }
                     else
                     {
                         int Readpoint = (i == end) ? Convert.ToInt32(Filelength) % Readlength : Readlength;
-                        System.IO.FileStream fs = new System.IO.FileStream(Localpath, System.IO.FileMode.Append);
-                        string file = PubData.CaldebexWebService.downfile(RemotePath, Readpoint, i, Readlength);
+                        using (System.IO.FileStream fs = new System.IO.FileStream(Localpath, System.IO.FileMode.Append))
+                        {
+                            string file = PubData.CaldebexWebService.downfile(RemotePath, Readpoint, i, Readlength);
 
-                        byte[] readByte = Convert.FromBase64String(file);
+                            byte[] readByte = Convert.FromBase64String(file);
 
-                        fs.Write(readByte, 0, Readpoint);
-                        fs.Close();
+                            fs.Write(readByte, 0, Readpoint);
+                            fs.Close();
+                        }
                     }
                 }
             }
             catch (UnauthorizedAccessException)
             {
-                return;
+                throw;
             }
             return;
 

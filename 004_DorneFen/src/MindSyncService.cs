@@ -46,7 +46,7 @@ namespace DorneFen
         /// <returns>返回本地文件应该更新文件名(以前的文件名＋bak)</returns>
         public string DownloadSolution(string userdID, string localPath, string serverPath, ref long current, ref long total)
         {
-            string bakPath = localPath.Replace(".xml","bak.xml");
+            string bakPath = Path.ChangeExtension(localPath, null) + "bak" + Path.GetExtension(localPath);
             if (System.IO.File.Exists(bakPath))
             {//文件存在先删除
                 System.IO.File.Delete(bakPath);
@@ -129,7 +129,7 @@ namespace DorneFen
             string serverLnPath = PubData.CaldebexWebService.GetMindFileSolutionPath(userdID);
             if (File.Exists(localPath) && (serverLnPath != ""))
             {
-                string tmpPath = localPath.Replace(".xml", "tmp.xml");
+                string tmpPath = Path.ChangeExtension(localPath, null) + "tmp" + Path.GetExtension(localPath);
                 if (File.Exists(tmpPath))
                 {
                     File.Delete(tmpPath);
@@ -220,28 +220,34 @@ namespace DorneFen
             //计数器
             int i = 0;
             //循环传文件
-            while (fs.Length != fs.Position)
+            try
             {
-                if (fs.Length - startIndex > maxLength)
+                while (fs.Length != fs.Position)
                 {
-                    byte[] fileByte = new byte[maxLength];
-                    int readSize = fs.Read(fileByte, 0, (int)maxLength);
-                    startIndex = startIndex + readSize;
-                    string strFile = System.Convert.ToBase64String(fileByte);
-                    PubData.CaldebexWebService.ReceiveString(strFile, i, targetPath + fileName);
-                    current = current + readSize;
+                    if (fs.Length - startIndex > maxLength)
+                    {
+                        byte[] fileByte = new byte[maxLength];
+                        int readSize = fs.Read(fileByte, 0, (int)maxLength);
+                        startIndex = startIndex + readSize;
+                        string strFile = System.Convert.ToBase64String(fileByte);
+                        PubData.CaldebexWebService.ReceiveString(strFile, i, targetPath + fileName);
+                        current = current + readSize;
+                    }
+                    else
+                    {
+                        byte[] fileByte = new byte[fs.Length - startIndex];
+                        int read_size = fs.Read(fileByte, 0, System.Convert.ToInt32(fs.Length) - startIndex);
+                        string strFile = System.Convert.ToBase64String(fileByte);
+                        PubData.CaldebexWebService.ReceiveString(strFile, i, targetPath + fileName);
+                        current = current + read_size;
+                    }
+                    i = i + 1;
                 }
-                else
-                {
-                    byte[] fileByte = new byte[fs.Length - startIndex];
-                    int read_size = fs.Read(fileByte, 0, System.Convert.ToInt32(fs.Length) - startIndex);
-                    string strFile = System.Convert.ToBase64String(fileByte);
-                    PubData.CaldebexWebService.ReceiveString(strFile, i, targetPath + fileName);
-                    current = current + read_size;
-                }
-                i = i + 1;
             }
-            fs.Close();
+            finally
+            {
+                fs.Close();
+            }
         }
         private void DownOneFile(string RemotePath, string Localpath, ref long current, ref long total)
         {
@@ -260,32 +266,36 @@ namespace DorneFen
                     if (i == 0)
                     {
                         int Readpoint = (i == end) ? Convert.ToInt32(Filelength) : Readlength;
-                        System.IO.FileStream fs = new System.IO.FileStream(Localpath, System.IO.FileMode.Create);
-                        string file = PubData.CaldebexWebService.downfile(RemotePath, Readlength, 0, Readlength);
+                        using (System.IO.FileStream fs = new System.IO.FileStream(Localpath, System.IO.FileMode.Create))
+                        {
+                            string file = PubData.CaldebexWebService.downfile(RemotePath, Readlength, 0, Readlength);
 
-                        byte[] readByte = Convert.FromBase64String(file);
+                            byte[] readByte = Convert.FromBase64String(file);
 
-                        fs.Write(readByte, 0, Readpoint);
-                        fs.Close();
+                            fs.Write(readByte, 0, Readpoint);
+                            fs.Close();
+                        }
                         current = current + Readpoint;
                     }
                     else
                     {
                         int Readpoint = (i == end) ? Convert.ToInt32(Filelength) % Readlength : Readlength;
-                        System.IO.FileStream fs = new System.IO.FileStream(Localpath, System.IO.FileMode.Append);
-                        string file = PubData.CaldebexWebService.downfile(RemotePath, Readpoint, i, Readlength);
+                        using (System.IO.FileStream fs = new System.IO.FileStream(Localpath, System.IO.FileMode.Append))
+                        {
+                            string file = PubData.CaldebexWebService.downfile(RemotePath, Readpoint, i, Readlength);
 
-                        byte[] readByte = Convert.FromBase64String(file);
+                            byte[] readByte = Convert.FromBase64String(file);
 
-                        fs.Write(readByte, 0, Readpoint);
-                        fs.Close();
+                            fs.Write(readByte, 0, Readpoint);
+                            fs.Close();
+                        }
                         current = current + Readpoint;
                     }
                 }
             }
             catch (UnauthorizedAccessException)
             {
-                return;
+                throw;
             }
             return;
 

@@ -6,7 +6,7 @@ namespace DorneFen
     public class PubData
     {
         private const int MaxLength = 1024 * 1024 * 10;//10Mb;
-        public PubData() 
+        static PubData()
         {
             _caldebexWebService = new CaldebexMngService();
             _caldebexWebService.Timeout = 300000;
