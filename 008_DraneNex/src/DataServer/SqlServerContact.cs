@@ -61,7 +61,7 @@ namespace DraneNex.DataServer
 				paramStr=paramStr.Substring(1,paramStr.Length-1);
 				string sql=string.Format(strSql,dataBase,captionStr,paramStr);
 				
-				long strId = Convert.ToInt32(SqlHelper.ExecuteScalar(
+				long strId = Convert.ToInt64(SqlHelper.ExecuteScalar(
 					VelvoVik.SQLService.SQL.strConn, //连接字符串
 					CommandType.Text,
 					sql,
@@ -287,7 +287,10 @@ namespace DraneNex.DataServer
 				SqlDA.FillSchema(Myds,SchemaType.Source,"softproject");
 				SqlDA.Fill(Myds,"softproject");
 				if (Myds.Tables["softproject"].Rows.Count ==0)
+				{
+					SqlConn.Close();
 					return 0;
+				}
 				foreach (DataRow dr in Myds.Tables["softproject"].Rows)
 				{
 					dr.BeginEdit();
@@ -333,7 +336,10 @@ namespace DraneNex.DataServer
 				SqlDA.FillSchema(Myds,SchemaType.Source,"softproject");
 				SqlDA.Fill(Myds,"softproject");
 				if (Myds.Tables["softproject"].Rows.Count ==0)
+				{
+					SqlConn.Close();
 					return 0;
+				}
 				DataRow dr = Myds.Tables["softproject"].Rows[0];
 				dr.BeginEdit();
 				if (value == "")
@@ -383,7 +389,10 @@ namespace DraneNex.DataServer
 				SqlDA.FillSchema(Myds,SchemaType.Source,"softproject");
 				SqlDA.Fill(Myds,"softproject");
 				if (Myds.Tables["softproject"].Rows.Count ==0)
+				{
+					SqlConn.Close();
 					return 0;
+				}
 				foreach (DataRow dr in Myds.Tables["softproject"].Rows)
 				{
 					dr.BeginEdit();

@@ -131,7 +131,7 @@ namespace DraneNex.DataServer
 				if(pInfo!=null)
 				{
 					string valueStr = XmlPropertyService.GetPropertyValue( pInfo, data);
-					if(Values.Contains(valueStr)) {
+					if(Values.Any(v => v != null && v.ToString() == valueStr)) {
 						tag.Add(data);
 					}
 				}

@@ -215,9 +215,6 @@ namespace VelvoVik.SQLService
 				{
 					conn.Open();
 					var comm = new SqlCommand(sql, conn);
-					// The statement runs here and runs again in Fill, so statements with side
-					// effects take effect twice.
-					comm.ExecuteScalar();
 					var sda = new SqlDataAdapter(comm);
 					sda.SelectCommand = comm;
 					// Loads key and column constraints before filling, so the table keeps the
