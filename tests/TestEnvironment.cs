@@ -85,6 +85,9 @@ namespace ShareDevelop.Tests
 					}
 				};
 				timer.Start();
+				// Mono's file dialog opens in the folder it used last, saved in the user's settings, and refuses a file while
+				// that folder is gone: it opens in one that is there.
+				typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetTempPath() });
 				action();
 			}
 		}
