@@ -79,9 +79,9 @@ namespace Examples
 			return "请假：" + contact.Name + " " + contact.GetDateStr("天数") + "天";
 		}
 
-		public void Init(FlowContactObject cotactObject)
+		public void Init(FlowContactObject contactObject)
 		{
-			contact = cotactObject;
+			contact = contactObject;
 		}
 
 		public void Save()

@@ -48,8 +48,7 @@ namespace GardaVan
                     object obj=  assembly.CreateInstance(this.ClassName);
                     // Null also when ClassName isn't in that assembly or doesn't implement
                     // IObjectSubject.
-                    IObjectSubject os = obj as IObjectSubject;
-                    return os;
+                    return obj as IObjectSubject;
                 }
             }
             return null;

@@ -41,8 +41,7 @@ namespace GardaVan.FlowContact
         {
             if (dcContactAddin.ContainsKey(type))
             {
-                IFlowContactMoudle contactMoudle = CreateContactMoudle(dcContactAddin[type]);
-                return contactMoudle;
+                return CreateContactMoudle(dcContactAddin[type]);
             }
             return null;
         }
@@ -64,9 +63,7 @@ namespace GardaVan.FlowContact
                     // The class name must be fully qualified with namespace; an unknown name gives
                     // null.
                     Object obj = assembly.CreateInstance(contactAddin.MoudleClassName);
-                    IFlowContactMoudle contactMoudle = obj as IFlowContactMoudle;
-                    
-                    return contactMoudle;
+                    return obj as IFlowContactMoudle;
                 }
             }
             return null;

@@ -7,7 +7,7 @@ namespace GardaVan.FlowContact
     {
         FlowContactObject GetObject();
         string GetTitle();
-        void Init(FlowContactObject cotactObject);
+        void Init(FlowContactObject contactObject);
         void Save();
         void Create();
         void Delete();
