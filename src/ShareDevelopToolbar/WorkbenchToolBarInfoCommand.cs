@@ -54,10 +54,10 @@ namespace ShareDevelopToolbar
                 lstProperty.Add(p4);
                 lstProperty.Add(p5);
             }
-            ShowProperyGrid(lstProperty);
+            ShowPropertyGrid(lstProperty);
         }
 
-        void ShowProperyGrid(List<Property> lstProperty)
+        void ShowPropertyGrid(List<Property> lstProperty)
         {
             // Searches the AutoStartLoaded path rather than ShareDevelopLoaded, because the
             // property command is registered there.
@@ -171,15 +171,15 @@ namespace ShareDevelopToolbar
     {
         public override void Run()
         {
-            string jtPath = PersonOptionService.EvraroSoftPath;
-            if (!File.Exists(jtPath))
+            string evraroSoftPath = PersonOptionService.EvraroSoftPath;
+            if (!File.Exists(evraroSoftPath))
             {
-                System.Windows.Forms.MessageBox.Show("找不到JsmSoft的路径:" + jtPath);
+                System.Windows.Forms.MessageBox.Show("找不到JsmSoft的路径:" + evraroSoftPath);
                 return;
             }
             // The argument has the form "SD:" + login name + "||" + name; with "ab" and "Li" it
             // becomes "SD:ab||Li".
-            Process.Start(jtPath, "SD:" + PersonOptionService.UserInfo.Name+"||"+ PersonOptionService.UserInfo.Cname);
+            Process.Start(evraroSoftPath, "SD:" + PersonOptionService.UserInfo.Name+"||"+ PersonOptionService.UserInfo.Cname);
         }
     }
 
