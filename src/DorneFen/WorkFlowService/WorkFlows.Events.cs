@@ -47,158 +47,158 @@ namespace DorneFen.WorkFlowService {
         public event SaveChildFlowSettingCompletedEventHandler SaveChildFlowSettingCompleted {
             // Every event below uses the same pattern, each with its own backing field, so
             // subscribing to one completion event never touches another's list.
-            add { AttachHandler(ref dn, value); }
-            remove { DetachHandler(ref dn, value); }
+            add { AttachHandler(ref saveChildFlowSettingCompleted, value); }
+            remove { DetachHandler(ref saveChildFlowSettingCompleted, value); }
         }
         
         /// <remarks/>
         public event WorkFlowChildFlowSettingListCompletedEventHandler WorkFlowChildFlowSettingListCompleted {
-            add { AttachHandler(ref dp, value); }
-            remove { DetachHandler(ref dp, value); }
+            add { AttachHandler(ref workFlowChildFlowSettingListCompleted, value); }
+            remove { DetachHandler(ref workFlowChildFlowSettingListCompleted, value); }
         }
         
         /// <remarks/>
         public event WorkFlowAutoStartListCompletedEventHandler WorkFlowAutoStartListCompleted {
-            add { AttachHandler(ref dq, value); }
-            remove { DetachHandler(ref dq, value); }
+            add { AttachHandler(ref workFlowAutoStartListCompleted, value); }
+            remove { DetachHandler(ref workFlowAutoStartListCompleted, value); }
         }
         
         /// <remarks/>
         public event ActiveDirectoryListCompletedEventHandler ActiveDirectoryListCompleted {
-            add { AttachHandler(ref dr, value); }
-            remove { DetachHandler(ref dr, value); }
+            add { AttachHandler(ref activeDirectoryListCompleted, value); }
+            remove { DetachHandler(ref activeDirectoryListCompleted, value); }
         }
         
         /// <remarks/>
         public event ActiveDirectoryRightListCompletedEventHandler ActiveDirectoryRightListCompleted {
-            add { AttachHandler(ref ds, value); }
-            remove { DetachHandler(ref ds, value); }
+            add { AttachHandler(ref activeDirectoryRightListCompleted, value); }
+            remove { DetachHandler(ref activeDirectoryRightListCompleted, value); }
         }
         
         /// <remarks/>
         public event ActiveDirectoryRightListForUserCompletedEventHandler ActiveDirectoryRightListForUserCompleted {
-            add { AttachHandler(ref dt, value); }
-            remove { DetachHandler(ref dt, value); }
+            add { AttachHandler(ref activeDirectoryRightListForUserCompleted, value); }
+            remove { DetachHandler(ref activeDirectoryRightListForUserCompleted, value); }
         }
         
         /// <remarks/>
         public event DeleteActiveDirectoryRightCompletedEventHandler DeleteActiveDirectoryRightCompleted {
-            add { AttachHandler(ref du, value); }
-            remove { DetachHandler(ref du, value); }
+            add { AttachHandler(ref deleteActiveDirectoryRightCompleted, value); }
+            remove { DetachHandler(ref deleteActiveDirectoryRightCompleted, value); }
         }
         
         /// <remarks/>
         public event UpdateActiveDirectoryRightCompletedEventHandler UpdateActiveDirectoryRightCompleted {
-            add { AttachHandler(ref dv, value); }
-            remove { DetachHandler(ref dv, value); }
+            add { AttachHandler(ref updateActiveDirectoryRightCompleted, value); }
+            remove { DetachHandler(ref updateActiveDirectoryRightCompleted, value); }
         }
         
         /// <remarks/>
         public event TableHeadNamesCompletedEventHandler TableHeadNamesCompleted {
-            add { AttachHandler(ref dw, value); }
-            remove { DetachHandler(ref dw, value); }
+            add { AttachHandler(ref tableHeadNamesCompleted, value); }
+            remove { DetachHandler(ref tableHeadNamesCompleted, value); }
         }
         
         /// <remarks/>
         public event ExecuteSQLStringCompletedEventHandler ExecuteSQLStringCompleted {
-            add { AttachHandler(ref dx, value); }
-            remove { DetachHandler(ref dx, value); }
+            add { AttachHandler(ref executeSQLStringCompleted, value); }
+            remove { DetachHandler(ref executeSQLStringCompleted, value); }
         }
         
         /// <remarks/>
         public event ExecuteSQLCompletedEventHandler ExecuteSQLCompleted {
-            add { AttachHandler(ref dy, value); }
-            remove { DetachHandler(ref dy, value); }
+            add { AttachHandler(ref executeSQLCompleted, value); }
+            remove { DetachHandler(ref executeSQLCompleted, value); }
         }
         
         /// <remarks/>
         public event ExecuteScalarCompletedEventHandler ExecuteScalarCompleted {
-            add { AttachHandler(ref dz, value); }
-            remove { DetachHandler(ref dz, value); }
+            add { AttachHandler(ref executeScalarCompleted, value); }
+            remove { DetachHandler(ref executeScalarCompleted, value); }
         }
         
         /// <remarks/>
         public event ExecuteScalarSACompletedEventHandler ExecuteScalarSACompleted {
-            add { AttachHandler(ref ea, value); }
-            remove { DetachHandler(ref ea, value); }
+            add { AttachHandler(ref executeScalarSACompleted, value); }
+            remove { DetachHandler(ref executeScalarSACompleted, value); }
         }
         
         /// <remarks/>
         public event ExecDataSetSQLScriptCompletedEventHandler ExecDataSetSQLScriptCompleted {
-            add { AttachHandler(ref eb, value); }
-            remove { DetachHandler(ref eb, value); }
+            add { AttachHandler(ref execDataSetSQLScriptCompleted, value); }
+            remove { DetachHandler(ref execDataSetSQLScriptCompleted, value); }
         }
         
         /// <remarks/>
         public event GetDepartmentListCompletedEventHandler GetDepartmentListCompleted {
-            add { AttachHandler(ref ec, value); }
-            remove { DetachHandler(ref ec, value); }
+            add { AttachHandler(ref getDepartmentListCompleted, value); }
+            remove { DetachHandler(ref getDepartmentListCompleted, value); }
         }
         
         /// <remarks/>
         public event GetRoleUserListCompletedEventHandler GetRoleUserListCompleted {
-            add { AttachHandler(ref ed, value); }
-            remove { DetachHandler(ref ed, value); }
+            add { AttachHandler(ref getRoleUserListCompleted, value); }
+            remove { DetachHandler(ref getRoleUserListCompleted, value); }
         }
         
         /// <remarks/>
         public event SearchContactCompletedEventHandler SearchContactCompleted {
-            add { AttachHandler(ref ee, value); }
-            remove { DetachHandler(ref ee, value); }
+            add { AttachHandler(ref searchContactCompleted, value); }
+            remove { DetachHandler(ref searchContactCompleted, value); }
         }
         
         /// <remarks/>
         public event GetRoleListCompletedEventHandler GetRoleListCompleted {
-            add { AttachHandler(ref ef, value); }
-            remove { DetachHandler(ref ef, value); }
+            add { AttachHandler(ref getRoleListCompleted, value); }
+            remove { DetachHandler(ref getRoleListCompleted, value); }
         }
         
         /// <remarks/>
         public event ValidWorkFlowAddressCompletedEventHandler ValidWorkFlowAddressCompleted {
-            add { AttachHandler(ref eg, value); }
-            remove { DetachHandler(ref eg, value); }
+            add { AttachHandler(ref validWorkFlowAddressCompleted, value); }
+            remove { DetachHandler(ref validWorkFlowAddressCompleted, value); }
         }
         
         /// <remarks/>
         public event GetWorkFlowMapPathCompletedEventHandler GetWorkFlowMapPathCompleted {
-            add { AttachHandler(ref eh, value); }
-            remove { DetachHandler(ref eh, value); }
+            add { AttachHandler(ref getWorkFlowMapPathCompleted, value); }
+            remove { DetachHandler(ref getWorkFlowMapPathCompleted, value); }
         }
         
         /// <remarks/>
         public event ReadWorkFlowJsonCompletedEventHandler ReadWorkFlowJsonCompleted {
-            add { AttachHandler(ref ei, value); }
-            remove { DetachHandler(ref ei, value); }
+            add { AttachHandler(ref readWorkFlowJsonCompleted, value); }
+            remove { DetachHandler(ref readWorkFlowJsonCompleted, value); }
         }
         
         /// <remarks/>
         public event SaveWorkFlowJsonCompletedEventHandler SaveWorkFlowJsonCompleted {
-            add { AttachHandler(ref ej, value); }
-            remove { DetachHandler(ref ej, value); }
+            add { AttachHandler(ref saveWorkFlowJsonCompleted, value); }
+            remove { DetachHandler(ref saveWorkFlowJsonCompleted, value); }
         }
         
         /// <remarks/>
         public event AddWorkFlowVerCompletedEventHandler AddWorkFlowVerCompleted {
-            add { AttachHandler(ref ek, value); }
-            remove { DetachHandler(ref ek, value); }
+            add { AttachHandler(ref addWorkFlowVerCompleted, value); }
+            remove { DetachHandler(ref addWorkFlowVerCompleted, value); }
         }
         
         /// <remarks/>
         public event SaveWorkFlowVerXMlCompletedEventHandler SaveWorkFlowVerXMlCompleted {
-            add { AttachHandler(ref el, value); }
-            remove { DetachHandler(ref el, value); }
+            add { AttachHandler(ref saveWorkFlowVerXMlCompleted, value); }
+            remove { DetachHandler(ref saveWorkFlowVerXMlCompleted, value); }
         }
         
         /// <remarks/>
         public event SaveWorkFlowCurrentXMlCompletedEventHandler SaveWorkFlowCurrentXMlCompleted {
-            add { AttachHandler(ref em, value); }
-            remove { DetachHandler(ref em, value); }
+            add { AttachHandler(ref saveWorkFlowCurrentXMlCompleted, value); }
+            remove { DetachHandler(ref saveWorkFlowCurrentXMlCompleted, value); }
         }
         
         /// <remarks/>
         public event GetWorkFlowVerXMlCompletedEventHandler GetWorkFlowVerXMlCompleted {
-            add { AttachHandler(ref en, value); }
-            remove { DetachHandler(ref en, value); }
+            add { AttachHandler(ref getWorkFlowVerXMlCompleted, value); }
+            remove { DetachHandler(ref getWorkFlowVerXMlCompleted, value); }
         }
     }
 }

@@ -3,111 +3,111 @@ namespace DorneFen.WorkFlowService {
     
     public partial class WorkFlows : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private GetRoleCompletedEventHandler cl;
+        private GetRoleCompletedEventHandler getRoleCompleted;
         
-        private GetUserCompletedEventHandler cm;
+        private GetUserCompletedEventHandler getUserCompleted;
         
-        private GetFatherIDCompletedEventHandler co;
+        private GetFatherIDCompletedEventHandler getFatherIDCompleted;
         
-        private AddVariableCompletedEventHandler cp;
+        private AddVariableCompletedEventHandler addVariableCompleted;
         
-        private AddMindCompletedEventHandler cq;
+        private AddMindCompletedEventHandler addMindCompleted;
         
-        private ExchangeCompletedEventHandler cr;
+        private ExchangeCompletedEventHandler exchangeCompleted;
         
-        private SaveDsCompletedEventHandler cs;
+        private SaveDsCompletedEventHandler saveDsCompleted;
         
-        private ExcSQLCompletedEventHandler ct;
+        private ExcSQLCompletedEventHandler excSQLCompleted;
         
-        private DeleteWorkflow_DBCompletedEventHandler cu;
+        private DeleteWorkflow_DBCompletedEventHandler deleteWorkflow_DBCompleted;
         
-        private UpdateDataTableStructureCompletedEventHandler cv;
+        private UpdateDataTableStructureCompletedEventHandler updateDataTableStructureCompleted;
         
-        private ActiveDirectoryInfoCompletedEventHandler cw;
+        private ActiveDirectoryInfoCompletedEventHandler activeDirectoryInfoCompleted;
         
-        private ActiveDirectoryInfoByIndexCompletedEventHandler cx;
+        private ActiveDirectoryInfoByIndexCompletedEventHandler activeDirectoryInfoByIndexCompleted;
         
-        private UpdateActiveDirectoryStatusCompletedEventHandler cy;
+        private UpdateActiveDirectoryStatusCompletedEventHandler updateActiveDirectoryStatusCompleted;
         
-        private BiaoInfoCompletedEventHandler cz;
+        private BiaoInfoCompletedEventHandler biaoInfoCompleted;
         
-        private InsertBiaoInfoCompletedEventHandler da;
+        private InsertBiaoInfoCompletedEventHandler insertBiaoInfoCompleted;
         
-        private CheckAndCreateWorkflow_DBCompletedEventHandler db;
+        private CheckAndCreateWorkflow_DBCompletedEventHandler checkAndCreateWorkflow_DBCompleted;
         
-        private HasCodeRuleCompletedEventHandler dc;
+        private HasCodeRuleCompletedEventHandler hasCodeRuleCompleted;
         
-        private DeleteActiveDirectoryCompletedEventHandler dd;
+        private DeleteActiveDirectoryCompletedEventHandler deleteActiveDirectoryCompleted;
         
-        private GetTableScriptCompletedEventHandler de;
+        private GetTableScriptCompletedEventHandler getTableScriptCompleted;
         
-        private GetLocalTableScriptCompletedEventHandler df;
+        private GetLocalTableScriptCompletedEventHandler getLocalTableScriptCompleted;
         
-        private WorkFlowDocumentListCompletedEventHandler dg;
+        private WorkFlowDocumentListCompletedEventHandler workFlowDocumentListCompleted;
         
-        private WorkFlowDocumentInfoCompletedEventHandler dh;
+        private WorkFlowDocumentInfoCompletedEventHandler workFlowDocumentInfoCompleted;
         
-        private WorkFlowDocumentInfoLastCompletedEventHandler di;
+        private WorkFlowDocumentInfoLastCompletedEventHandler workFlowDocumentInfoLastCompleted;
         
-        private InsertWorkFlowDocumentCompletedEventHandler dj;
+        private InsertWorkFlowDocumentCompletedEventHandler insertWorkFlowDocumentCompleted;
         
-        private UpdateWorkFlowDocumentCompletedEventHandler dk;
+        private UpdateWorkFlowDocumentCompletedEventHandler updateWorkFlowDocumentCompleted;
         
-        private DeleteWorkFlowDocumentCompletedEventHandler dl;
+        private DeleteWorkFlowDocumentCompletedEventHandler deleteWorkFlowDocumentCompleted;
         
-        private WorkFlowDocumentRootPathCompletedEventHandler dm;
+        private WorkFlowDocumentRootPathCompletedEventHandler workFlowDocumentRootPathCompleted;
         
-        private SaveChildFlowSettingCompletedEventHandler dn;
+        private SaveChildFlowSettingCompletedEventHandler saveChildFlowSettingCompleted;
         
-        private WorkFlowChildFlowSettingListCompletedEventHandler dp;
+        private WorkFlowChildFlowSettingListCompletedEventHandler workFlowChildFlowSettingListCompleted;
         
-        private WorkFlowAutoStartListCompletedEventHandler dq;
+        private WorkFlowAutoStartListCompletedEventHandler workFlowAutoStartListCompleted;
         
-        private ActiveDirectoryListCompletedEventHandler dr;
+        private ActiveDirectoryListCompletedEventHandler activeDirectoryListCompleted;
         
-        private ActiveDirectoryRightListCompletedEventHandler ds;
+        private ActiveDirectoryRightListCompletedEventHandler activeDirectoryRightListCompleted;
         
-        private ActiveDirectoryRightListForUserCompletedEventHandler dt;
+        private ActiveDirectoryRightListForUserCompletedEventHandler activeDirectoryRightListForUserCompleted;
         
-        private DeleteActiveDirectoryRightCompletedEventHandler du;
+        private DeleteActiveDirectoryRightCompletedEventHandler deleteActiveDirectoryRightCompleted;
         
-        private UpdateActiveDirectoryRightCompletedEventHandler dv;
+        private UpdateActiveDirectoryRightCompletedEventHandler updateActiveDirectoryRightCompleted;
         
-        private TableHeadNamesCompletedEventHandler dw;
+        private TableHeadNamesCompletedEventHandler tableHeadNamesCompleted;
         
-        private ExecuteSQLStringCompletedEventHandler dx;
+        private ExecuteSQLStringCompletedEventHandler executeSQLStringCompleted;
         
-        private ExecuteSQLCompletedEventHandler dy;
+        private ExecuteSQLCompletedEventHandler executeSQLCompleted;
         
-        private ExecuteScalarCompletedEventHandler dz;
+        private ExecuteScalarCompletedEventHandler executeScalarCompleted;
         
-        private ExecuteScalarSACompletedEventHandler ea;
+        private ExecuteScalarSACompletedEventHandler executeScalarSACompleted;
         
-        private ExecDataSetSQLScriptCompletedEventHandler eb;
+        private ExecDataSetSQLScriptCompletedEventHandler execDataSetSQLScriptCompleted;
         
-        private GetDepartmentListCompletedEventHandler ec;
+        private GetDepartmentListCompletedEventHandler getDepartmentListCompleted;
         
-        private GetRoleUserListCompletedEventHandler ed;
+        private GetRoleUserListCompletedEventHandler getRoleUserListCompleted;
         
-        private SearchContactCompletedEventHandler ee;
+        private SearchContactCompletedEventHandler searchContactCompleted;
         
-        private GetRoleListCompletedEventHandler ef;
+        private GetRoleListCompletedEventHandler getRoleListCompleted;
         
-        private ValidWorkFlowAddressCompletedEventHandler eg;
+        private ValidWorkFlowAddressCompletedEventHandler validWorkFlowAddressCompleted;
         
-        private GetWorkFlowMapPathCompletedEventHandler eh;
+        private GetWorkFlowMapPathCompletedEventHandler getWorkFlowMapPathCompleted;
         
-        private ReadWorkFlowJsonCompletedEventHandler ei;
+        private ReadWorkFlowJsonCompletedEventHandler readWorkFlowJsonCompleted;
         
-        private SaveWorkFlowJsonCompletedEventHandler ej;
+        private SaveWorkFlowJsonCompletedEventHandler saveWorkFlowJsonCompleted;
         
-        private AddWorkFlowVerCompletedEventHandler ek;
+        private AddWorkFlowVerCompletedEventHandler addWorkFlowVerCompleted;
         
-        private SaveWorkFlowVerXMlCompletedEventHandler el;
+        private SaveWorkFlowVerXMlCompletedEventHandler saveWorkFlowVerXMlCompleted;
         
-        private SaveWorkFlowCurrentXMlCompletedEventHandler em;
+        private SaveWorkFlowCurrentXMlCompletedEventHandler saveWorkFlowCurrentXMlCompleted;
         
-        private GetWorkFlowVerXMlCompletedEventHandler en;
+        private GetWorkFlowVerXMlCompletedEventHandler getWorkFlowVerXMlCompleted;
         
         private bool IsLocalFileSystemWebService(string url) {
             if (((url == null) 

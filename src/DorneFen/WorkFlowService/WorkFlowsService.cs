@@ -15,7 +15,7 @@ namespace DorneFen.WorkFlowService {
                 // This takes a snapshot of the current handler list. Delegates are immutable, so
                 // this local copy cannot change even if another thread subscribes at the same
                 // moment.
-                GetRoleCompletedEventHandler GetRoleCompleted2 = this.cl;
+                GetRoleCompletedEventHandler GetRoleCompleted2 = this.getRoleCompleted;
                 GetRoleCompletedEventHandler GetRoleCompleted3;
                 // This is a retry loop. When another thread changes the field between the read and
                 // the exchange, the combine is redone on the newer list, so neither update is
@@ -33,13 +33,13 @@ namespace DorneFen.WorkFlowService {
                     // The new list is written only if the field still holds the snapshot taken
                     // above. CompareExchange returns whatever the field held at that instant, and
                     // that becomes the next snapshot when the write is refused.
-                    GetRoleCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cl, GetRoleCompleted4, GetRoleCompleted3);
+                    GetRoleCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.getRoleCompleted, GetRoleCompleted4, GetRoleCompleted3);
                 }
                 while ((GetRoleCompleted2 != GetRoleCompleted3));
             }
             // This mirrors add, using Delegate.Remove, and follows the same retry rule.
             remove {
-                GetRoleCompletedEventHandler GetRoleCompleted2 = this.cl;
+                GetRoleCompletedEventHandler GetRoleCompleted2 = this.getRoleCompleted;
                 GetRoleCompletedEventHandler GetRoleCompleted3;
                 do {
                     GetRoleCompleted3 = GetRoleCompleted2;
@@ -53,7 +53,7 @@ namespace DorneFen.WorkFlowService {
                     // This uses the same conditional write as in add. If a concurrent add lands
                     // first, another pass runs, and the removal is applied to the list that
                     // already contains the newly added handler.
-                    GetRoleCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cl, GetRoleCompleted4, GetRoleCompleted3);
+                    GetRoleCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.getRoleCompleted, GetRoleCompleted4, GetRoleCompleted3);
                 }
                 while ((GetRoleCompleted2 != GetRoleCompleted3));
             }
@@ -65,27 +65,27 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event GetUserCompletedEventHandler GetUserCompleted {
             add {
-                GetUserCompletedEventHandler GetUserCompleted2 = this.cm;
+                GetUserCompletedEventHandler GetUserCompleted2 = this.getUserCompleted;
                 GetUserCompletedEventHandler GetUserCompleted3;
                 do {
                     GetUserCompleted3 = GetUserCompleted2;
                     GetUserCompletedEventHandler GetUserCompleted4 = ((GetUserCompletedEventHandler)(System.Delegate.Combine(GetUserCompleted3, value)));
                     // The write succeeds only if no other thread replaced the list since it was
                     // read; otherwise the loop repeats with the returned value.
-                    GetUserCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cm, GetUserCompleted4, GetUserCompleted3);
+                    GetUserCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.getUserCompleted, GetUserCompleted4, GetUserCompleted3);
                 }
                 while ((GetUserCompleted2 != GetUserCompleted3));
             }
             // Unsubscribing a handler that was never added leaves the list as it was.
             remove {
-                GetUserCompletedEventHandler GetUserCompleted2 = this.cm;
+                GetUserCompletedEventHandler GetUserCompleted2 = this.getUserCompleted;
                 GetUserCompletedEventHandler GetUserCompleted3;
                 do {
                     GetUserCompleted3 = GetUserCompleted2;
                     GetUserCompletedEventHandler GetUserCompleted4 = ((GetUserCompletedEventHandler)(System.Delegate.Remove(GetUserCompleted3, value)));
                     // A lost race here means another pass runs; the removal is never applied to a
                     // stale list.
-                    GetUserCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cm, GetUserCompleted4, GetUserCompleted3);
+                    GetUserCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.getUserCompleted, GetUserCompleted4, GetUserCompleted3);
                 }
                 while ((GetUserCompleted2 != GetUserCompleted3));
             }
@@ -96,25 +96,25 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event GetFatherIDCompletedEventHandler GetFatherIDCompleted {
             add {
-                GetFatherIDCompletedEventHandler GetFatherIDCompleted2 = this.co;
+                GetFatherIDCompletedEventHandler GetFatherIDCompleted2 = this.getFatherIDCompleted;
                 GetFatherIDCompletedEventHandler GetFatherIDCompleted3;
                 do {
                     GetFatherIDCompleted3 = GetFatherIDCompleted2;
                     GetFatherIDCompletedEventHandler GetFatherIDCompleted4 = ((GetFatherIDCompletedEventHandler)(System.Delegate.Combine(GetFatherIDCompleted3, value)));
                     // Two threads subscribing at once both succeed, one of them after a second
                     // pass through the loop.
-                    GetFatherIDCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.co, GetFatherIDCompleted4, GetFatherIDCompleted3);
+                    GetFatherIDCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.getFatherIDCompleted, GetFatherIDCompleted4, GetFatherIDCompleted3);
                 }
                 while ((GetFatherIDCompleted2 != GetFatherIDCompleted3));
             }
             // The last occurrence of the handler is removed; earlier duplicates stay subscribed.
             remove {
-                GetFatherIDCompletedEventHandler GetFatherIDCompleted2 = this.co;
+                GetFatherIDCompletedEventHandler GetFatherIDCompleted2 = this.getFatherIDCompleted;
                 GetFatherIDCompletedEventHandler GetFatherIDCompleted3;
                 do {
                     GetFatherIDCompleted3 = GetFatherIDCompleted2;
                     GetFatherIDCompletedEventHandler GetFatherIDCompleted4 = ((GetFatherIDCompletedEventHandler)(System.Delegate.Remove(GetFatherIDCompleted3, value)));
-                    GetFatherIDCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.co, GetFatherIDCompleted4, GetFatherIDCompleted3);
+                    GetFatherIDCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.getFatherIDCompleted, GetFatherIDCompleted4, GetFatherIDCompleted3);
                 }
                 while ((GetFatherIDCompleted2 != GetFatherIDCompleted3));
             }
@@ -125,25 +125,25 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event AddVariableCompletedEventHandler AddVariableCompleted {
             add {
-                AddVariableCompletedEventHandler AddVariableCompleted2 = this.cp;
+                AddVariableCompletedEventHandler AddVariableCompleted2 = this.addVariableCompleted;
                 AddVariableCompletedEventHandler AddVariableCompleted3;
                 do {
                     AddVariableCompleted3 = AddVariableCompleted2;
                     // A null handler leaves the combined list equal to the snapshot, so
                     // subscribing null has no effect.
                     AddVariableCompletedEventHandler AddVariableCompleted4 = ((AddVariableCompletedEventHandler)(System.Delegate.Combine(AddVariableCompleted3, value)));
-                    AddVariableCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cp, AddVariableCompleted4, AddVariableCompleted3);
+                    AddVariableCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.addVariableCompleted, AddVariableCompleted4, AddVariableCompleted3);
                 }
                 while ((AddVariableCompleted2 != AddVariableCompleted3));
             }
             // Removing the final handler sets the field back to null.
             remove {
-                AddVariableCompletedEventHandler AddVariableCompleted2 = this.cp;
+                AddVariableCompletedEventHandler AddVariableCompleted2 = this.addVariableCompleted;
                 AddVariableCompletedEventHandler AddVariableCompleted3;
                 do {
                     AddVariableCompleted3 = AddVariableCompleted2;
                     AddVariableCompletedEventHandler AddVariableCompleted4 = ((AddVariableCompletedEventHandler)(System.Delegate.Remove(AddVariableCompleted3, value)));
-                    AddVariableCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cp, AddVariableCompleted4, AddVariableCompleted3);
+                    AddVariableCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.addVariableCompleted, AddVariableCompleted4, AddVariableCompleted3);
                 }
                 while ((AddVariableCompleted2 != AddVariableCompleted3));
             }
@@ -154,25 +154,25 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event AddMindCompletedEventHandler AddMindCompleted {
             add {
-                AddMindCompletedEventHandler AddMindCompleted2 = this.cq;
+                AddMindCompletedEventHandler AddMindCompleted2 = this.addMindCompleted;
                 AddMindCompletedEventHandler AddMindCompleted3;
                 do {
                     AddMindCompleted3 = AddMindCompleted2;
                     AddMindCompletedEventHandler AddMindCompleted4 = ((AddMindCompletedEventHandler)(System.Delegate.Combine(AddMindCompleted3, value)));
                     // If the exchange fails, the returned list becomes the new snapshot for the
                     // next attempt.
-                    AddMindCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cq, AddMindCompleted4, AddMindCompleted3);
+                    AddMindCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.addMindCompleted, AddMindCompleted4, AddMindCompleted3);
                 }
                 while ((AddMindCompleted2 != AddMindCompleted3));
             }
             // Remove follows the same retry rule as add.
             remove {
-                AddMindCompletedEventHandler AddMindCompleted2 = this.cq;
+                AddMindCompletedEventHandler AddMindCompleted2 = this.addMindCompleted;
                 AddMindCompletedEventHandler AddMindCompleted3;
                 do {
                     AddMindCompleted3 = AddMindCompleted2;
                     AddMindCompletedEventHandler AddMindCompleted4 = ((AddMindCompletedEventHandler)(System.Delegate.Remove(AddMindCompleted3, value)));
-                    AddMindCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cq, AddMindCompleted4, AddMindCompleted3);
+                    AddMindCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.addMindCompleted, AddMindCompleted4, AddMindCompleted3);
                 }
                 while ((AddMindCompleted2 != AddMindCompleted3));
             }
@@ -183,25 +183,25 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event ExchangeCompletedEventHandler ExchangeCompleted {
             add {
-                ExchangeCompletedEventHandler ExchangeCompleted2 = this.cr;
+                ExchangeCompletedEventHandler ExchangeCompleted2 = this.exchangeCompleted;
                 ExchangeCompletedEventHandler ExchangeCompleted3;
                 do {
                     ExchangeCompleted3 = ExchangeCompleted2;
                     ExchangeCompletedEventHandler ExchangeCompleted4 = ((ExchangeCompletedEventHandler)(System.Delegate.Combine(ExchangeCompleted3, value)));
                     // Only a write that finds the snapshot still in place is kept; any other
                     // outcome repeats the loop.
-                    ExchangeCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cr, ExchangeCompleted4, ExchangeCompleted3);
+                    ExchangeCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.exchangeCompleted, ExchangeCompleted4, ExchangeCompleted3);
                 }
                 while ((ExchangeCompleted2 != ExchangeCompleted3));
             }
             // A handler added twice must be removed twice.
             remove {
-                ExchangeCompletedEventHandler ExchangeCompleted2 = this.cr;
+                ExchangeCompletedEventHandler ExchangeCompleted2 = this.exchangeCompleted;
                 ExchangeCompletedEventHandler ExchangeCompleted3;
                 do {
                     ExchangeCompleted3 = ExchangeCompleted2;
                     ExchangeCompletedEventHandler ExchangeCompleted4 = ((ExchangeCompletedEventHandler)(System.Delegate.Remove(ExchangeCompleted3, value)));
-                    ExchangeCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cr, ExchangeCompleted4, ExchangeCompleted3);
+                    ExchangeCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.exchangeCompleted, ExchangeCompleted4, ExchangeCompleted3);
                 }
                 while ((ExchangeCompleted2 != ExchangeCompleted3));
             }
@@ -212,24 +212,24 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event SaveDsCompletedEventHandler SaveDsCompleted {
             add {
-                SaveDsCompletedEventHandler SaveDsCompleted2 = this.cs;
+                SaveDsCompletedEventHandler SaveDsCompleted2 = this.saveDsCompleted;
                 SaveDsCompletedEventHandler SaveDsCompleted3;
                 do {
                     SaveDsCompleted3 = SaveDsCompleted2;
                     SaveDsCompletedEventHandler SaveDsCompleted4 = ((SaveDsCompletedEventHandler)(System.Delegate.Combine(SaveDsCompleted3, value)));
                     // Concurrent subscribers each get their own retry, so none of them is dropped.
-                    SaveDsCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cs, SaveDsCompleted4, SaveDsCompleted3);
+                    SaveDsCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.saveDsCompleted, SaveDsCompleted4, SaveDsCompleted3);
                 }
                 while ((SaveDsCompleted2 != SaveDsCompleted3));
             }
             // Unsubscribing an unknown handler is harmless and leaves the list as it was.
             remove {
-                SaveDsCompletedEventHandler SaveDsCompleted2 = this.cs;
+                SaveDsCompletedEventHandler SaveDsCompleted2 = this.saveDsCompleted;
                 SaveDsCompletedEventHandler SaveDsCompleted3;
                 do {
                     SaveDsCompleted3 = SaveDsCompleted2;
                     SaveDsCompletedEventHandler SaveDsCompleted4 = ((SaveDsCompletedEventHandler)(System.Delegate.Remove(SaveDsCompleted3, value)));
-                    SaveDsCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cs, SaveDsCompleted4, SaveDsCompleted3);
+                    SaveDsCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.saveDsCompleted, SaveDsCompleted4, SaveDsCompleted3);
                 }
                 while ((SaveDsCompleted2 != SaveDsCompleted3));
             }
@@ -240,25 +240,25 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event ExcSQLCompletedEventHandler ExcSQLCompleted {
             add {
-                ExcSQLCompletedEventHandler ExcSQLCompleted2 = this.ct;
+                ExcSQLCompletedEventHandler ExcSQLCompleted2 = this.excSQLCompleted;
                 ExcSQLCompletedEventHandler ExcSQLCompleted3;
                 do {
                     ExcSQLCompleted3 = ExcSQLCompleted2;
                     ExcSQLCompletedEventHandler ExcSQLCompleted4 = ((ExcSQLCompletedEventHandler)(System.Delegate.Combine(ExcSQLCompleted3, value)));
                     // The exchange publishes the combined list only over the exact snapshot it was
                     // built from.
-                    ExcSQLCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.ct, ExcSQLCompleted4, ExcSQLCompleted3);
+                    ExcSQLCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.excSQLCompleted, ExcSQLCompleted4, ExcSQLCompleted3);
                 }
                 while ((ExcSQLCompleted2 != ExcSQLCompleted3));
             }
             // Removing the last handler leaves the field null.
             remove {
-                ExcSQLCompletedEventHandler ExcSQLCompleted2 = this.ct;
+                ExcSQLCompletedEventHandler ExcSQLCompleted2 = this.excSQLCompleted;
                 ExcSQLCompletedEventHandler ExcSQLCompleted3;
                 do {
                     ExcSQLCompleted3 = ExcSQLCompleted2;
                     ExcSQLCompletedEventHandler ExcSQLCompleted4 = ((ExcSQLCompletedEventHandler)(System.Delegate.Remove(ExcSQLCompleted3, value)));
-                    ExcSQLCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.ct, ExcSQLCompleted4, ExcSQLCompleted3);
+                    ExcSQLCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.excSQLCompleted, ExcSQLCompleted4, ExcSQLCompleted3);
                 }
                 while ((ExcSQLCompleted2 != ExcSQLCompleted3));
             }
@@ -269,25 +269,25 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event DeleteWorkflow_DBCompletedEventHandler DeleteWorkflow_DBCompleted {
             add {
-                DeleteWorkflow_DBCompletedEventHandler DeleteWorkflow_DBCompleted2 = this.cu;
+                DeleteWorkflow_DBCompletedEventHandler DeleteWorkflow_DBCompleted2 = this.deleteWorkflow_DBCompleted;
                 DeleteWorkflow_DBCompletedEventHandler DeleteWorkflow_DBCompleted3;
                 do {
                     DeleteWorkflow_DBCompleted3 = DeleteWorkflow_DBCompleted2;
                     DeleteWorkflow_DBCompletedEventHandler DeleteWorkflow_DBCompleted4 = ((DeleteWorkflow_DBCompletedEventHandler)(System.Delegate.Combine(DeleteWorkflow_DBCompleted3, value)));
                     // On a lost race, the combine is rebuilt from the list another thread just
                     // stored.
-                    DeleteWorkflow_DBCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cu, DeleteWorkflow_DBCompleted4, DeleteWorkflow_DBCompleted3);
+                    DeleteWorkflow_DBCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.deleteWorkflow_DBCompleted, DeleteWorkflow_DBCompleted4, DeleteWorkflow_DBCompleted3);
                 }
                 while ((DeleteWorkflow_DBCompleted2 != DeleteWorkflow_DBCompleted3));
             }
             // Only the last matching entry is removed.
             remove {
-                DeleteWorkflow_DBCompletedEventHandler DeleteWorkflow_DBCompleted2 = this.cu;
+                DeleteWorkflow_DBCompletedEventHandler DeleteWorkflow_DBCompleted2 = this.deleteWorkflow_DBCompleted;
                 DeleteWorkflow_DBCompletedEventHandler DeleteWorkflow_DBCompleted3;
                 do {
                     DeleteWorkflow_DBCompleted3 = DeleteWorkflow_DBCompleted2;
                     DeleteWorkflow_DBCompletedEventHandler DeleteWorkflow_DBCompleted4 = ((DeleteWorkflow_DBCompletedEventHandler)(System.Delegate.Remove(DeleteWorkflow_DBCompleted3, value)));
-                    DeleteWorkflow_DBCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cu, DeleteWorkflow_DBCompleted4, DeleteWorkflow_DBCompleted3);
+                    DeleteWorkflow_DBCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.deleteWorkflow_DBCompleted, DeleteWorkflow_DBCompleted4, DeleteWorkflow_DBCompleted3);
                 }
                 while ((DeleteWorkflow_DBCompleted2 != DeleteWorkflow_DBCompleted3));
             }
@@ -298,25 +298,25 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event UpdateDataTableStructureCompletedEventHandler UpdateDataTableStructureCompleted {
             add {
-                UpdateDataTableStructureCompletedEventHandler UpdateDataTableStructureCompleted2 = this.cv;
+                UpdateDataTableStructureCompletedEventHandler UpdateDataTableStructureCompleted2 = this.updateDataTableStructureCompleted;
                 UpdateDataTableStructureCompletedEventHandler UpdateDataTableStructureCompleted3;
                 do {
                     UpdateDataTableStructureCompleted3 = UpdateDataTableStructureCompleted2;
                     UpdateDataTableStructureCompletedEventHandler UpdateDataTableStructureCompleted4 = ((UpdateDataTableStructureCompletedEventHandler)(System.Delegate.Combine(UpdateDataTableStructureCompleted3, value)));
                     // The loop ends only after this exchange finds the field unchanged since the
                     // snapshot.
-                    UpdateDataTableStructureCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cv, UpdateDataTableStructureCompleted4, UpdateDataTableStructureCompleted3);
+                    UpdateDataTableStructureCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.updateDataTableStructureCompleted, UpdateDataTableStructureCompleted4, UpdateDataTableStructureCompleted3);
                 }
                 while ((UpdateDataTableStructureCompleted2 != UpdateDataTableStructureCompleted3));
             }
             // Removal follows the same retry rule.
             remove {
-                UpdateDataTableStructureCompletedEventHandler UpdateDataTableStructureCompleted2 = this.cv;
+                UpdateDataTableStructureCompletedEventHandler UpdateDataTableStructureCompleted2 = this.updateDataTableStructureCompleted;
                 UpdateDataTableStructureCompletedEventHandler UpdateDataTableStructureCompleted3;
                 do {
                     UpdateDataTableStructureCompleted3 = UpdateDataTableStructureCompleted2;
                     UpdateDataTableStructureCompletedEventHandler UpdateDataTableStructureCompleted4 = ((UpdateDataTableStructureCompletedEventHandler)(System.Delegate.Remove(UpdateDataTableStructureCompleted3, value)));
-                    UpdateDataTableStructureCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cv, UpdateDataTableStructureCompleted4, UpdateDataTableStructureCompleted3);
+                    UpdateDataTableStructureCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.updateDataTableStructureCompleted, UpdateDataTableStructureCompleted4, UpdateDataTableStructureCompleted3);
                 }
                 while ((UpdateDataTableStructureCompleted2 != UpdateDataTableStructureCompleted3));
             }
@@ -327,24 +327,24 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event ActiveDirectoryInfoCompletedEventHandler ActiveDirectoryInfoCompleted {
             add {
-                ActiveDirectoryInfoCompletedEventHandler ActiveDirectoryInfoCompleted2 = this.cw;
+                ActiveDirectoryInfoCompletedEventHandler ActiveDirectoryInfoCompleted2 = this.activeDirectoryInfoCompleted;
                 ActiveDirectoryInfoCompletedEventHandler ActiveDirectoryInfoCompleted3;
                 do {
                     ActiveDirectoryInfoCompleted3 = ActiveDirectoryInfoCompleted2;
                     ActiveDirectoryInfoCompletedEventHandler ActiveDirectoryInfoCompleted4 = ((ActiveDirectoryInfoCompletedEventHandler)(System.Delegate.Combine(ActiveDirectoryInfoCompleted3, value)));
                     // A handler subscribed twice appears twice in the list and runs twice.
-                    ActiveDirectoryInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cw, ActiveDirectoryInfoCompleted4, ActiveDirectoryInfoCompleted3);
+                    ActiveDirectoryInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.activeDirectoryInfoCompleted, ActiveDirectoryInfoCompleted4, ActiveDirectoryInfoCompleted3);
                 }
                 while ((ActiveDirectoryInfoCompleted2 != ActiveDirectoryInfoCompleted3));
             }
             // Remove returns the snapshot unchanged when the handler is absent.
             remove {
-                ActiveDirectoryInfoCompletedEventHandler ActiveDirectoryInfoCompleted2 = this.cw;
+                ActiveDirectoryInfoCompletedEventHandler ActiveDirectoryInfoCompleted2 = this.activeDirectoryInfoCompleted;
                 ActiveDirectoryInfoCompletedEventHandler ActiveDirectoryInfoCompleted3;
                 do {
                     ActiveDirectoryInfoCompleted3 = ActiveDirectoryInfoCompleted2;
                     ActiveDirectoryInfoCompletedEventHandler ActiveDirectoryInfoCompleted4 = ((ActiveDirectoryInfoCompletedEventHandler)(System.Delegate.Remove(ActiveDirectoryInfoCompleted3, value)));
-                    ActiveDirectoryInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cw, ActiveDirectoryInfoCompleted4, ActiveDirectoryInfoCompleted3);
+                    ActiveDirectoryInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.activeDirectoryInfoCompleted, ActiveDirectoryInfoCompleted4, ActiveDirectoryInfoCompleted3);
                 }
                 while ((ActiveDirectoryInfoCompleted2 != ActiveDirectoryInfoCompleted3));
             }
@@ -355,24 +355,24 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event ActiveDirectoryInfoByIndexCompletedEventHandler ActiveDirectoryInfoByIndexCompleted {
             add {
-                ActiveDirectoryInfoByIndexCompletedEventHandler ActiveDirectoryInfoByIndexCompleted2 = this.cx;
+                ActiveDirectoryInfoByIndexCompletedEventHandler ActiveDirectoryInfoByIndexCompleted2 = this.activeDirectoryInfoByIndexCompleted;
                 ActiveDirectoryInfoByIndexCompletedEventHandler ActiveDirectoryInfoByIndexCompleted3;
                 do {
                     ActiveDirectoryInfoByIndexCompleted3 = ActiveDirectoryInfoByIndexCompleted2;
                     ActiveDirectoryInfoByIndexCompletedEventHandler ActiveDirectoryInfoByIndexCompleted4 = ((ActiveDirectoryInfoByIndexCompletedEventHandler)(System.Delegate.Combine(ActiveDirectoryInfoByIndexCompleted3, value)));
                     // The write is kept only if the field still holds the snapshot.
-                    ActiveDirectoryInfoByIndexCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cx, ActiveDirectoryInfoByIndexCompleted4, ActiveDirectoryInfoByIndexCompleted3);
+                    ActiveDirectoryInfoByIndexCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.activeDirectoryInfoByIndexCompleted, ActiveDirectoryInfoByIndexCompleted4, ActiveDirectoryInfoByIndexCompleted3);
                 }
                 while ((ActiveDirectoryInfoByIndexCompleted2 != ActiveDirectoryInfoByIndexCompleted3));
             }
             // Removing the only handler sets the field to null.
             remove {
-                ActiveDirectoryInfoByIndexCompletedEventHandler ActiveDirectoryInfoByIndexCompleted2 = this.cx;
+                ActiveDirectoryInfoByIndexCompletedEventHandler ActiveDirectoryInfoByIndexCompleted2 = this.activeDirectoryInfoByIndexCompleted;
                 ActiveDirectoryInfoByIndexCompletedEventHandler ActiveDirectoryInfoByIndexCompleted3;
                 do {
                     ActiveDirectoryInfoByIndexCompleted3 = ActiveDirectoryInfoByIndexCompleted2;
                     ActiveDirectoryInfoByIndexCompletedEventHandler ActiveDirectoryInfoByIndexCompleted4 = ((ActiveDirectoryInfoByIndexCompletedEventHandler)(System.Delegate.Remove(ActiveDirectoryInfoByIndexCompleted3, value)));
-                    ActiveDirectoryInfoByIndexCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cx, ActiveDirectoryInfoByIndexCompleted4, ActiveDirectoryInfoByIndexCompleted3);
+                    ActiveDirectoryInfoByIndexCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.activeDirectoryInfoByIndexCompleted, ActiveDirectoryInfoByIndexCompleted4, ActiveDirectoryInfoByIndexCompleted3);
                 }
                 while ((ActiveDirectoryInfoByIndexCompleted2 != ActiveDirectoryInfoByIndexCompleted3));
             }
@@ -383,24 +383,24 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event UpdateActiveDirectoryStatusCompletedEventHandler UpdateActiveDirectoryStatusCompleted {
             add {
-                UpdateActiveDirectoryStatusCompletedEventHandler UpdateActiveDirectoryStatusCompleted2 = this.cy;
+                UpdateActiveDirectoryStatusCompletedEventHandler UpdateActiveDirectoryStatusCompleted2 = this.updateActiveDirectoryStatusCompleted;
                 UpdateActiveDirectoryStatusCompletedEventHandler UpdateActiveDirectoryStatusCompleted3;
                 do {
                     UpdateActiveDirectoryStatusCompleted3 = UpdateActiveDirectoryStatusCompleted2;
                     UpdateActiveDirectoryStatusCompletedEventHandler UpdateActiveDirectoryStatusCompleted4 = ((UpdateActiveDirectoryStatusCompletedEventHandler)(System.Delegate.Combine(UpdateActiveDirectoryStatusCompleted3, value)));
                     // A failed exchange hands back the current list, and the loop retries with it.
-                    UpdateActiveDirectoryStatusCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cy, UpdateActiveDirectoryStatusCompleted4, UpdateActiveDirectoryStatusCompleted3);
+                    UpdateActiveDirectoryStatusCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.updateActiveDirectoryStatusCompleted, UpdateActiveDirectoryStatusCompleted4, UpdateActiveDirectoryStatusCompleted3);
                 }
                 while ((UpdateActiveDirectoryStatusCompleted2 != UpdateActiveDirectoryStatusCompleted3));
             }
             // Remove follows the same retry rule.
             remove {
-                UpdateActiveDirectoryStatusCompletedEventHandler UpdateActiveDirectoryStatusCompleted2 = this.cy;
+                UpdateActiveDirectoryStatusCompletedEventHandler UpdateActiveDirectoryStatusCompleted2 = this.updateActiveDirectoryStatusCompleted;
                 UpdateActiveDirectoryStatusCompletedEventHandler UpdateActiveDirectoryStatusCompleted3;
                 do {
                     UpdateActiveDirectoryStatusCompleted3 = UpdateActiveDirectoryStatusCompleted2;
                     UpdateActiveDirectoryStatusCompletedEventHandler UpdateActiveDirectoryStatusCompleted4 = ((UpdateActiveDirectoryStatusCompletedEventHandler)(System.Delegate.Remove(UpdateActiveDirectoryStatusCompleted3, value)));
-                    UpdateActiveDirectoryStatusCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cy, UpdateActiveDirectoryStatusCompleted4, UpdateActiveDirectoryStatusCompleted3);
+                    UpdateActiveDirectoryStatusCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.updateActiveDirectoryStatusCompleted, UpdateActiveDirectoryStatusCompleted4, UpdateActiveDirectoryStatusCompleted3);
                 }
                 while ((UpdateActiveDirectoryStatusCompleted2 != UpdateActiveDirectoryStatusCompleted3));
             }
@@ -411,24 +411,24 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event BiaoInfoCompletedEventHandler BiaoInfoCompleted {
             add {
-                BiaoInfoCompletedEventHandler BiaoInfoCompleted2 = this.cz;
+                BiaoInfoCompletedEventHandler BiaoInfoCompleted2 = this.biaoInfoCompleted;
                 BiaoInfoCompletedEventHandler BiaoInfoCompleted3;
                 do {
                     BiaoInfoCompleted3 = BiaoInfoCompleted2;
                     BiaoInfoCompletedEventHandler BiaoInfoCompleted4 = ((BiaoInfoCompletedEventHandler)(System.Delegate.Combine(BiaoInfoCompleted3, value)));
                     // Concurrent adds are serialised by retrying, not by locking.
-                    BiaoInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cz, BiaoInfoCompleted4, BiaoInfoCompleted3);
+                    BiaoInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.biaoInfoCompleted, BiaoInfoCompleted4, BiaoInfoCompleted3);
                 }
                 while ((BiaoInfoCompleted2 != BiaoInfoCompleted3));
             }
             // The last occurrence of the handler is the one removed.
             remove {
-                BiaoInfoCompletedEventHandler BiaoInfoCompleted2 = this.cz;
+                BiaoInfoCompletedEventHandler BiaoInfoCompleted2 = this.biaoInfoCompleted;
                 BiaoInfoCompletedEventHandler BiaoInfoCompleted3;
                 do {
                     BiaoInfoCompleted3 = BiaoInfoCompleted2;
                     BiaoInfoCompletedEventHandler BiaoInfoCompleted4 = ((BiaoInfoCompletedEventHandler)(System.Delegate.Remove(BiaoInfoCompleted3, value)));
-                    BiaoInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.cz, BiaoInfoCompleted4, BiaoInfoCompleted3);
+                    BiaoInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.biaoInfoCompleted, BiaoInfoCompleted4, BiaoInfoCompleted3);
                 }
                 while ((BiaoInfoCompleted2 != BiaoInfoCompleted3));
             }
@@ -439,25 +439,25 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event InsertBiaoInfoCompletedEventHandler InsertBiaoInfoCompleted {
             add {
-                InsertBiaoInfoCompletedEventHandler InsertBiaoInfoCompleted2 = this.da;
+                InsertBiaoInfoCompletedEventHandler InsertBiaoInfoCompleted2 = this.insertBiaoInfoCompleted;
                 InsertBiaoInfoCompletedEventHandler InsertBiaoInfoCompleted3;
                 do {
                     InsertBiaoInfoCompleted3 = InsertBiaoInfoCompleted2;
                     InsertBiaoInfoCompletedEventHandler InsertBiaoInfoCompleted4 = ((InsertBiaoInfoCompletedEventHandler)(System.Delegate.Combine(InsertBiaoInfoCompleted3, value)));
                     // The combined list replaces the field only when no other update came in
                     // between.
-                    InsertBiaoInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.da, InsertBiaoInfoCompleted4, InsertBiaoInfoCompleted3);
+                    InsertBiaoInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.insertBiaoInfoCompleted, InsertBiaoInfoCompleted4, InsertBiaoInfoCompleted3);
                 }
                 while ((InsertBiaoInfoCompleted2 != InsertBiaoInfoCompleted3));
             }
             // Unsubscribing null or an unknown handler changes nothing.
             remove {
-                InsertBiaoInfoCompletedEventHandler InsertBiaoInfoCompleted2 = this.da;
+                InsertBiaoInfoCompletedEventHandler InsertBiaoInfoCompleted2 = this.insertBiaoInfoCompleted;
                 InsertBiaoInfoCompletedEventHandler InsertBiaoInfoCompleted3;
                 do {
                     InsertBiaoInfoCompleted3 = InsertBiaoInfoCompleted2;
                     InsertBiaoInfoCompletedEventHandler InsertBiaoInfoCompleted4 = ((InsertBiaoInfoCompletedEventHandler)(System.Delegate.Remove(InsertBiaoInfoCompleted3, value)));
-                    InsertBiaoInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.da, InsertBiaoInfoCompleted4, InsertBiaoInfoCompleted3);
+                    InsertBiaoInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.insertBiaoInfoCompleted, InsertBiaoInfoCompleted4, InsertBiaoInfoCompleted3);
                 }
                 while ((InsertBiaoInfoCompleted2 != InsertBiaoInfoCompleted3));
             }
@@ -468,24 +468,24 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event CheckAndCreateWorkflow_DBCompletedEventHandler CheckAndCreateWorkflow_DBCompleted {
             add {
-                CheckAndCreateWorkflow_DBCompletedEventHandler CheckAndCreateWorkflow_DBCompleted2 = this.db;
+                CheckAndCreateWorkflow_DBCompletedEventHandler CheckAndCreateWorkflow_DBCompleted2 = this.checkAndCreateWorkflow_DBCompleted;
                 CheckAndCreateWorkflow_DBCompletedEventHandler CheckAndCreateWorkflow_DBCompleted3;
                 do {
                     CheckAndCreateWorkflow_DBCompleted3 = CheckAndCreateWorkflow_DBCompleted2;
                     CheckAndCreateWorkflow_DBCompletedEventHandler CheckAndCreateWorkflow_DBCompleted4 = ((CheckAndCreateWorkflow_DBCompletedEventHandler)(System.Delegate.Combine(CheckAndCreateWorkflow_DBCompleted3, value)));
                     // A lost race repeats the combine on the newer list.
-                    CheckAndCreateWorkflow_DBCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.db, CheckAndCreateWorkflow_DBCompleted4, CheckAndCreateWorkflow_DBCompleted3);
+                    CheckAndCreateWorkflow_DBCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.checkAndCreateWorkflow_DBCompleted, CheckAndCreateWorkflow_DBCompleted4, CheckAndCreateWorkflow_DBCompleted3);
                 }
                 while ((CheckAndCreateWorkflow_DBCompleted2 != CheckAndCreateWorkflow_DBCompleted3));
             }
             // Removing the final handler leaves the field null.
             remove {
-                CheckAndCreateWorkflow_DBCompletedEventHandler CheckAndCreateWorkflow_DBCompleted2 = this.db;
+                CheckAndCreateWorkflow_DBCompletedEventHandler CheckAndCreateWorkflow_DBCompleted2 = this.checkAndCreateWorkflow_DBCompleted;
                 CheckAndCreateWorkflow_DBCompletedEventHandler CheckAndCreateWorkflow_DBCompleted3;
                 do {
                     CheckAndCreateWorkflow_DBCompleted3 = CheckAndCreateWorkflow_DBCompleted2;
                     CheckAndCreateWorkflow_DBCompletedEventHandler CheckAndCreateWorkflow_DBCompleted4 = ((CheckAndCreateWorkflow_DBCompletedEventHandler)(System.Delegate.Remove(CheckAndCreateWorkflow_DBCompleted3, value)));
-                    CheckAndCreateWorkflow_DBCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.db, CheckAndCreateWorkflow_DBCompleted4, CheckAndCreateWorkflow_DBCompleted3);
+                    CheckAndCreateWorkflow_DBCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.checkAndCreateWorkflow_DBCompleted, CheckAndCreateWorkflow_DBCompleted4, CheckAndCreateWorkflow_DBCompleted3);
                 }
                 while ((CheckAndCreateWorkflow_DBCompleted2 != CheckAndCreateWorkflow_DBCompleted3));
             }
@@ -496,24 +496,24 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event HasCodeRuleCompletedEventHandler HasCodeRuleCompleted {
             add {
-                HasCodeRuleCompletedEventHandler HasCodeRuleCompleted2 = this.dc;
+                HasCodeRuleCompletedEventHandler HasCodeRuleCompleted2 = this.hasCodeRuleCompleted;
                 HasCodeRuleCompletedEventHandler HasCodeRuleCompleted3;
                 do {
                     HasCodeRuleCompleted3 = HasCodeRuleCompleted2;
                     HasCodeRuleCompletedEventHandler HasCodeRuleCompleted4 = ((HasCodeRuleCompletedEventHandler)(System.Delegate.Combine(HasCodeRuleCompleted3, value)));
                     // The write succeeds only over the snapshot taken at the top of the loop.
-                    HasCodeRuleCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dc, HasCodeRuleCompleted4, HasCodeRuleCompleted3);
+                    HasCodeRuleCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.hasCodeRuleCompleted, HasCodeRuleCompleted4, HasCodeRuleCompleted3);
                 }
                 while ((HasCodeRuleCompleted2 != HasCodeRuleCompleted3));
             }
             // Duplicate subscriptions need matching duplicate removals.
             remove {
-                HasCodeRuleCompletedEventHandler HasCodeRuleCompleted2 = this.dc;
+                HasCodeRuleCompletedEventHandler HasCodeRuleCompleted2 = this.hasCodeRuleCompleted;
                 HasCodeRuleCompletedEventHandler HasCodeRuleCompleted3;
                 do {
                     HasCodeRuleCompleted3 = HasCodeRuleCompleted2;
                     HasCodeRuleCompletedEventHandler HasCodeRuleCompleted4 = ((HasCodeRuleCompletedEventHandler)(System.Delegate.Remove(HasCodeRuleCompleted3, value)));
-                    HasCodeRuleCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dc, HasCodeRuleCompleted4, HasCodeRuleCompleted3);
+                    HasCodeRuleCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.hasCodeRuleCompleted, HasCodeRuleCompleted4, HasCodeRuleCompleted3);
                 }
                 while ((HasCodeRuleCompleted2 != HasCodeRuleCompleted3));
             }
@@ -524,25 +524,25 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event DeleteActiveDirectoryCompletedEventHandler DeleteActiveDirectoryCompleted {
             add {
-                DeleteActiveDirectoryCompletedEventHandler DeleteActiveDirectoryCompleted2 = this.dd;
+                DeleteActiveDirectoryCompletedEventHandler DeleteActiveDirectoryCompleted2 = this.deleteActiveDirectoryCompleted;
                 DeleteActiveDirectoryCompletedEventHandler DeleteActiveDirectoryCompleted3;
                 do {
                     DeleteActiveDirectoryCompleted3 = DeleteActiveDirectoryCompleted2;
                     DeleteActiveDirectoryCompletedEventHandler DeleteActiveDirectoryCompleted4 = ((DeleteActiveDirectoryCompletedEventHandler)(System.Delegate.Combine(DeleteActiveDirectoryCompleted3, value)));
                     // If another thread changed the list, the loop runs again with the returned
                     // value.
-                    DeleteActiveDirectoryCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dd, DeleteActiveDirectoryCompleted4, DeleteActiveDirectoryCompleted3);
+                    DeleteActiveDirectoryCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.deleteActiveDirectoryCompleted, DeleteActiveDirectoryCompleted4, DeleteActiveDirectoryCompleted3);
                 }
                 while ((DeleteActiveDirectoryCompleted2 != DeleteActiveDirectoryCompleted3));
             }
             // Removal follows the same retry rule.
             remove {
-                DeleteActiveDirectoryCompletedEventHandler DeleteActiveDirectoryCompleted2 = this.dd;
+                DeleteActiveDirectoryCompletedEventHandler DeleteActiveDirectoryCompleted2 = this.deleteActiveDirectoryCompleted;
                 DeleteActiveDirectoryCompletedEventHandler DeleteActiveDirectoryCompleted3;
                 do {
                     DeleteActiveDirectoryCompleted3 = DeleteActiveDirectoryCompleted2;
                     DeleteActiveDirectoryCompletedEventHandler DeleteActiveDirectoryCompleted4 = ((DeleteActiveDirectoryCompletedEventHandler)(System.Delegate.Remove(DeleteActiveDirectoryCompleted3, value)));
-                    DeleteActiveDirectoryCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dd, DeleteActiveDirectoryCompleted4, DeleteActiveDirectoryCompleted3);
+                    DeleteActiveDirectoryCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.deleteActiveDirectoryCompleted, DeleteActiveDirectoryCompleted4, DeleteActiveDirectoryCompleted3);
                 }
                 while ((DeleteActiveDirectoryCompleted2 != DeleteActiveDirectoryCompleted3));
             }
@@ -553,25 +553,25 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event GetTableScriptCompletedEventHandler GetTableScriptCompleted {
             add {
-                GetTableScriptCompletedEventHandler GetTableScriptCompleted2 = this.de;
+                GetTableScriptCompletedEventHandler GetTableScriptCompleted2 = this.getTableScriptCompleted;
                 GetTableScriptCompletedEventHandler GetTableScriptCompleted3;
                 do {
                     GetTableScriptCompleted3 = GetTableScriptCompleted2;
                     GetTableScriptCompletedEventHandler GetTableScriptCompleted4 = ((GetTableScriptCompletedEventHandler)(System.Delegate.Combine(GetTableScriptCompleted3, value)));
                     // Concurrent subscriptions are all kept, because a refused write triggers
                     // another pass.
-                    GetTableScriptCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.de, GetTableScriptCompleted4, GetTableScriptCompleted3);
+                    GetTableScriptCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.getTableScriptCompleted, GetTableScriptCompleted4, GetTableScriptCompleted3);
                 }
                 while ((GetTableScriptCompleted2 != GetTableScriptCompleted3));
             }
             // Remove returns the snapshot unchanged when the handler is not in the list.
             remove {
-                GetTableScriptCompletedEventHandler GetTableScriptCompleted2 = this.de;
+                GetTableScriptCompletedEventHandler GetTableScriptCompleted2 = this.getTableScriptCompleted;
                 GetTableScriptCompletedEventHandler GetTableScriptCompleted3;
                 do {
                     GetTableScriptCompleted3 = GetTableScriptCompleted2;
                     GetTableScriptCompletedEventHandler GetTableScriptCompleted4 = ((GetTableScriptCompletedEventHandler)(System.Delegate.Remove(GetTableScriptCompleted3, value)));
-                    GetTableScriptCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.de, GetTableScriptCompleted4, GetTableScriptCompleted3);
+                    GetTableScriptCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.getTableScriptCompleted, GetTableScriptCompleted4, GetTableScriptCompleted3);
                 }
                 while ((GetTableScriptCompleted2 != GetTableScriptCompleted3));
             }
@@ -582,24 +582,24 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event GetLocalTableScriptCompletedEventHandler GetLocalTableScriptCompleted {
             add {
-                GetLocalTableScriptCompletedEventHandler GetLocalTableScriptCompleted2 = this.df;
+                GetLocalTableScriptCompletedEventHandler GetLocalTableScriptCompleted2 = this.getLocalTableScriptCompleted;
                 GetLocalTableScriptCompletedEventHandler GetLocalTableScriptCompleted3;
                 do {
                     GetLocalTableScriptCompleted3 = GetLocalTableScriptCompleted2;
                     GetLocalTableScriptCompletedEventHandler GetLocalTableScriptCompleted4 = ((GetLocalTableScriptCompletedEventHandler)(System.Delegate.Combine(GetLocalTableScriptCompleted3, value)));
                     // The combined list is published only over an unchanged field.
-                    GetLocalTableScriptCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.df, GetLocalTableScriptCompleted4, GetLocalTableScriptCompleted3);
+                    GetLocalTableScriptCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.getLocalTableScriptCompleted, GetLocalTableScriptCompleted4, GetLocalTableScriptCompleted3);
                 }
                 while ((GetLocalTableScriptCompleted2 != GetLocalTableScriptCompleted3));
             }
             // Removing the only handler sets the field back to null.
             remove {
-                GetLocalTableScriptCompletedEventHandler GetLocalTableScriptCompleted2 = this.df;
+                GetLocalTableScriptCompletedEventHandler GetLocalTableScriptCompleted2 = this.getLocalTableScriptCompleted;
                 GetLocalTableScriptCompletedEventHandler GetLocalTableScriptCompleted3;
                 do {
                     GetLocalTableScriptCompleted3 = GetLocalTableScriptCompleted2;
                     GetLocalTableScriptCompletedEventHandler GetLocalTableScriptCompleted4 = ((GetLocalTableScriptCompletedEventHandler)(System.Delegate.Remove(GetLocalTableScriptCompleted3, value)));
-                    GetLocalTableScriptCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.df, GetLocalTableScriptCompleted4, GetLocalTableScriptCompleted3);
+                    GetLocalTableScriptCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.getLocalTableScriptCompleted, GetLocalTableScriptCompleted4, GetLocalTableScriptCompleted3);
                 }
                 while ((GetLocalTableScriptCompleted2 != GetLocalTableScriptCompleted3));
             }
@@ -610,24 +610,24 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event WorkFlowDocumentListCompletedEventHandler WorkFlowDocumentListCompleted {
             add {
-                WorkFlowDocumentListCompletedEventHandler WorkFlowDocumentListCompleted2 = this.dg;
+                WorkFlowDocumentListCompletedEventHandler WorkFlowDocumentListCompleted2 = this.workFlowDocumentListCompleted;
                 WorkFlowDocumentListCompletedEventHandler WorkFlowDocumentListCompleted3;
                 do {
                     WorkFlowDocumentListCompleted3 = WorkFlowDocumentListCompleted2;
                     WorkFlowDocumentListCompletedEventHandler WorkFlowDocumentListCompleted4 = ((WorkFlowDocumentListCompletedEventHandler)(System.Delegate.Combine(WorkFlowDocumentListCompleted3, value)));
                     // A failed exchange supplies the newer list for the next attempt.
-                    WorkFlowDocumentListCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dg, WorkFlowDocumentListCompleted4, WorkFlowDocumentListCompleted3);
+                    WorkFlowDocumentListCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.workFlowDocumentListCompleted, WorkFlowDocumentListCompleted4, WorkFlowDocumentListCompleted3);
                 }
                 while ((WorkFlowDocumentListCompleted2 != WorkFlowDocumentListCompleted3));
             }
             // The last matching entry is removed; earlier duplicates remain.
             remove {
-                WorkFlowDocumentListCompletedEventHandler WorkFlowDocumentListCompleted2 = this.dg;
+                WorkFlowDocumentListCompletedEventHandler WorkFlowDocumentListCompleted2 = this.workFlowDocumentListCompleted;
                 WorkFlowDocumentListCompletedEventHandler WorkFlowDocumentListCompleted3;
                 do {
                     WorkFlowDocumentListCompleted3 = WorkFlowDocumentListCompleted2;
                     WorkFlowDocumentListCompletedEventHandler WorkFlowDocumentListCompleted4 = ((WorkFlowDocumentListCompletedEventHandler)(System.Delegate.Remove(WorkFlowDocumentListCompleted3, value)));
-                    WorkFlowDocumentListCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dg, WorkFlowDocumentListCompleted4, WorkFlowDocumentListCompleted3);
+                    WorkFlowDocumentListCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.workFlowDocumentListCompleted, WorkFlowDocumentListCompleted4, WorkFlowDocumentListCompleted3);
                 }
                 while ((WorkFlowDocumentListCompleted2 != WorkFlowDocumentListCompleted3));
             }
@@ -638,24 +638,24 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event WorkFlowDocumentInfoCompletedEventHandler WorkFlowDocumentInfoCompleted {
             add {
-                WorkFlowDocumentInfoCompletedEventHandler WorkFlowDocumentInfoCompleted2 = this.dh;
+                WorkFlowDocumentInfoCompletedEventHandler WorkFlowDocumentInfoCompleted2 = this.workFlowDocumentInfoCompleted;
                 WorkFlowDocumentInfoCompletedEventHandler WorkFlowDocumentInfoCompleted3;
                 do {
                     WorkFlowDocumentInfoCompleted3 = WorkFlowDocumentInfoCompleted2;
                     WorkFlowDocumentInfoCompletedEventHandler WorkFlowDocumentInfoCompleted4 = ((WorkFlowDocumentInfoCompletedEventHandler)(System.Delegate.Combine(WorkFlowDocumentInfoCompleted3, value)));
                     // The loop ends only when this write finds the snapshot still in place.
-                    WorkFlowDocumentInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dh, WorkFlowDocumentInfoCompleted4, WorkFlowDocumentInfoCompleted3);
+                    WorkFlowDocumentInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.workFlowDocumentInfoCompleted, WorkFlowDocumentInfoCompleted4, WorkFlowDocumentInfoCompleted3);
                 }
                 while ((WorkFlowDocumentInfoCompleted2 != WorkFlowDocumentInfoCompleted3));
             }
             // Unsubscribing an unknown handler leaves the list unchanged.
             remove {
-                WorkFlowDocumentInfoCompletedEventHandler WorkFlowDocumentInfoCompleted2 = this.dh;
+                WorkFlowDocumentInfoCompletedEventHandler WorkFlowDocumentInfoCompleted2 = this.workFlowDocumentInfoCompleted;
                 WorkFlowDocumentInfoCompletedEventHandler WorkFlowDocumentInfoCompleted3;
                 do {
                     WorkFlowDocumentInfoCompleted3 = WorkFlowDocumentInfoCompleted2;
                     WorkFlowDocumentInfoCompletedEventHandler WorkFlowDocumentInfoCompleted4 = ((WorkFlowDocumentInfoCompletedEventHandler)(System.Delegate.Remove(WorkFlowDocumentInfoCompleted3, value)));
-                    WorkFlowDocumentInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dh, WorkFlowDocumentInfoCompleted4, WorkFlowDocumentInfoCompleted3);
+                    WorkFlowDocumentInfoCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.workFlowDocumentInfoCompleted, WorkFlowDocumentInfoCompleted4, WorkFlowDocumentInfoCompleted3);
                 }
                 while ((WorkFlowDocumentInfoCompleted2 != WorkFlowDocumentInfoCompleted3));
             }
@@ -666,24 +666,24 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event WorkFlowDocumentInfoLastCompletedEventHandler WorkFlowDocumentInfoLastCompleted {
             add {
-                WorkFlowDocumentInfoLastCompletedEventHandler WorkFlowDocumentInfoLastCompleted2 = this.di;
+                WorkFlowDocumentInfoLastCompletedEventHandler WorkFlowDocumentInfoLastCompleted2 = this.workFlowDocumentInfoLastCompleted;
                 WorkFlowDocumentInfoLastCompletedEventHandler WorkFlowDocumentInfoLastCompleted3;
                 do {
                     WorkFlowDocumentInfoLastCompleted3 = WorkFlowDocumentInfoLastCompleted2;
                     WorkFlowDocumentInfoLastCompletedEventHandler WorkFlowDocumentInfoLastCompleted4 = ((WorkFlowDocumentInfoLastCompletedEventHandler)(System.Delegate.Combine(WorkFlowDocumentInfoLastCompleted3, value)));
                     // Concurrent adds retry rather than overwrite each other.
-                    WorkFlowDocumentInfoLastCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.di, WorkFlowDocumentInfoLastCompleted4, WorkFlowDocumentInfoLastCompleted3);
+                    WorkFlowDocumentInfoLastCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.workFlowDocumentInfoLastCompleted, WorkFlowDocumentInfoLastCompleted4, WorkFlowDocumentInfoLastCompleted3);
                 }
                 while ((WorkFlowDocumentInfoLastCompleted2 != WorkFlowDocumentInfoLastCompleted3));
             }
             // Removal follows the same retry rule.
             remove {
-                WorkFlowDocumentInfoLastCompletedEventHandler WorkFlowDocumentInfoLastCompleted2 = this.di;
+                WorkFlowDocumentInfoLastCompletedEventHandler WorkFlowDocumentInfoLastCompleted2 = this.workFlowDocumentInfoLastCompleted;
                 WorkFlowDocumentInfoLastCompletedEventHandler WorkFlowDocumentInfoLastCompleted3;
                 do {
                     WorkFlowDocumentInfoLastCompleted3 = WorkFlowDocumentInfoLastCompleted2;
                     WorkFlowDocumentInfoLastCompletedEventHandler WorkFlowDocumentInfoLastCompleted4 = ((WorkFlowDocumentInfoLastCompletedEventHandler)(System.Delegate.Remove(WorkFlowDocumentInfoLastCompleted3, value)));
-                    WorkFlowDocumentInfoLastCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.di, WorkFlowDocumentInfoLastCompleted4, WorkFlowDocumentInfoLastCompleted3);
+                    WorkFlowDocumentInfoLastCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.workFlowDocumentInfoLastCompleted, WorkFlowDocumentInfoLastCompleted4, WorkFlowDocumentInfoLastCompleted3);
                 }
                 while ((WorkFlowDocumentInfoLastCompleted2 != WorkFlowDocumentInfoLastCompleted3));
             }
@@ -694,24 +694,24 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event InsertWorkFlowDocumentCompletedEventHandler InsertWorkFlowDocumentCompleted {
             add {
-                InsertWorkFlowDocumentCompletedEventHandler InsertWorkFlowDocumentCompleted2 = this.dj;
+                InsertWorkFlowDocumentCompletedEventHandler InsertWorkFlowDocumentCompleted2 = this.insertWorkFlowDocumentCompleted;
                 InsertWorkFlowDocumentCompletedEventHandler InsertWorkFlowDocumentCompleted3;
                 do {
                     InsertWorkFlowDocumentCompleted3 = InsertWorkFlowDocumentCompleted2;
                     InsertWorkFlowDocumentCompletedEventHandler InsertWorkFlowDocumentCompleted4 = ((InsertWorkFlowDocumentCompletedEventHandler)(System.Delegate.Combine(InsertWorkFlowDocumentCompleted3, value)));
                     // The write is kept only if no other thread updated the list first.
-                    InsertWorkFlowDocumentCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dj, InsertWorkFlowDocumentCompleted4, InsertWorkFlowDocumentCompleted3);
+                    InsertWorkFlowDocumentCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.insertWorkFlowDocumentCompleted, InsertWorkFlowDocumentCompleted4, InsertWorkFlowDocumentCompleted3);
                 }
                 while ((InsertWorkFlowDocumentCompleted2 != InsertWorkFlowDocumentCompleted3));
             }
             // A handler added twice must be removed twice.
             remove {
-                InsertWorkFlowDocumentCompletedEventHandler InsertWorkFlowDocumentCompleted2 = this.dj;
+                InsertWorkFlowDocumentCompletedEventHandler InsertWorkFlowDocumentCompleted2 = this.insertWorkFlowDocumentCompleted;
                 InsertWorkFlowDocumentCompletedEventHandler InsertWorkFlowDocumentCompleted3;
                 do {
                     InsertWorkFlowDocumentCompleted3 = InsertWorkFlowDocumentCompleted2;
                     InsertWorkFlowDocumentCompletedEventHandler InsertWorkFlowDocumentCompleted4 = ((InsertWorkFlowDocumentCompletedEventHandler)(System.Delegate.Remove(InsertWorkFlowDocumentCompleted3, value)));
-                    InsertWorkFlowDocumentCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dj, InsertWorkFlowDocumentCompleted4, InsertWorkFlowDocumentCompleted3);
+                    InsertWorkFlowDocumentCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.insertWorkFlowDocumentCompleted, InsertWorkFlowDocumentCompleted4, InsertWorkFlowDocumentCompleted3);
                 }
                 while ((InsertWorkFlowDocumentCompleted2 != InsertWorkFlowDocumentCompleted3));
             }
@@ -722,24 +722,24 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event UpdateWorkFlowDocumentCompletedEventHandler UpdateWorkFlowDocumentCompleted {
             add {
-                UpdateWorkFlowDocumentCompletedEventHandler UpdateWorkFlowDocumentCompleted2 = this.dk;
+                UpdateWorkFlowDocumentCompletedEventHandler UpdateWorkFlowDocumentCompleted2 = this.updateWorkFlowDocumentCompleted;
                 UpdateWorkFlowDocumentCompletedEventHandler UpdateWorkFlowDocumentCompleted3;
                 do {
                     UpdateWorkFlowDocumentCompleted3 = UpdateWorkFlowDocumentCompleted2;
                     UpdateWorkFlowDocumentCompletedEventHandler UpdateWorkFlowDocumentCompleted4 = ((UpdateWorkFlowDocumentCompletedEventHandler)(System.Delegate.Combine(UpdateWorkFlowDocumentCompleted3, value)));
                     // On a lost race, the combine is redone on the list returned here.
-                    UpdateWorkFlowDocumentCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dk, UpdateWorkFlowDocumentCompleted4, UpdateWorkFlowDocumentCompleted3);
+                    UpdateWorkFlowDocumentCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.updateWorkFlowDocumentCompleted, UpdateWorkFlowDocumentCompleted4, UpdateWorkFlowDocumentCompleted3);
                 }
                 while ((UpdateWorkFlowDocumentCompleted2 != UpdateWorkFlowDocumentCompleted3));
             }
             // Removing the final handler leaves the field null.
             remove {
-                UpdateWorkFlowDocumentCompletedEventHandler UpdateWorkFlowDocumentCompleted2 = this.dk;
+                UpdateWorkFlowDocumentCompletedEventHandler UpdateWorkFlowDocumentCompleted2 = this.updateWorkFlowDocumentCompleted;
                 UpdateWorkFlowDocumentCompletedEventHandler UpdateWorkFlowDocumentCompleted3;
                 do {
                     UpdateWorkFlowDocumentCompleted3 = UpdateWorkFlowDocumentCompleted2;
                     UpdateWorkFlowDocumentCompletedEventHandler UpdateWorkFlowDocumentCompleted4 = ((UpdateWorkFlowDocumentCompletedEventHandler)(System.Delegate.Remove(UpdateWorkFlowDocumentCompleted3, value)));
-                    UpdateWorkFlowDocumentCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dk, UpdateWorkFlowDocumentCompleted4, UpdateWorkFlowDocumentCompleted3);
+                    UpdateWorkFlowDocumentCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.updateWorkFlowDocumentCompleted, UpdateWorkFlowDocumentCompleted4, UpdateWorkFlowDocumentCompleted3);
                 }
                 while ((UpdateWorkFlowDocumentCompleted2 != UpdateWorkFlowDocumentCompleted3));
             }
@@ -750,24 +750,24 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event DeleteWorkFlowDocumentCompletedEventHandler DeleteWorkFlowDocumentCompleted {
             add {
-                DeleteWorkFlowDocumentCompletedEventHandler DeleteWorkFlowDocumentCompleted2 = this.dl;
+                DeleteWorkFlowDocumentCompletedEventHandler DeleteWorkFlowDocumentCompleted2 = this.deleteWorkFlowDocumentCompleted;
                 DeleteWorkFlowDocumentCompletedEventHandler DeleteWorkFlowDocumentCompleted3;
                 do {
                     DeleteWorkFlowDocumentCompleted3 = DeleteWorkFlowDocumentCompleted2;
                     DeleteWorkFlowDocumentCompletedEventHandler DeleteWorkFlowDocumentCompleted4 = ((DeleteWorkFlowDocumentCompletedEventHandler)(System.Delegate.Combine(DeleteWorkFlowDocumentCompleted3, value)));
                     // The combined list is published only over the exact snapshot it came from.
-                    DeleteWorkFlowDocumentCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dl, DeleteWorkFlowDocumentCompleted4, DeleteWorkFlowDocumentCompleted3);
+                    DeleteWorkFlowDocumentCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.deleteWorkFlowDocumentCompleted, DeleteWorkFlowDocumentCompleted4, DeleteWorkFlowDocumentCompleted3);
                 }
                 while ((DeleteWorkFlowDocumentCompleted2 != DeleteWorkFlowDocumentCompleted3));
             }
             // Remove returns the snapshot unchanged for null or absent handlers.
             remove {
-                DeleteWorkFlowDocumentCompletedEventHandler DeleteWorkFlowDocumentCompleted2 = this.dl;
+                DeleteWorkFlowDocumentCompletedEventHandler DeleteWorkFlowDocumentCompleted2 = this.deleteWorkFlowDocumentCompleted;
                 DeleteWorkFlowDocumentCompletedEventHandler DeleteWorkFlowDocumentCompleted3;
                 do {
                     DeleteWorkFlowDocumentCompleted3 = DeleteWorkFlowDocumentCompleted2;
                     DeleteWorkFlowDocumentCompletedEventHandler DeleteWorkFlowDocumentCompleted4 = ((DeleteWorkFlowDocumentCompletedEventHandler)(System.Delegate.Remove(DeleteWorkFlowDocumentCompleted3, value)));
-                    DeleteWorkFlowDocumentCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dl, DeleteWorkFlowDocumentCompleted4, DeleteWorkFlowDocumentCompleted3);
+                    DeleteWorkFlowDocumentCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.deleteWorkFlowDocumentCompleted, DeleteWorkFlowDocumentCompleted4, DeleteWorkFlowDocumentCompleted3);
                 }
                 while ((DeleteWorkFlowDocumentCompleted2 != DeleteWorkFlowDocumentCompleted3));
             }
@@ -778,25 +778,25 @@ namespace DorneFen.WorkFlowService {
         /// </summary>
         public event WorkFlowDocumentRootPathCompletedEventHandler WorkFlowDocumentRootPathCompleted {
             add {
-                WorkFlowDocumentRootPathCompletedEventHandler WorkFlowDocumentRootPathCompleted2 = this.dm;
+                WorkFlowDocumentRootPathCompletedEventHandler WorkFlowDocumentRootPathCompleted2 = this.workFlowDocumentRootPathCompleted;
                 WorkFlowDocumentRootPathCompletedEventHandler WorkFlowDocumentRootPathCompleted3;
                 do {
                     WorkFlowDocumentRootPathCompleted3 = WorkFlowDocumentRootPathCompleted2;
                     WorkFlowDocumentRootPathCompletedEventHandler WorkFlowDocumentRootPathCompleted4 = ((WorkFlowDocumentRootPathCompletedEventHandler)(System.Delegate.Combine(WorkFlowDocumentRootPathCompleted3, value)));
                     // A refused write means another thread got there first, and the loop repeats
                     // with its list.
-                    WorkFlowDocumentRootPathCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dm, WorkFlowDocumentRootPathCompleted4, WorkFlowDocumentRootPathCompleted3);
+                    WorkFlowDocumentRootPathCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.workFlowDocumentRootPathCompleted, WorkFlowDocumentRootPathCompleted4, WorkFlowDocumentRootPathCompleted3);
                 }
                 while ((WorkFlowDocumentRootPathCompleted2 != WorkFlowDocumentRootPathCompleted3));
             }
             // The last occurrence of the handler is removed, following the same retry rule as add.
             remove {
-                WorkFlowDocumentRootPathCompletedEventHandler WorkFlowDocumentRootPathCompleted2 = this.dm;
+                WorkFlowDocumentRootPathCompletedEventHandler WorkFlowDocumentRootPathCompleted2 = this.workFlowDocumentRootPathCompleted;
                 WorkFlowDocumentRootPathCompletedEventHandler WorkFlowDocumentRootPathCompleted3;
                 do {
                     WorkFlowDocumentRootPathCompleted3 = WorkFlowDocumentRootPathCompleted2;
                     WorkFlowDocumentRootPathCompletedEventHandler WorkFlowDocumentRootPathCompleted4 = ((WorkFlowDocumentRootPathCompletedEventHandler)(System.Delegate.Remove(WorkFlowDocumentRootPathCompleted3, value)));
-                    WorkFlowDocumentRootPathCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.dm, WorkFlowDocumentRootPathCompleted4, WorkFlowDocumentRootPathCompleted3);
+                    WorkFlowDocumentRootPathCompleted2 = System.Threading.Interlocked.CompareExchange(ref this.workFlowDocumentRootPathCompleted, WorkFlowDocumentRootPathCompleted4, WorkFlowDocumentRootPathCompleted3);
                 }
                 while ((WorkFlowDocumentRootPathCompleted2 != WorkFlowDocumentRootPathCompleted3));
             }
