@@ -11,16 +11,15 @@ namespace DorneFen
         /// <summary>
         /// 得到云端同步文件
         /// </summary>
-        public string getCloudHashFilePath(string userdID)
+        public string getCloudHashFilePath(string userID)
         {
-            string hashFile = rootHash + userdID;
-            bool isExsit = PubData.CaldebexWebService.CheckCloudFileExist(hashFile);
-            if (isExsit)
+            string hashFile = rootHash + userID;
+            bool exists = PubData.CaldebexWebService.CheckCloudFileExist(hashFile);
+            if (exists)
             {
                 string cloudDir = PubData.CaldebexWebService.GetCloudFileDirectory(hashFile);
                 string fileType = ".db";
-                string resPath = System.IO.Path.Combine(cloudDir, hashFile + fileType);
-                return resPath;
+                return System.IO.Path.Combine(cloudDir, hashFile + fileType);
             }
             return "";
         }
@@ -28,9 +27,9 @@ namespace DorneFen
         /// 将本地数据库
         /// 上传到云端共享目录，待其他机器同步更新
         /// </summary>
-        public void Upload(string userdID, string dbPath, System.Windows.Forms.ProgressBar progressBar1, System.Windows.Forms.Label lblProcess)
+        public void Upload(string userID, string dbPath, System.Windows.Forms.ProgressBar progressBar, System.Windows.Forms.Label lblProcess)
         {
-            string hashFile = rootHash + userdID;
+            string hashFile = rootHash + userID;
             if (System.IO.File.Exists(dbPath))
             {
                 //先复制到临时文件
@@ -43,7 +42,7 @@ namespace DorneFen
                 //生成文件扩展名
                 string fileType = System.IO.Path.GetExtension(tmppath);
                 string cloudDir = PubData.CaldebexWebService.GetCloudFileDirectory(hashFile);
-                sendFiles(tmppath, cloudDir, hashFile + fileType, progressBar1, lblProcess);
+                sendFiles(tmppath, cloudDir, hashFile + fileType, progressBar, lblProcess);
                 if (System.IO.File.Exists(tmppath))
                 {//文件存在先删除
                     System.IO.File.Delete(tmppath);
@@ -53,17 +52,17 @@ namespace DorneFen
         /// <summary>
         /// 从云端下载同步文件到本地临时文件
         /// </summary>
-        public void Download(string userdID, string dbPath, System.Windows.Forms.ProgressBar progressBar1, System.Windows.Forms.Label lblProcess)
+        public void Download(string userID, string dbPath, System.Windows.Forms.ProgressBar progressBar, System.Windows.Forms.Label lblProcess)
         {
             string localTmpPath = System.IO.Path.ChangeExtension(dbPath, null) + "bak" + System.IO.Path.GetExtension(dbPath);
             if (System.IO.File.Exists(localTmpPath))
             {
                 System.IO.File.Delete(localTmpPath);
             }
-            string cloudUpdatedHashFile = this.getCloudHashFilePath(userdID);
+            string cloudUpdatedHashFile = this.getCloudHashFilePath(userID);
             if (cloudUpdatedHashFile != "")
             {
-                DownOneFile(cloudUpdatedHashFile, localTmpPath, progressBar1, lblProcess);
+                DownOneFile(cloudUpdatedHashFile, localTmpPath, progressBar, lblProcess);
             }
         }
         /// <summary>
@@ -72,7 +71,7 @@ namespace DorneFen
         /// <param name="filePath">要发送的文件</param>
         /// <param name="targetPath">要传的目录 为空则是源文件目录</param>
         /// <param name="targetName">要传的文件名 为空则是源文件名 </param>
-        private void sendFiles(string filePath, string targetPath, string targetName, System.Windows.Forms.ProgressBar progressBar1, System.Windows.Forms.Label lblProcess)
+        private void sendFiles(string filePath, string targetPath, string targetName, System.Windows.Forms.ProgressBar progressBar, System.Windows.Forms.Label lblProcess)
         {
             long maxLength = 1024000;//1Mb
             if (targetPath.Length > 3)
@@ -111,10 +110,10 @@ namespace DorneFen
                         PubData.CaldebexWebService.ReceiveString(strFile, i, targetPath + fileName);
                     }
                     i = i + 1;
-                    if (progressBar1 != null)
+                    if (progressBar != null)
                     {
-                        progressBar1.Value = (int)((startIndex * 100.0) / size);
-                        lblProcess.Text = "进度：" + progressBar1.Value + "/100";
+                        progressBar.Value = (int)((startIndex * 100.0) / size);
+                        lblProcess.Text = "进度：" + progressBar.Value + "/100";
                         System.Windows.Forms.Application.DoEvents();
                     }
                 }
@@ -124,7 +123,7 @@ namespace DorneFen
                 fs.Close();
             }
         }
-        private void DownOneFile(string RemotePath, string Localpath, System.Windows.Forms.ProgressBar progressBar1, System.Windows.Forms.Label lblProcess)
+        private void DownOneFile(string RemotePath, string Localpath, System.Windows.Forms.ProgressBar progressBar, System.Windows.Forms.Label lblProcess)
         {
             long Filelength = PubData.CaldebexWebService.GetFileLength(RemotePath);
             int Readlength = 1024000;//1M
@@ -137,10 +136,10 @@ namespace DorneFen
             {
                 for (int i = 0; i <= end; i++)
                 {
-                    if (progressBar1 != null)
+                    if (progressBar != null)
                     {
-                        progressBar1.Value = end > 0 ? (int)((i * 100.0) / end) : 100;
-                        lblProcess.Text = "进度：" + progressBar1.Value + "/100";
+                        progressBar.Value = end > 0 ? (int)((i * 100.0) / end) : 100;
+                        lblProcess.Text = "进度：" + progressBar.Value + "/100";
                         System.Windows.Forms.Application.DoEvents();
                     }
                     if (i == 0)

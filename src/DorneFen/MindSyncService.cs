@@ -24,8 +24,7 @@ namespace DorneFen
         {
             //取文件扩展名
             string fileType = localPath.Substring(localPath.LastIndexOf("."));
-            string mapBakPath = localPath.Replace(fileType, "bak" + fileType);
-            return mapBakPath;
+            return localPath.Replace(fileType, "bak" + fileType);
         }
         /// <summary>
         /// 从服务器文件下载到本地备份文件
@@ -33,10 +32,10 @@ namespace DorneFen
         /// <param name="localPath">本地文件</param>
         /// <param name="serverPath">服务器文件</param>
         /// <returns>返回本地文件应该更新文件名(以前的文件名＋bak)</returns>
-        public string DownloadSolution(string userdID, string localPath, string serverPath)
+        public string DownloadSolution(string userID, string localPath, string serverPath)
         {
             long current = 0, total = 0;
-            return DownloadSolution(userdID, localPath, serverPath, ref current, ref total);
+            return DownloadSolution(userID, localPath, serverPath, ref current, ref total);
         }
         /// <summary>
         /// 从服务器文件下载到本地备份文件
@@ -44,7 +43,7 @@ namespace DorneFen
         /// <param name="localPath">本地文件</param>
         /// <param name="serverPath">服务器文件</param>
         /// <returns>返回本地文件应该更新文件名(以前的文件名＋bak)</returns>
-        public string DownloadSolution(string userdID, string localPath, string serverPath, ref long current, ref long total)
+        public string DownloadSolution(string userID, string localPath, string serverPath, ref long current, ref long total)
         {
             string bakPath = Path.ChangeExtension(localPath, null) + "bak" + Path.GetExtension(localPath);
             if (System.IO.File.Exists(bakPath))
@@ -124,9 +123,9 @@ namespace DorneFen
             }
             return rslt;
         }
-        public void UploadMindSolution(string userdID, string localPath, ref long current, ref long total)
+        public void UploadMindSolution(string userID, string localPath, ref long current, ref long total)
         {
-            string serverLnPath = PubData.CaldebexWebService.GetMindFileSolutionPath(userdID);
+            string serverLnPath = PubData.CaldebexWebService.GetMindFileSolutionPath(userID);
             if (File.Exists(localPath) && (serverLnPath != ""))
             {
                 string tmpPath = Path.ChangeExtension(localPath, null) + "tmp" + Path.GetExtension(localPath);
