@@ -6,16 +6,16 @@ namespace CyreDor
 {
     /// <summary>
     /// Shows a thumbnail scaled into a cached background bitmap. selectRect is in full-image
-    /// pixels, where full size = thumbnail size / thumbailRate.
+    /// pixels, where full size = thumbnail size / thumbnailRate.
     /// </summary>
     public class ThumbnailView : Control
     {
         public event EventHandler SelectRectChange;
         private Image thumbnailImage = null;
         
-        private float thumbailRate = 1f;
-        private int thumbnailWidth = 0;
-        private int thumbnailHeight = 0;
+        private float thumbnailRate = 1f;
+        private int fullImageWidth = 0;
+        private int fullImageHeight = 0;
         private float rate = 1f;
         private Rectangle selectRect;
         private Rectangle rectArea;
@@ -44,7 +44,7 @@ namespace CyreDor
         {
             get
             {
-                return thumbailRate;
+                return thumbnailRate;
             }
         }
 
@@ -68,13 +68,13 @@ namespace CyreDor
         public void SetThumbnailImage(Image thumbImage, float thumbRate)
         {
             this.thumbnailImage = thumbImage;
-            this.thumbailRate = thumbRate;
-            LoadThumnail();
+            this.thumbnailRate = thumbRate;
+            LoadThumbnail();
             Invalidate();
         }
 
         /// <summary>
-        /// BackgroundImage is the bitmap built by LoadThumnail, so it is disposed too.
+        /// BackgroundImage is the bitmap built by LoadThumbnail, so it is disposed too.
         /// </summary>
         public void ClearThumbnailImage()
         {
@@ -96,7 +96,7 @@ namespace CyreDor
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
-            LoadThumnail();
+            LoadThumbnail();
             Invalidate();
         }
 
@@ -112,12 +112,12 @@ namespace CyreDor
                 bool changeRect = false;
                 // Bounds are in full-image pixels, and strict as in ThumbnailAreaView: landing
                 // exactly on 0 or on the far limit is rejected.
-                if (cx > 0 && cx < thumbnailWidth - selectRect.Width)
+                if (cx > 0 && cx < fullImageWidth - selectRect.Width)
                 {
                     selectRect.X = cx;
                     changeRect = true;
                 }
-                if (cy > 0 && cy < thumbnailHeight - selectRect.Height)
+                if (cy > 0 && cy < fullImageHeight - selectRect.Height)
                 {
                     selectRect.Y = cy;
                     changeRect = true;
@@ -187,12 +187,12 @@ namespace CyreDor
                 int cx = (int)((currentLeft - imageArea.Left) * 1f / rate);
                 int cy = (int)((currentTop - imageArea.Top) * 1f / rate);
                 bool changedRect = false;
-                if (cx >= 0 && cx < thumbnailWidth - selectRect.Width)
+                if (cx >= 0 && cx < fullImageWidth - selectRect.Width)
                 {
                     selectRect.X = cx;
                     changedRect = true;
                 }
-                if (cy >= 0 && cy < thumbnailHeight - selectRect.Height)
+                if (cy >= 0 && cy < fullImageHeight - selectRect.Height)
                 {
                     selectRect.Y = cy;
                     changedRect = true;
@@ -241,7 +241,7 @@ namespace CyreDor
         /// bitmap, stretched as BackgroundImage. With no width or height (a minimized form) the
         /// last one stays until the next resize.
         /// </summary>
-        private void LoadThumnail()
+        private void LoadThumbnail()
         {
             if (ClientRectangle.Width == 0 || ClientRectangle.Height == 0)
                 return;
@@ -271,11 +271,11 @@ namespace CyreDor
                     int h = (int)(imageHeight * r);
                     imageArea = new Rectangle(ClientRectangle.Width / 2 - w / 2 + 2, ClientRectangle.Height / 2 - h / 2 + 2, w - 4, h - 4);
                     // rate maps full-image pixels to the screen. Example: a 400 px thumbnail of a
-                    // 4000 px image (rate 0.1) fitted at r 0.5 gives rate 0.05, and thumbnailWidth
+                    // 4000 px image (rate 0.1) fitted at r 0.5 gives rate 0.05, and fullImageWidth
                     // is 4000.
-                    rate = r * thumbailRate;
-                    thumbnailWidth = (int)(imageWidth / thumbailRate);
-                    thumbnailHeight = (int)(imageHeight / thumbailRate);
+                    rate = r * thumbnailRate;
+                    fullImageWidth = (int)(imageWidth / thumbnailRate);
+                    fullImageHeight = (int)(imageHeight / thumbnailRate);
                     g.DrawImage(thumbnailImage, imageArea);
                     g.DrawRectangle(Pens.Black, imageArea);
                 }
