@@ -247,15 +247,15 @@ namespace CyreDor
             int gmMinHeight = 14;
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
-            int lableWidth = 20;
-            int lableHeight = 12;
+            int labelWidth = 20;
+            int labelHeight = 12;
             
             PointF[] gmPoint = new PointF[]{
 				new PointF(sr.Left + gmStartX , sr.Top + gmStartY+2),
-				new PointF(sr.Left + gmStartX + lableWidth-4 , sr.Top + gmStartY+2),
-				new PointF(sr.Left + gmStartX  + lableWidth, sr.Top + gmStartY + (lableHeight/2) +2),
-				new PointF(sr.Left + gmStartX   + lableWidth-4, sr.Top + gmStartY + lableHeight +2),
-				new PointF(sr.Left + gmStartX , sr.Top + gmStartY + lableHeight+2)
+				new PointF(sr.Left + gmStartX + labelWidth-4 , sr.Top + gmStartY+2),
+				new PointF(sr.Left + gmStartX  + labelWidth, sr.Top + gmStartY + (labelHeight/2) +2),
+				new PointF(sr.Left + gmStartX   + labelWidth-4, sr.Top + gmStartY + labelHeight +2),
+				new PointF(sr.Left + gmStartX , sr.Top + gmStartY + labelHeight+2)
 			};
 
             g.DrawPolygon(Pens.Gray, gmPoint);
@@ -263,7 +263,7 @@ namespace CyreDor
             g.FillEllipse(Brushes.Gray, gmPoint[2].X - 8, gmPoint[2].Y - 2, 4, 4);
 
             Font gmFont = new Font("微软雅黑", 9f);
-            int currentX = sr.Left + gmStartX + lableWidth + 10;
+            int currentX = sr.Left + gmStartX + labelWidth + 10;
             int currentY = sr.Top + gmStartY - vscrollBar.Value;
             if (tagCollection.TagButtons != null && tagCollection.TagButtons.Count > 0)
             {
@@ -294,7 +294,7 @@ namespace CyreDor
                     // own height plus 12.
                     if (currentX + tagWidth + tagSpaceWidth + 12 > sr.Width)
                     {
-                        currentX = sr.Left + gmStartX + lableWidth + 10;
+                        currentX = sr.Left + gmStartX + labelWidth + 10;
                         currentY += tagHeight + tagSplitHeight;
                     }
                     if (activeTagButton == tagButton)
@@ -312,11 +312,11 @@ namespace CyreDor
                         tagBrush = Brushes.LightSteelBlue;
                     }
                     // The hit and outline rectangle extends 2 px beyond the text box on each side.
-                    Rectangle group = new Rectangle(currentX - 2, currentY - 2, tagWidth + 4, tagHeight + 4);
-                    tagRowRects.Add(group, tagButton);
-                    PointF[] gmPoint1 = CreateTagPoint(group.Left, group.Top, group.Width, group.Height);
-                    g.FillPolygon(tagBrush, gmPoint1);
-                    g.DrawPolygon(tagPen, gmPoint1);
+                    Rectangle tagRect = new Rectangle(currentX - 2, currentY - 2, tagWidth + 4, tagHeight + 4);
+                    tagRowRects.Add(tagRect, tagButton);
+                    PointF[] tagPoints = CreateTagPoint(tagRect.Left, tagRect.Top, tagRect.Width, tagRect.Height);
+                    g.FillPolygon(tagBrush, tagPoints);
+                    g.DrawPolygon(tagPen, tagPoints);
 
                     g.DrawString(tagButton.Text, gmFont, Brushes.DimGray, currentX, currentY);
                     if (tagButton.Num != "")
@@ -347,16 +347,16 @@ namespace CyreDor
                 // than a tag height.
                 if (currentX + 18 > sr.Width)
                 {
-                    currentX = sr.Left + gmStartX + lableWidth + 10;
+                    currentX = sr.Left + gmStartX + labelWidth + 10;
                     currentY = currentY + 18 + tagSplitHeight;
                 }
-                Rectangle rectDel = new Rectangle(currentX - 2, currentY, 18, 18);
-                rectAdd = rectDel;
-                Pen delPen = new Pen(Color.Gray, 1.2f);
-                g.DrawEllipse(delPen, rectDel);
-                g.DrawLine(delPen, rectDel.Left + 4, rectDel.Top + rectDel.Height / 2, rectDel.Right - 4, rectDel.Top + rectDel.Height / 2);
-                g.DrawLine(delPen, rectDel.Left + rectDel.Width / 2, rectDel.Top + 4, rectDel.Left + rectDel.Width / 2, rectDel.Bottom - 4);
-                delPen.Dispose();
+                Rectangle rectPlus = new Rectangle(currentX - 2, currentY, 18, 18);
+                rectAdd = rectPlus;
+                Pen plusPen = new Pen(Color.Gray, 1.2f);
+                g.DrawEllipse(plusPen, rectPlus);
+                g.DrawLine(plusPen, rectPlus.Left + 4, rectPlus.Top + rectPlus.Height / 2, rectPlus.Right - 4, rectPlus.Top + rectPlus.Height / 2);
+                g.DrawLine(plusPen, rectPlus.Left + rectPlus.Width / 2, rectPlus.Top + 4, rectPlus.Left + rectPlus.Width / 2, rectPlus.Bottom - 4);
+                plusPen.Dispose();
             }
             // Adding back the scroll value keeps totalRend fixed while scrolling. Example: a last
             // row at y 70 with Value 30 gives 70 + 24 + 30 = 124.
@@ -370,14 +370,14 @@ namespace CyreDor
         /// mid-height on the right. Example: (0, 0, 66, 20) gives (0,0) (58,0) (66,10) (58,20)
         /// (0,20).
         /// </summary>
-        public PointF[] CreateTagPoint(int left, int top, int markerWidth, int markerHeigt)
+        public PointF[] CreateTagPoint(int left, int top, int markerWidth, int markerHeight)
         {
             PointF[] gmPoint = new PointF[]{
 				new PointF(left , top),
 				new PointF(left + markerWidth - tagSpaceWidth, top),
-				new PointF(left+markerWidth , top + markerHeigt/2),
-				new PointF(left+markerWidth - tagSpaceWidth, top+markerHeigt),
-				new PointF(left , top + markerHeigt)
+				new PointF(left+markerWidth , top + markerHeight/2),
+				new PointF(left+markerWidth - tagSpaceWidth, top+markerHeight),
+				new PointF(left , top + markerHeight)
 			};
             return gmPoint;
         }
@@ -389,14 +389,14 @@ namespace CyreDor
         /// </summary>
         private TagButton TagButtonInNodeRow(MouseEventArgs e)
         {
-            IEnumerator ie = tagRowRects.Keys.GetEnumerator();
-            IEnumerator ie1 = tagRowRects.Values.GetEnumerator();
-            while (ie.MoveNext() && ie1.MoveNext())
+            IEnumerator rectEnumerator = tagRowRects.Keys.GetEnumerator();
+            IEnumerator tagEnumerator = tagRowRects.Values.GetEnumerator();
+            while (rectEnumerator.MoveNext() && tagEnumerator.MoveNext())
             {
-                Rectangle r = (Rectangle)ie.Current;
+                Rectangle r = (Rectangle)rectEnumerator.Current;
                 if (r.Left <= e.X && r.Left + r.Width >= e.X && r.Top <= e.Y && r.Top + r.Height >= e.Y)
                 {
-                    return (TagButton)ie1.Current;
+                    return (TagButton)tagEnumerator.Current;
                 }
             }
             return null;
