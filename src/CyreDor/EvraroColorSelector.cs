@@ -231,14 +231,14 @@ namespace CyreDor
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            int oldDrag = this.activeColorIndex;
+            int oldActiveIndex = this.activeColorIndex;
             this.activeColorIndex = -1;
             int n = NodeInNodeRow(e);
             if (n >= 0)
             {
                 this.activeColorIndex = n;
             }
-            if (this.activeColorIndex != oldDrag)
+            if (this.activeColorIndex != oldActiveIndex)
             {
                 if (this.activeColorIndex >= 0)
                 {

@@ -341,20 +341,20 @@ namespace CyreDor
         private void DrawDateImage(Graphics g, Rectangle sr)
         {
             int PicWidth = 16;
-            int PicHeigth = 16;
+            int PicHeight = 16;
             int PicOffsetTop = 2;
             Pen p = new Pen(ForeColor, 1f);
             Font f = new Font("微软雅黑", 7f);
             int left = sr.Left + (sr.Width - PicWidth) / 2;
-            int top = sr.Top + (sr.Height - PicHeigth) / 2;
-            g.DrawRectangle(p, left, top + PicOffsetTop, PicWidth, PicHeigth - PicOffsetTop);
+            int top = sr.Top + (sr.Height - PicHeight) / 2;
+            g.DrawRectangle(p, left, top + PicOffsetTop, PicWidth, PicHeight - PicOffsetTop);
             g.DrawLine(p, left + 4, top, left + 4, top + PicOffsetTop);
             g.DrawLine(p, left + PicWidth - 4, top, left + PicWidth - 4, top + PicOffsetTop);
             if (!emptyValue)
             {
                 string str = value.Day.ToString();
                 SizeF sf = g.MeasureString(str, f);
-                using (SolidBrush brush = new SolidBrush(this.ForeColor)) g.DrawString(str, f, brush, left + (PicWidth - (int)sf.Width) / 2, top + (PicHeigth - (int)sf.Height + PicOffsetTop) / 2);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor)) g.DrawString(str, f, brush, left + (PicWidth - (int)sf.Width) / 2, top + (PicHeight - (int)sf.Height + PicOffsetTop) / 2);
             }
             p.Dispose();
             f.Dispose();
@@ -477,14 +477,14 @@ namespace CyreDor
         /// </summary>
         public static uint HIWORD(int n)
         {
-            return ((uint)((((uint)(n)) >> 16) & 0xFFFF));
+            return (((uint)n) >> 16) & 0xFFFF;
         }
 
         public override bool PreProcessMessage(ref System.Windows.Forms.Message m)
         {
             if (m.Msg == (int)((WM_REFLECT + WM_COMMAND)))
             {
-                uint n = (uint)HIWORD((int)m.WParam);
+                uint n = HIWORD((int)m.WParam);
                 // Returning false stops a reflected drop-down notification from being treated as
                 // pre-processed, so it reaches WndProc.
                 if (n == CBN_DROPDOWN) return false;
@@ -503,7 +503,7 @@ namespace CyreDor
             }
             else if (m.Msg == (int)((WM_REFLECT + WM_COMMAND)))
             {
-                switch ((uint)HIWORD((int)m.WParam))
+                switch (HIWORD((int)m.WParam))
                 {
                     case CBN_DROPDOWN:
                         AutoDropDown();
