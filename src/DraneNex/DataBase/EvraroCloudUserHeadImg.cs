@@ -10,10 +10,10 @@ namespace DraneNex.DataBase {
 		/// Document key for the stored record; no constructor here assigns it.
 		/// </summary>
 		public ObjectId _id;
-		private string Usid;
-		private string Hdiurl;
-		private DateTime Ctime;
-		private DateTime Utime;
+		private string userId;
+		private string headImgUrl;
+		private DateTime createTime;
+		private DateTime updateTime;
 		
 		/// <summary>
 		/// Kept for the BSON serializer to build instances on read.
@@ -32,23 +32,23 @@ namespace DraneNex.DataBase {
 		
 		//Generate Properties
 		public String UserId{
-			get { return this.Usid; }
-			set { this.Usid = value; }
+			get { return this.userId; }
+			set { this.userId = value; }
 		}
 		
 		public String HeadImgUrl{
-			get { return this.Hdiurl; }
-			set { this.Hdiurl = value; }
+			get { return this.headImgUrl; }
+			set { this.headImgUrl = value; }
 		}
 		
 		public DateTime CreateTime{
-			get { return this.Ctime; }
-			set { this.Ctime = value; }
+			get { return this.createTime; }
+			set { this.createTime = value; }
 		}
 		
 		public DateTime UpdateTime{
-			get { return this.Utime; }
-			set { this.Utime = value; }
+			get { return this.updateTime; }
+			set { this.updateTime = value; }
 		}
 		
 		

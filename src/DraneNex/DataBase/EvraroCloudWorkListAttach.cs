@@ -10,11 +10,11 @@ namespace DraneNex.DataBase {
 		/// <summary>
 		/// 存在于网盘的URL
 		/// </summary>
-		private string Furl;
+		private string fileUrl;
 		/// <summary>
 		/// WORKLIST文件服务路径
 		/// </summary>
-		private string Srpath;
+		private string serverPath;
 		
 		/// <summary>
 		/// Parameterless form used when the BSON serializer rebuilds a stored document.
@@ -34,16 +34,16 @@ namespace DraneNex.DataBase {
 		/// 存在于网盘的URL
 		/// </summary>
 		public String FileUrl{
-			get { return this.Furl; }
-			set { this.Furl = value; }
+			get { return this.fileUrl; }
+			set { this.fileUrl = value; }
 		}
 		
 		/// <summary>
 		/// WORKLIST文件服务路径
 		/// </summary>
 		public String ServerPath{
-			get { return this.Srpath; }
-			set { this.Srpath = value; }
+			get { return this.serverPath; }
+			set { this.serverPath = value; }
 		}
 		
 	}

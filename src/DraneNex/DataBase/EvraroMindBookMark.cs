@@ -22,19 +22,19 @@ namespace DraneNex.DataBase {
 		/// <summary>
 		/// 思维导图guid
 		/// </summary>
-		private string Mapid;
+		private string mapGuid;
 		/// <summary>
 		/// 描述
 		/// </summary>
-		private int Desc;
+		private int description;
 		/// <summary>
 		/// 创建人
 		/// </summary>
-		private string Cter;
+		private string creator;
 		/// <summary>
 		/// 创建时间
 		/// </summary>
-		private DateTime Ctime;
+		private DateTime createTime;
 		
 		/// <summary>
 		/// Parameterless form for the serializer. CreateTime then comes from the stored document,
@@ -83,32 +83,32 @@ namespace DraneNex.DataBase {
 		/// 思维导图guid
 		/// </summary>
 		public String MapGuid{
-			get { return this.Mapid; }
-			set { this.Mapid = value; }
+			get { return this.mapGuid; }
+			set { this.mapGuid = value; }
 		}
 		
 		/// <summary>
 		/// 描述
 		/// </summary>
 		public int Description{
-			get { return this.Desc; }
-			set { this.Desc = value; }
+			get { return this.description; }
+			set { this.description = value; }
 		}
 		
 		/// <summary>
 		/// 创建人
 		/// </summary>
 		public String Creator{
-			get { return this.Cter; }
-			set { this.Cter = value; }
+			get { return this.creator; }
+			set { this.creator = value; }
 		}
 		
 		/// <summary>
 		/// 创建时间
 		/// </summary>
 		public DateTime CreateTime{
-			get { return this.Ctime; }
-			set { this.Ctime = value; }
+			get { return this.createTime; }
+			set { this.createTime = value; }
 		}
 		
 	}

@@ -14,7 +14,7 @@ namespace DraneNex.DataBase {
 		/// <summary>
 		/// 地图id
 		/// </summary>
-		private string Mapid;
+		private string mapGuid;
 		/// <summary>
 		/// 用户名/邮箱
 		/// </summary>
@@ -26,7 +26,7 @@ namespace DraneNex.DataBase {
 		/// <summary>
 		/// 筛选器内容
 		/// </summary>
-		private string Cont;
+		private string content;
 		
 		/// <summary>
 		/// Parameterless form for the serializer; leaves every field null.
@@ -57,8 +57,8 @@ namespace DraneNex.DataBase {
 		/// 地图id
 		/// </summary>
 		public String MapGuid{
-			get { return this.Mapid; }
-			set { this.Mapid = value; }
+			get { return this.mapGuid; }
+			set { this.mapGuid = value; }
 		}
 		
 		/// <summary>
@@ -81,8 +81,8 @@ namespace DraneNex.DataBase {
 		/// 筛选器内容
 		/// </summary>
 		public String Content{
-			get { return this.Cont; }
-			set { this.Cont = value; }
+			get { return this.content; }
+			set { this.content = value; }
 		}
 		
 	}

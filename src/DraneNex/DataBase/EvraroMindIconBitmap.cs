@@ -22,7 +22,7 @@ namespace DraneNex.DataBase {
 		/// <summary>
 		/// 图标内容
 		/// </summary>
-		private string Cont;
+		private string content;
 		/// <summary>
 		/// 序号
 		/// </summary>
@@ -71,8 +71,8 @@ namespace DraneNex.DataBase {
 		/// 图标内容
 		/// </summary>
 		public String Content{
-			get { return this.Cont; }
-			set { this.Cont = value; }
+			get { return this.content; }
+			set { this.content = value; }
 		}
 		
 		/// <summary>

@@ -22,7 +22,7 @@ namespace DraneNex.DataBase {
 		/// <summary>
 		/// 组内图标的GUID
 		/// </summary>
-		private string Cguid;
+		private string childGuid;
 		
 		/// <summary>
 		/// Parameterless form for the serializer.
@@ -66,8 +66,8 @@ namespace DraneNex.DataBase {
 		/// </summary>
 		public String ChildGuid{
 			// This holds one string; nothing here splits or checks the GUIDs in it.
-			get { return this.Cguid; }
-			set { this.Cguid = value; }
+			get { return this.childGuid; }
+			set { this.childGuid = value; }
 		}
 		
 	}

@@ -15,12 +15,12 @@ namespace DraneNex.DataBase {
 		/// <summary>
 		/// 总内容
 		/// </summary>
-		private string Cont;
+		private string description;
 		private string type;
 		/// <summary>
 		/// 导图状态
 		/// </summary>
-		private string Stus;
+		private string status;
 		/// <summary>
 		/// 主题色
 		/// </summary>
@@ -34,36 +34,36 @@ namespace DraneNex.DataBase {
 		/// <summary>
 		/// 创建人
 		/// </summary>
-		private string Cter;
+		private string creator;
 		/// <summary>
 		/// 添加时间
 		/// </summary>
-		private DateTime Ctime;
+		private DateTime createTime;
 		/// <summary>
 		/// 用户
 		/// </summary>
-		private string Uid;
+		private string userID;
 		/// <summary>
 		/// 附属于
 		/// </summary>
-		private string Fguid;
+		private string fatherGuid;
 		/// <summary>
 		/// 修改时间
 		/// </summary>
-		private DateTime Mtime;
+		private DateTime modifyTime;
 		private int serNum;
 		/// <summary>
 		/// 可能关联的其它地图GUID，;号分割
 		/// </summary>
-		private String Reguid;
+		private String relateMapGUID;
 		/// <summary>
 		/// 标签集 id,id
 		/// </summary>
-		private string Tagst;
+		private string tagList;
 		/// <summary>
 		/// 内容哈希
 		/// </summary>
-		private string Has;
+		private string hash;
 		/// <summary>
 		/// 地图元素数
 		/// </summary>
@@ -151,9 +151,9 @@ namespace DraneNex.DataBase {
 		/// 总内容
 		/// </summary>
 		public String Description{
-			// Backed by the field Cont. The value is stored under this property's name.
-			get { return this.Cont; }
-			set { this.Cont = value; }
+			// Backed by the field description. The value is stored under this property's name.
+			get { return this.description; }
+			set { this.description = value; }
 		}
 		
 		public String Type{
@@ -166,16 +166,16 @@ namespace DraneNex.DataBase {
 		/// </summary>
 		public String RelateMapGUID{
 			// For example, two related maps are held as "g1;g2".
-			get { return this.Reguid; }
-			set { this.Reguid = value; }
+			get { return this.relateMapGUID; }
+			set { this.relateMapGUID = value; }
 		}
 		
 		/// <summary>
 		/// 导图状态
 		/// </summary>
 		public String Status{
-			get { return this.Stus; }
-			set { this.Stus = value; }
+			get { return this.status; }
+			set { this.status = value; }
 		}
 		
 		/// <summary>
@@ -208,40 +208,40 @@ namespace DraneNex.DataBase {
 		/// 创建人
 		/// </summary>
 		public String Creator{
-			get { return this.Cter; }
-			set { this.Cter = value; }
+			get { return this.creator; }
+			set { this.creator = value; }
 		}
 		
 		/// <summary>
 		/// 添加时间
 		/// </summary>
 		public DateTime CreateTime{
-			get { return this.Ctime; }
-			set { this.Ctime = value; }
+			get { return this.createTime; }
+			set { this.createTime = value; }
 		}
 		
 		/// <summary>
 		/// 用户
 		/// </summary>
 		public String UserID{
-			get { return this.Uid; }
-			set { this.Uid = value; }
+			get { return this.userID; }
+			set { this.userID = value; }
 		}
 		
 		/// <summary>
 		/// 附属于
 		/// </summary>
 		public String FatherGuid{
-			get { return this.Fguid; }
-			set { this.Fguid = value; }
+			get { return this.fatherGuid; }
+			set { this.fatherGuid = value; }
 		}
 		
 		/// <summary>
 		/// 修改时间
 		/// </summary>
 		public DateTime ModifyTime{
-			get { return this.Mtime; }
-			set { this.Mtime = value; }
+			get { return this.modifyTime; }
+			set { this.modifyTime = value; }
 		}
 		
 		public int SerNum{
@@ -255,8 +255,8 @@ namespace DraneNex.DataBase {
 		public String TagList{
 			// For example, two tags are held as "t1,t2". A new map starts with an empty string
 			// here.
-			get { return this.Tagst; }
-			set { this.Tagst = value; }
+			get { return this.tagList; }
+			set { this.tagList = value; }
 		}
 		
 		/// <summary>
@@ -265,8 +265,8 @@ namespace DraneNex.DataBase {
 		public String Hash{
 			// Nothing here computes this hash from Description. Whoever changes the content must
 			// update it.
-			get { return this.Has; }
-			set { this.Has = value; }
+			get { return this.hash; }
+			set { this.hash = value; }
 		}
 		
 		/// <summary>

@@ -10,7 +10,7 @@ namespace DraneNex.DataBase {
 		/// <summary>
 		/// 地图id
 		/// </summary>
-		private string Mapid;
+		private string mapGuid;
 		/// <summary>
 		/// 用户名
 		/// </summary>
@@ -18,7 +18,7 @@ namespace DraneNex.DataBase {
 		/// <summary>
 		/// 用户配置
 		/// </summary>
-		private string Cont;
+		private string content;
 		
 		/// <summary>
 		/// Parameterless form for the serializer; leaves every field null.
@@ -39,8 +39,8 @@ namespace DraneNex.DataBase {
 		/// 地图id
 		/// </summary>
 		public String MapGuid{
-			get { return this.Mapid; }
-			set { this.Mapid = value; }
+			get { return this.mapGuid; }
+			set { this.mapGuid = value; }
 		}
 		
 		/// <summary>
@@ -55,8 +55,8 @@ namespace DraneNex.DataBase {
 		/// 用户配置
 		/// </summary>
 		public String Content{
-			get { return this.Cont; }
-			set { this.Cont = value; }
+			get { return this.content; }
+			set { this.content = value; }
 		}
 		
 	}

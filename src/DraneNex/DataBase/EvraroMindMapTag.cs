@@ -18,11 +18,11 @@ namespace DraneNex.DataBase {
 		/// <summary>
 		/// 创建人
 		/// </summary>
-		private string Cter;
+		private string creator;
 		/// <summary>
 		/// 创建时间
 		/// </summary>
-		private DateTime Ctime;
+		private DateTime createTime;
 		
 		/// <summary>
 		/// Parameterless form for the serializer.
@@ -60,16 +60,16 @@ namespace DraneNex.DataBase {
 		/// 创建人
 		/// </summary>
 		public String Creator{
-			get { return this.Cter; }
-			set { this.Cter = value; }
+			get { return this.creator; }
+			set { this.creator = value; }
 		}
 		
 		/// <summary>
 		/// 创建时间
 		/// </summary>
 		public DateTime CreateTime{
-			get { return this.Ctime; }
-			set { this.Ctime = value; }
+			get { return this.createTime; }
+			set { this.createTime = value; }
 		}
 		
 	}

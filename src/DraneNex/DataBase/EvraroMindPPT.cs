@@ -9,13 +9,13 @@ namespace DraneNex.DataBase {
 		public ObjectId _id;
 		private string guid;
 		private string name;
-		private string Cont;
+		private string commentary;
 		private string type;
-		private string Cter;
-		private DateTime Ctime;
-		private string Uid;
-		private string Fguid;
-		private DateTime Mtime;
+		private string creator;
+		private DateTime createTime;
+		private string userID;
+		private string fatherGuid;
+		private DateTime modifyTime;
 		private int serNum;
 		private string tagList;
 		private int mapNum;
@@ -61,11 +61,11 @@ namespace DraneNex.DataBase {
 		}
 		
 		/// <summary>
-		/// Backed by the field Cont. The value is stored under this property's name.
+		/// Backed by the field commentary. The value is stored under this property's name.
 		/// </summary>
 		public String Commentary{
-			get { return this.Cont; }
-			set { this.Cont = value; }
+			get { return this.commentary; }
+			set { this.commentary = value; }
 		}
 		
 		public String Type{
@@ -74,31 +74,31 @@ namespace DraneNex.DataBase {
 		}
 		
 		public String Creator{
-			get { return this.Cter; }
-			set { this.Cter = value; }
+			get { return this.creator; }
+			set { this.creator = value; }
 		}
 		
 		public DateTime CreateTime{
-			get { return this.Ctime; }
-			set { this.Ctime = value; }
+			get { return this.createTime; }
+			set { this.createTime = value; }
 		}
 		
 		public String UserID{
-			get { return this.Uid; }
-			set { this.Uid = value; }
+			get { return this.userID; }
+			set { this.userID = value; }
 		}
 		
 		public String FatherGuid{
-			get { return this.Fguid; }
-			set { this.Fguid = value; }
+			get { return this.fatherGuid; }
+			set { this.fatherGuid = value; }
 		}
 		
 		/// <summary>
 		/// Not set by the constructor, so it stays DateTime.MinValue until assigned.
 		/// </summary>
 		public DateTime ModifyTime{
-			get { return this.Mtime; }
-			set { this.Mtime = value; }
+			get { return this.modifyTime; }
+			set { this.modifyTime = value; }
 		}
 		
 		public int SerNum{

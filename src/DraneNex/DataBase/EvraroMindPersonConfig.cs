@@ -22,15 +22,15 @@ namespace DraneNex.DataBase {
 		/// <summary>
 		/// 用户名(可忽略)
 		/// </summary>
-		private string Uname;
+		private string userName;
 		/// <summary>
 		/// 创建人
 		/// </summary>
-		private string Cter;
+		private string creator;
 		/// <summary>
 		/// 创建时间
 		/// </summary>
-		private DateTime Ctime;
+		private DateTime createTime;
 		
 		/// <summary>
 		/// Parameterless form for the serializer; CreateTime then comes from the stored document.
@@ -78,24 +78,24 @@ namespace DraneNex.DataBase {
 		/// 用户名(可忽略)
 		/// </summary>
 		public String UserName{
-			get { return this.Uname; }
-			set { this.Uname = value; }
+			get { return this.userName; }
+			set { this.userName = value; }
 		}
 		
 		/// <summary>
 		/// 创建人
 		/// </summary>
 		public String Creator{
-			get { return this.Cter; }
-			set { this.Cter = value; }
+			get { return this.creator; }
+			set { this.creator = value; }
 		}
 		
 		/// <summary>
 		/// 创建时间
 		/// </summary>
 		public DateTime CreateTime{
-			get { return this.Ctime; }
-			set { this.Ctime = value; }
+			get { return this.createTime; }
+			set { this.createTime = value; }
 		}
 	}
 	

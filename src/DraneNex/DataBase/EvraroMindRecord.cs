@@ -22,7 +22,7 @@ namespace DraneNex.DataBase {
 		/// <summary>
 		/// 记录内容
 		/// </summary>
-		private string Cont;
+		private string content;
 		/// <summary>
 		/// 地图GUID
 		/// </summary>
@@ -30,7 +30,7 @@ namespace DraneNex.DataBase {
 		/// <summary>
 		/// 添加时间
 		/// </summary>
-		private DateTime Ctime;
+		private DateTime createTime;
 		
 		/// <summary>
 		/// Parameterless form for the serializer; CreateTime then comes from the stored document.
@@ -78,8 +78,8 @@ namespace DraneNex.DataBase {
 		/// 记录内容
 		/// </summary>
 		public String Content{
-			get { return this.Cont; }
-			set { this.Cont = value; }
+			get { return this.content; }
+			set { this.content = value; }
 		}
 		
 		/// <summary>
@@ -94,8 +94,8 @@ namespace DraneNex.DataBase {
 		/// 添加时间
 		/// </summary>
 		public DateTime CreateTime{
-			get { return this.Ctime; }
-			set { this.Ctime = value; }
+			get { return this.createTime; }
+			set { this.createTime = value; }
 		}
 		
 	}
