@@ -22,20 +22,20 @@ namespace DraneNex.DataServer
 		public bool ValidConnection()
 		{
 			SqlConnection SqlConn = VelvoVik.SQLService.SQL.DBConn();
-			bool validflas=false;
+			bool valid=false;
 			try
 			{
 				SqlConn.Open();
 				if (SqlConn.State == System.Data.ConnectionState.Open)
 				{
-					validflas = true;
+					valid = true;
 				}
 				SqlConn.Close();
-				return validflas;
+				return valid;
 			}
 			catch
 			{
-				return validflas;
+				return valid;
 			}
 			
 		}
@@ -61,7 +61,7 @@ namespace DraneNex.DataServer
 				paramStr=paramStr.Substring(1,paramStr.Length-1);
 				string sql=string.Format(strSql,dataBase,captionStr,paramStr);
 				
-				long strId = Convert.ToInt64(SqlHelper.ExecuteScalar(
+				long newId = Convert.ToInt64(SqlHelper.ExecuteScalar(
 					VelvoVik.SQLService.SQL.strConn, //连接字符串
 					CommandType.Text,
 					sql,
@@ -69,7 +69,7 @@ namespace DraneNex.DataServer
 				).ToString());
 				SqlConn.Close();
 				
-				return strId; //返回新增记录的标识
+				return newId; //返回新增记录的标识
 			}
 			catch(Exception ex)
 			{
@@ -463,8 +463,7 @@ namespace DraneNex.DataServer
 			strW=strW.Substring(strLen);
 			
 			tmpSql="SELECT * FROM "+ dataBase +" where "+strW +" order by "+orderByCaption;
-			DataSet sds=VelvoVik.SQLService.SQL.exesql(tmpSql,"SQL");
-			return sds;
+			return VelvoVik.SQLService.SQL.exesql(tmpSql,"SQL");
 		}
 		#endregion
 		#region //查询数据
@@ -481,8 +480,7 @@ namespace DraneNex.DataServer
 		                           string whereCaption,string whereValue,string orderByCaption)
 		{
 			string tmpSql="SELECT * FROM "+ dataBase +" where "+ whereCaption +"='"+ SqlValue(whereValue) +"' order by "+orderByCaption;
-			DataSet sds=VelvoVik.SQLService.SQL.exesql(tmpSql,"SQL");
-			return sds;
+			return VelvoVik.SQLService.SQL.exesql(tmpSql,"SQL");
 		}
 		#endregion
 		#region //查询Sql数据
