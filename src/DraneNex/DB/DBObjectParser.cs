@@ -53,8 +53,7 @@ namespace DraneNex.DB
 		{
 			Assembly asm = typeof(DBObjectParser).Assembly;
 			
-			object obAssembly = asm.CreateInstance("DraneNex.DataBase."+dbName);
-			return obAssembly;
+			return asm.CreateInstance("DraneNex.DataBase."+dbName);
 		}
 
         /// <summary>

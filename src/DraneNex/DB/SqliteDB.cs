@@ -8,7 +8,7 @@ namespace DraneNex.DB
 {
 	/// <summary>
 	/// SQLite 数据库操作(Mono.Data.Sqlite).
-	/// 表以实体类名命名, _id 为自增主键, 每个公共属性一列(跳过 id/_id), 见 SqliteDataContact.InitSQliteTable.
+	/// 表以实体类名命名, _id 为自增主键, 每个公共属性一列(跳过 id/_id), 见 SqliteDataContact.InitSqliteTable.
 	/// 值一律以文本保存, DateTime 用可往返的 "o" 格式.
 	/// </summary>
 	public class SqliteDB

@@ -31,20 +31,17 @@ namespace DraneNex.DataServer
 			// plus "\localdata\<user>".
 			string localdir = ICSharpCode.SharpDevelop.PersonOptionService.configDirectory
 				.Substring(0,ICSharpCode.SharpDevelop.PersonOptionService.configDirectory.LastIndexOf(@"\"));
-			string path = localdir + @"\localdata\" + userdID;
-			return path;
+			return localdir + @"\localdata\" + userdID;
 		}
 		
 		public static string GetAppDataSlnPath()
 		{
-			string path = Path.Combine(GetAppDataPath(),"Torlaromsln.xml");
-			return path;
+			return Path.Combine(GetAppDataPath(),"Torlaromsln.xml");
 		}
 		
 		public static string GetAppDataSlnPath(string userID)
 		{
-			string path = Path.Combine(GetAppDataPath(userID),"Torlaromsln.xml");
-			return path;
+			return Path.Combine(GetAppDataPath(userID),"Torlaromsln.xml");
 		}
 		
 		public static string GetAppDataDBPath()
@@ -52,8 +49,7 @@ namespace DraneNex.DataServer
 			string userdID = ICSharpCode.SharpDevelop.PersonOptionService.UserInfo.CaldebexId;
 			if(userdID == "")
 				userdID = "Admin";
-			string dbpath = Path.Combine(GetAppDataPath(),userdID + ".db");
-			return dbpath;
+			return Path.Combine(GetAppDataPath(),userdID + ".db");
 		}
 
 		static IDataContact dataContact = null;
@@ -66,7 +62,6 @@ namespace DraneNex.DataServer
 		{
 			if(ICSharpCode.SharpDevelop.PersonOptionService.UserInfo.UserRole == "local")
 			{
-				string slnpath = GetAppDataSlnPath();
 				string Directory = Path.Combine(GetAppDataPath(),"Resource");
 				dataContact = new XmlDataContact(Directory);
 			}

@@ -15,7 +15,7 @@ namespace DraneNex.DataServer
 			foreach(Type type in typeof(SqliteDataContact).Assembly.GetTypes())
 			{
 				if(type.IsPublic && type.Namespace == "DraneNex.DataBase" && !sqliteDB.HasTable(type.Name))
-					InitSQliteTable(sqliteDB,type);
+					InitSqliteTable(sqliteDB,type);
 			}
 		}
 
@@ -59,7 +59,7 @@ namespace DraneNex.DataServer
 		/// Builds a CREATE TABLE statement from T's public properties, with the table named by the
 		/// type name after the last dot.
 		/// </summary>
-		private static void InitSQliteTable(SqliteDB sqliteDB,Type type)
+		private static void InitSqliteTable(SqliteDB sqliteDB,Type type)
 		{
 			string TabName=type.ToString();
 			string TableName = TabName.Substring(TabName.LastIndexOf('.') + 1);

@@ -28,9 +28,8 @@ namespace DraneNex.DataServer
 		/// <returns></returns>
 		string GetXmlFilePath(string className)
 		{
-			string appPath = System.IO.Path.Combine(
+			return System.IO.Path.Combine(
 							appDataPath,className+ ".xml");
-			return appPath;
 		}
 		
 		public void CloseContact()
@@ -285,10 +284,10 @@ namespace DraneNex.DataServer
 			if(File.Exists(path)==false) return;
 			string content = XmlFileService.ReadXmlFile(path);
 			document.LoadXml(content);
-			XmlNode rootNode = document.DocumentElement["Data"];
-			if( rootNode != null)
+			XmlNode dataNode = document.DocumentElement["Data"];
+			if( dataNode != null)
 			{
-				foreach(XmlNode node in rootNode.ChildNodes)
+				foreach(XmlNode node in dataNode.ChildNodes)
 				{
 					bool eq = oldNames.Length > 0;
 					for (int i = 0; i < oldNames.Length; i++) 
@@ -312,7 +311,7 @@ namespace DraneNex.DataServer
 					}
 					if(eq)
 					{//删除选择的节点
-						rootNode.RemoveChild(node);
+						dataNode.RemoveChild(node);
 						XmlFileService.SaveXmlFile(path, document.InnerXml);
 						return;
 					}
@@ -325,8 +324,7 @@ namespace DraneNex.DataServer
 		{
 			Assembly asm = typeof(XmlDataContact).Assembly;
 			
-			object obAssembly = asm.CreateInstance("DraneNex.DataBase."+className);
-			return obAssembly;
+			return asm.CreateInstance("DraneNex.DataBase."+className);
 		}
 		#endregion
 	}
