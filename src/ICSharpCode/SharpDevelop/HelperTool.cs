@@ -3,7 +3,7 @@ using System.Drawing;
 namespace ICSharpCode.SharpDevelop
 {
 	/// <summary>
-	/// Description of helpertool.
+	/// Description of HelperTool.
 	/// </summary>
 	class HelperTool
 	{
