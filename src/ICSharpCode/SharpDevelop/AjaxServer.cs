@@ -8,7 +8,7 @@ namespace ICSharpCode.SharpDevelop
 		/// <summary>
 		/// Downloads the address to the local file, creating its folder.
 		/// </summary>
-		public void DeownloadFile(string localPath, string url)
+		public void DownloadFile(string localPath, string url)
 		{
 			Directory.CreateDirectory(Path.GetDirectoryName(localPath));
 			using (WebClient client = new WebClient()) {

@@ -92,7 +92,7 @@ namespace ICSharpCode.SharpDevelop
             this.textBox1.Leave += new EventHandler(this.txtPassword_Leave);
 
             this.LoadName();
-            this.UpdatePassWprdTxtInsert();
+            this.UpdatePasswordTxtInsert();
             this.jsmButton1_Click(null, null);
         }
 
@@ -199,7 +199,7 @@ namespace ICSharpCode.SharpDevelop
             panelLoginIn.Controls.Add(panelTwoCode);
             panelTwoCode.Dock = DockStyle.Fill;
             panelTwoCode.Visible = true;
-            GenreateTwoCode();
+            GenerateTwoCode();
             timer1.Enabled = true;
         }
         /// <summary>
@@ -209,7 +209,7 @@ namespace ICSharpCode.SharpDevelop
         /// <param name="e"></param>
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            GenreateTwoCode();
+            GenerateTwoCode();
             timer1.Enabled = true;
             btnRefresh.Visible = false;
             lblTipTwocode.Text = "";
@@ -265,14 +265,14 @@ namespace ICSharpCode.SharpDevelop
                 localCname = name;
                 if (wx_headImgUrl != "")
                 {
-                    string mapServerImgLocalPath = Application.StartupPath + "\\CALDEBEXFile\\UserPicture\\" + user_ID + "\\headImg.jpg";
+                    string headImgLocalPath = Application.StartupPath + "\\CALDEBEXFile\\UserPicture\\" + user_ID + "\\headImg.jpg";
                     //头像保存至本地
                     AjaxServer ajaxObj = new AjaxServer();
-                    try { ajaxObj.DeownloadFile(mapServerImgLocalPath, wx_headImgUrl); }
+                    try { ajaxObj.DownloadFile(headImgLocalPath, wx_headImgUrl); }
                     catch { }
-                    if (File.Exists(mapServerImgLocalPath))
+                    if (File.Exists(headImgLocalPath))
                     {
-                        pictureUserImage.BackgroundImage = Image.FromFile(mapServerImgLocalPath);
+                        pictureUserImage.BackgroundImage = Image.FromFile(headImgLocalPath);
                         Application.DoEvents();
                     }
                 }
@@ -287,7 +287,7 @@ namespace ICSharpCode.SharpDevelop
         /// <summary>
         /// 生成二维码
         /// </summary>
-        private void GenreateTwoCode()
+        private void GenerateTwoCode()
         {
             //生成校验码
             validCode = Guid.NewGuid().ToString();
@@ -443,7 +443,7 @@ namespace ICSharpCode.SharpDevelop
         {
             if (this.textBox1.Text == "")
             {
-                this.UpdatePassWprdTxtInsert();
+                this.UpdatePasswordTxtInsert();
             }
         }
         /// <summary>
@@ -500,7 +500,7 @@ namespace ICSharpCode.SharpDevelop
         /// <summary>
         /// 跟新密码文本框
         /// </summary>
-        private void UpdatePassWprdTxtInsert()
+        private void UpdatePasswordTxtInsert()
         {
             this.textBox1.Text = "请输入密码";
             this.textBox1.ForeColor = Color.LightGray;
@@ -670,10 +670,10 @@ namespace ICSharpCode.SharpDevelop
 
             if(localName!="Admin"){
             string file=this.bindCaldebexUser.GetDBPath(caldebexID);
-            string file2 = file + ".txt";
-                if(File.Exists(file) && File.Exists(file2)){
+            string downloadMark = file + ".txt";
+                if(File.Exists(file) && File.Exists(downloadMark)){
                 File.Delete(file);
-                    File.Delete(file2);
+                    File.Delete(downloadMark);
                 }
             if (!File.Exists(file))
             {
