@@ -126,7 +126,7 @@ namespace ICSharpCode.SharpDevelop
         private void LoginFrm_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             ReleaseCapture();
-            SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + 2, 0);
+            SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
         }
         private void panelClose_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -700,8 +700,7 @@ namespace ICSharpCode.SharpDevelop
         }
         private void LoginIn()
         {
-            var u = new UserInfo();
-            PersonOptionService.UserInfo = u;
+            PersonOptionService.UserInfo = new UserInfo();
             PersonOptionService.UserInfo.CaldebexId = caldebexID;
            
             PersonOptionService.UserInfo.Name = localName;
