@@ -150,17 +150,17 @@ namespace ShareDevelop.Tests
 			Call(login, "jsmButton2_Click", null, null);
 			Image code = Get<PictureBox>(login, "pictureTwoCode").BackgroundImage;
 			Assert.NotNull(code);
-			Assert.True(Get<Timer>(login, "timer1").Enabled);
+			Assert.True(Get<Timer>(login, "timerTwoCode").Enabled);
 
-			Call(login, "timer1_Tick", null, null);
+			Call(login, "timerTwoCode_Tick", null, null);
 			Assert.Equal(1, Get<int>(login, "times"));
-			Assert.False(Get<Timer>(login, "timer2").Enabled);
+			Assert.False(Get<Timer>(login, "timerLogin").Enabled);
 
 			Call(login, "btnRefresh_Click", null, null);
 			string validCode = Get<string>(login, "validCode");
 			Assert.NotSame(code, Get<PictureBox>(login, "pictureTwoCode").BackgroundImage);
 			WriteCloud("loginValidInfo", "[{\"validCode\":\"" + validCode + "\",\"user_ID\":\"u1\"}]");
-			Call(login, "timer1_Tick", null, null);
+			Call(login, "timerTwoCode_Tick", null, null);
 			Assert.Equal("验证成功，正在登录...", Get<Label>(login, "lblTipTwocode").Text);
 			PumpUntil(() => login.DialogResult == DialogResult.OK);
 			Assert.Equal("u1", PersonOptionService.UserInfo.CaldebexId);
@@ -173,7 +173,7 @@ namespace ShareDevelop.Tests
 			LoginCaldebex login = Open();
 			Call(login, "jsmButton2_Click", null, null);
 			for (int i = 0; i <= 61; i++)
-				Call(login, "timer1_Tick", null, null);
+				Call(login, "timerTwoCode_Tick", null, null);
 			Assert.Equal("验证超时，请刷新", Get<Label>(login, "lblTipTwocode").Text);
 			Assert.Null(Get<PictureBox>(login, "pictureTwoCode").BackgroundImage);
 		}

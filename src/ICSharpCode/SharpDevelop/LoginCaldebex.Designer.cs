@@ -58,9 +58,9 @@ namespace ICSharpCode.SharpDevelop
             this.panelHead = new System.Windows.Forms.Panel();
             this.panelClose = new System.Windows.Forms.Panel();
             this.label3 = new System.Windows.Forms.Label();
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.timer2 = new System.Windows.Forms.Timer(this.components);
-            this.timer3 = new System.Windows.Forms.Timer(this.components);
+            this.timerTwoCode = new System.Windows.Forms.Timer(this.components);
+            this.timerLogin = new System.Windows.Forms.Timer(this.components);
+            this.timerDownload = new System.Windows.Forms.Timer(this.components);
             this.panelBody.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.panelTwoCode.SuspendLayout();
@@ -412,20 +412,20 @@ namespace ICSharpCode.SharpDevelop
             this.label3.TabIndex = 1;
             this.label3.Text = " ";
             // 
-            // timer1
+            // timerTwoCode
             // 
-            this.timer1.Interval = 3000;
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timerTwoCode.Interval = 3000;
+            this.timerTwoCode.Tick += new System.EventHandler(this.timerTwoCode_Tick);
             // 
-            // timer2
+            // timerLogin
             // 
-            this.timer2.Interval = 2000;
-            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
+            this.timerLogin.Interval = 2000;
+            this.timerLogin.Tick += new System.EventHandler(this.timerLogin_Tick);
             // 
-            // timer3
+            // timerDownload
             // 
-            this.timer3.Interval = 500;
-            this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
+            this.timerDownload.Interval = 500;
+            this.timerDownload.Tick += new System.EventHandler(this.timerDownload_Tick);
             // 
             // LoginCaldebex
             // 
@@ -472,16 +472,16 @@ namespace ICSharpCode.SharpDevelop
         private System.Windows.Forms.Panel panelPassword;
         private System.Windows.Forms.LinkLabel lnkBtnTwoCode;
         private System.Windows.Forms.LinkLabel linkLabel1;
-        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer timerTwoCode;
         private System.Windows.Forms.Label lblTipTwocode;
         private System.Windows.Forms.Label lblTipLogin;
         private System.Windows.Forms.TextBox textBox1;
         private System.Windows.Forms.ComboBox comboBox1;
         private System.Windows.Forms.Button btnLogin;
-        private System.Windows.Forms.Timer timer2;
+        private System.Windows.Forms.Timer timerLogin;
         private System.Windows.Forms.PictureBox pictureUserImage;
         private System.Windows.Forms.ProgressBar progressBar1;
-        private System.Windows.Forms.Timer timer3;
+        private System.Windows.Forms.Timer timerDownload;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.LinkLabel lnkHelp;

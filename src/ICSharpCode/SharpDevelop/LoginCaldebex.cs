@@ -82,7 +82,7 @@ namespace ICSharpCode.SharpDevelop
 
         private void LoginCaldebex_Load(object sender, EventArgs e)
         {
-            timer1.Interval = 3000;
+            timerTwoCode.Interval = 3000;
 
             this.comboBox1.Enter += new EventHandler(this.txtUserName_Enter);
             this.comboBox1.Leave += new EventHandler(this.txtUserName_Leave);
@@ -184,7 +184,7 @@ namespace ICSharpCode.SharpDevelop
             panelLoginIn.Controls.Add(panelPassword);
             panelPassword.Dock = DockStyle.Fill;
             panelPassword.Visible = true;
-            timer1.Enabled = false;
+            timerTwoCode.Enabled = false;
         }
         /// <summary>
         /// 手机扫码登录
@@ -200,7 +200,7 @@ namespace ICSharpCode.SharpDevelop
             panelTwoCode.Dock = DockStyle.Fill;
             panelTwoCode.Visible = true;
             GenerateTwoCode();
-            timer1.Enabled = true;
+            timerTwoCode.Enabled = true;
         }
         /// <summary>
         /// 刷新二维码
@@ -210,7 +210,7 @@ namespace ICSharpCode.SharpDevelop
         private void btnRefresh_Click(object sender, EventArgs e)
         {
             GenerateTwoCode();
-            timer1.Enabled = true;
+            timerTwoCode.Enabled = true;
             btnRefresh.Visible = false;
             lblTipTwocode.Text = "";
         }
@@ -219,9 +219,9 @@ namespace ICSharpCode.SharpDevelop
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timerTwoCode_Tick(object sender, EventArgs e)
         {
-            timer1.Enabled = false;
+            timerTwoCode.Enabled = false;
             if (times > 60)
             {
                 pictureTwoCode.BackgroundImage = null;
@@ -276,12 +276,12 @@ namespace ICSharpCode.SharpDevelop
                         Application.DoEvents();
                     }
                 }
-                timer2.Enabled = true;
+                timerLogin.Enabled = true;
             }
             else//如果无该校验码，则表示还不能使用
             {
                 times++;
-                timer1.Enabled = true;
+                timerTwoCode.Enabled = true;
             }
         }
         /// <summary>
@@ -520,9 +520,9 @@ namespace ICSharpCode.SharpDevelop
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void timer2_Tick(object sender, EventArgs e)
+        private void timerLogin_Tick(object sender, EventArgs e)
         {
-            timer2.Enabled = false;
+            timerLogin.Enabled = false;
             bool createNew = false;
             this.M = new Mutex(true, "SD" + localName, out createNew);
             if (!createNew)
@@ -687,7 +687,7 @@ namespace ICSharpCode.SharpDevelop
                 progressBar1.Value = 0;
                 Application.DoEvents();
                 Application.DoEvents();
-                this.timer3.Enabled = true;
+                this.timerDownload.Enabled = true;
                 Thread td = new Thread(DownLoadCaldebexDB);
                 td.IsBackground = true;
                 td.Start();
@@ -721,7 +721,7 @@ namespace ICSharpCode.SharpDevelop
 
             System.Diagnostics.Process.Start(appurl);
         }
-        private void timer3_Tick(object sender, EventArgs e)
+        private void timerDownload_Tick(object sender, EventArgs e)
         {
 
             if (progressBar1.Value < 98)
@@ -733,7 +733,7 @@ namespace ICSharpCode.SharpDevelop
             {
                 if (!isdownloadCaldebexDB)
                 {
-                    timer3.Enabled = false;
+                    timerDownload.Enabled = false;
                     LoginIn();
                     this.DialogResult = DialogResult.OK;
                     Close();
