@@ -63,7 +63,7 @@ namespace ShareDevelop.Tests
 		public void LocalAccountLogsInByTheLinkOrByItsName()
 		{
 			LoginCaldebex login = Open();
-			Call(login, "lnkBtnTwoCode_LinkClicked", null, null);
+			Call(login, "lnkNoPassword_LinkClicked", null, null);
 			Assert.Equal(DialogResult.OK, login.DialogResult);
 			Assert.Equal("Admin", PersonOptionService.UserInfo.Name);
 			Assert.Equal("本地公共账号", PersonOptionService.UserInfo.Cname);

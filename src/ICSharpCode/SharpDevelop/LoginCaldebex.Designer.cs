@@ -51,7 +51,7 @@ namespace ICSharpCode.SharpDevelop
             this.panel3 = new System.Windows.Forms.Panel();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.label2 = new System.Windows.Forms.Label();
-            this.lnkBtnTwoCode = new System.Windows.Forms.LinkLabel();
+            this.lnkNoPassword = new System.Windows.Forms.LinkLabel();
             this.panel2 = new System.Windows.Forms.Panel();
             this.jsmButton2 = new ICSharpCode.SharpDevelop.JsmButton();
             this.jsmButton1 = new ICSharpCode.SharpDevelop.JsmButton();
@@ -283,7 +283,7 @@ namespace ICSharpCode.SharpDevelop
             // 
             this.panel3.Controls.Add(this.progressBar1);
             this.panel3.Controls.Add(this.label2);
-            this.panel3.Controls.Add(this.lnkBtnTwoCode);
+            this.panel3.Controls.Add(this.lnkNoPassword);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel3.Location = new System.Drawing.Point(0, 271);
             this.panel3.Name = "panel3";
@@ -309,20 +309,20 @@ namespace ICSharpCode.SharpDevelop
             this.label2.TabIndex = 12;
             this.label2.Text = "直接使用";
             // 
-            // lnkBtnTwoCode
+            // lnkNoPassword
             // 
-            this.lnkBtnTwoCode.ActiveLinkColor = System.Drawing.Color.DodgerBlue;
-            this.lnkBtnTwoCode.AutoSize = true;
-            this.lnkBtnTwoCode.DisabledLinkColor = System.Drawing.Color.LightGray;
-            this.lnkBtnTwoCode.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lnkBtnTwoCode.LinkColor = System.Drawing.Color.DodgerBlue;
-            this.lnkBtnTwoCode.Location = new System.Drawing.Point(133, 16);
-            this.lnkBtnTwoCode.Name = "lnkBtnTwoCode";
-            this.lnkBtnTwoCode.Size = new System.Drawing.Size(90, 21);
-            this.lnkBtnTwoCode.TabIndex = 5;
-            this.lnkBtnTwoCode.TabStop = true;
-            this.lnkBtnTwoCode.Text = "无密码登录";
-            this.lnkBtnTwoCode.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkBtnTwoCode_LinkClicked);
+            this.lnkNoPassword.ActiveLinkColor = System.Drawing.Color.DodgerBlue;
+            this.lnkNoPassword.AutoSize = true;
+            this.lnkNoPassword.DisabledLinkColor = System.Drawing.Color.LightGray;
+            this.lnkNoPassword.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lnkNoPassword.LinkColor = System.Drawing.Color.DodgerBlue;
+            this.lnkNoPassword.Location = new System.Drawing.Point(133, 16);
+            this.lnkNoPassword.Name = "lnkNoPassword";
+            this.lnkNoPassword.Size = new System.Drawing.Size(90, 21);
+            this.lnkNoPassword.TabIndex = 5;
+            this.lnkNoPassword.TabStop = true;
+            this.lnkNoPassword.Text = "无密码登录";
+            this.lnkNoPassword.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkNoPassword_LinkClicked);
             // 
             // panel2
             // 
@@ -470,7 +470,7 @@ namespace ICSharpCode.SharpDevelop
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Panel panelLoginIn;
         private System.Windows.Forms.Panel panelPassword;
-        private System.Windows.Forms.LinkLabel lnkBtnTwoCode;
+        private System.Windows.Forms.LinkLabel lnkNoPassword;
         private System.Windows.Forms.LinkLabel linkLabel1;
         private System.Windows.Forms.Timer timerTwoCode;
         private System.Windows.Forms.Label lblTipTwocode;

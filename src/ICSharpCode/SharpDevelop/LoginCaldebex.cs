@@ -317,7 +317,7 @@ namespace ICSharpCode.SharpDevelop
             }
             else if (phone == "Admin")
             {
-                lnkBtnTwoCode_LinkClicked(null, null);
+                lnkNoPassword_LinkClicked(null, null);
                 return;
             }
 
@@ -537,7 +537,7 @@ namespace ICSharpCode.SharpDevelop
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void lnkBtnTwoCode_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkNoPassword_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             this.caldebexID = "";
             localName = "Admin";
