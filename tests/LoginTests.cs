@@ -147,7 +147,7 @@ namespace ShareDevelop.Tests
 		{
 			HaveLocalDatabase("u1");
 			LoginCaldebex login = Open();
-			Call(login, "jsmButton2_Click", null, null);
+			Call(login, "btnTwoCodeLogin_Click", null, null);
 			Image code = Get<PictureBox>(login, "pictureTwoCode").BackgroundImage;
 			Assert.NotNull(code);
 			Assert.True(Get<Timer>(login, "timerTwoCode").Enabled);
@@ -171,7 +171,7 @@ namespace ShareDevelop.Tests
 		public void QrCodeTimesOutAfterSixtyChecks()
 		{
 			LoginCaldebex login = Open();
-			Call(login, "jsmButton2_Click", null, null);
+			Call(login, "btnTwoCodeLogin_Click", null, null);
 			for (int i = 0; i <= 61; i++)
 				Call(login, "timerTwoCode_Tick", null, null);
 			Assert.Equal("验证超时，请刷新", Get<Label>(login, "lblTipTwocode").Text);

@@ -53,8 +53,8 @@ namespace ICSharpCode.SharpDevelop
             this.label2 = new System.Windows.Forms.Label();
             this.lnkNoPassword = new System.Windows.Forms.LinkLabel();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.jsmButton2 = new ICSharpCode.SharpDevelop.JsmButton();
-            this.jsmButton1 = new ICSharpCode.SharpDevelop.JsmButton();
+            this.btnTwoCodeLogin = new ICSharpCode.SharpDevelop.JsmButton();
+            this.btnPasswordLogin = new ICSharpCode.SharpDevelop.JsmButton();
             this.panelHead = new System.Windows.Forms.Panel();
             this.panelClose = new System.Windows.Forms.Panel();
             this.label3 = new System.Windows.Forms.Label();
@@ -326,61 +326,61 @@ namespace ICSharpCode.SharpDevelop
             // 
             // panel2
             // 
-            this.panel2.Controls.Add(this.jsmButton2);
-            this.panel2.Controls.Add(this.jsmButton1);
+            this.panel2.Controls.Add(this.btnTwoCodeLogin);
+            this.panel2.Controls.Add(this.btnPasswordLogin);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel2.Location = new System.Drawing.Point(0, 0);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(290, 57);
             this.panel2.TabIndex = 0;
             // 
-            // jsmButton2
+            // btnTwoCodeLogin
             // 
-            this.jsmButton2.BackColor = System.Drawing.Color.White;
-            this.jsmButton2.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.jsmButton2.ButtonColor = System.Drawing.Color.White;
-            this.jsmButton2.Colorbutton = false;
-            this.jsmButton2.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.jsmButton2.ForeColor = System.Drawing.Color.Black;
-            this.jsmButton2.HoverBorder = true;
-            this.jsmButton2.HoverColor = System.Drawing.Color.WhiteSmoke;
-            this.jsmButton2.Image = null;
-            this.jsmButton2.ImageButton = true;
-            this.jsmButton2.ImageTextButton = false;
-            this.jsmButton2.Location = new System.Drawing.Point(153, 4);
-            this.jsmButton2.Name = "jsmButton2";
-            this.jsmButton2.Selected = false;
-            this.jsmButton2.SelectedImage = null;
-            this.jsmButton2.Size = new System.Drawing.Size(128, 38);
-            this.jsmButton2.StrechImage = false;
-            this.jsmButton2.TabIndex = 7;
-            this.jsmButton2.Text = "手机扫码登录";
-            this.jsmButton2.Tip = "";
-            this.jsmButton2.Click += new System.EventHandler(this.jsmButton2_Click);
+            this.btnTwoCodeLogin.BackColor = System.Drawing.Color.White;
+            this.btnTwoCodeLogin.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.btnTwoCodeLogin.ButtonColor = System.Drawing.Color.White;
+            this.btnTwoCodeLogin.Colorbutton = false;
+            this.btnTwoCodeLogin.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnTwoCodeLogin.ForeColor = System.Drawing.Color.Black;
+            this.btnTwoCodeLogin.HoverBorder = true;
+            this.btnTwoCodeLogin.HoverColor = System.Drawing.Color.WhiteSmoke;
+            this.btnTwoCodeLogin.Image = null;
+            this.btnTwoCodeLogin.ImageButton = true;
+            this.btnTwoCodeLogin.ImageTextButton = false;
+            this.btnTwoCodeLogin.Location = new System.Drawing.Point(153, 4);
+            this.btnTwoCodeLogin.Name = "btnTwoCodeLogin";
+            this.btnTwoCodeLogin.Selected = false;
+            this.btnTwoCodeLogin.SelectedImage = null;
+            this.btnTwoCodeLogin.Size = new System.Drawing.Size(128, 38);
+            this.btnTwoCodeLogin.StrechImage = false;
+            this.btnTwoCodeLogin.TabIndex = 7;
+            this.btnTwoCodeLogin.Text = "手机扫码登录";
+            this.btnTwoCodeLogin.Tip = "";
+            this.btnTwoCodeLogin.Click += new System.EventHandler(this.btnTwoCodeLogin_Click);
             // 
-            // jsmButton1
+            // btnPasswordLogin
             // 
-            this.jsmButton1.BackColor = System.Drawing.Color.White;
-            this.jsmButton1.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.jsmButton1.ButtonColor = System.Drawing.Color.White;
-            this.jsmButton1.Colorbutton = false;
-            this.jsmButton1.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.jsmButton1.ForeColor = System.Drawing.Color.Black;
-            this.jsmButton1.HoverBorder = true;
-            this.jsmButton1.HoverColor = System.Drawing.Color.WhiteSmoke;
-            this.jsmButton1.Image = null;
-            this.jsmButton1.ImageButton = true;
-            this.jsmButton1.ImageTextButton = false;
-            this.jsmButton1.Location = new System.Drawing.Point(13, 4);
-            this.jsmButton1.Name = "jsmButton1";
-            this.jsmButton1.Selected = false;
-            this.jsmButton1.SelectedImage = null;
-            this.jsmButton1.Size = new System.Drawing.Size(128, 38);
-            this.jsmButton1.StrechImage = false;
-            this.jsmButton1.TabIndex = 6;
-            this.jsmButton1.Text = "账号密码登录";
-            this.jsmButton1.Tip = "";
-            this.jsmButton1.Click += new System.EventHandler(this.jsmButton1_Click);
+            this.btnPasswordLogin.BackColor = System.Drawing.Color.White;
+            this.btnPasswordLogin.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.btnPasswordLogin.ButtonColor = System.Drawing.Color.White;
+            this.btnPasswordLogin.Colorbutton = false;
+            this.btnPasswordLogin.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnPasswordLogin.ForeColor = System.Drawing.Color.Black;
+            this.btnPasswordLogin.HoverBorder = true;
+            this.btnPasswordLogin.HoverColor = System.Drawing.Color.WhiteSmoke;
+            this.btnPasswordLogin.Image = null;
+            this.btnPasswordLogin.ImageButton = true;
+            this.btnPasswordLogin.ImageTextButton = false;
+            this.btnPasswordLogin.Location = new System.Drawing.Point(13, 4);
+            this.btnPasswordLogin.Name = "btnPasswordLogin";
+            this.btnPasswordLogin.Selected = false;
+            this.btnPasswordLogin.SelectedImage = null;
+            this.btnPasswordLogin.Size = new System.Drawing.Size(128, 38);
+            this.btnPasswordLogin.StrechImage = false;
+            this.btnPasswordLogin.TabIndex = 6;
+            this.btnPasswordLogin.Text = "账号密码登录";
+            this.btnPasswordLogin.Tip = "";
+            this.btnPasswordLogin.Click += new System.EventHandler(this.btnPasswordLogin_Click);
             // 
             // panelHead
             // 
@@ -461,8 +461,8 @@ namespace ICSharpCode.SharpDevelop
         private System.Windows.Forms.Panel panelLoginBox;
         private System.Windows.Forms.Panel panelTwoCode;
         private System.Windows.Forms.Panel panel2;
-        private JsmButton jsmButton2;
-        private JsmButton jsmButton1;
+        private JsmButton btnTwoCodeLogin;
+        private JsmButton btnPasswordLogin;
         private System.Windows.Forms.Label lblInfo;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.Label label1;

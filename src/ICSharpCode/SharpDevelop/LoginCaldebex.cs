@@ -93,7 +93,7 @@ namespace ICSharpCode.SharpDevelop
 
             this.LoadName();
             this.UpdatePasswordTxtInsert();
-            this.jsmButton1_Click(null, null);
+            this.btnPasswordLogin_Click(null, null);
         }
 
         private Queue<Control> GetAllControls(Control control, Queue<Control> query)
@@ -176,10 +176,10 @@ namespace ICSharpCode.SharpDevelop
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void jsmButton1_Click(object sender, EventArgs e)
+        private void btnPasswordLogin_Click(object sender, EventArgs e)
         {
-            jsmButton1.ForeColor = Color.CornflowerBlue;
-            jsmButton2.ForeColor = Color.Black;
+            btnPasswordLogin.ForeColor = Color.CornflowerBlue;
+            btnTwoCodeLogin.ForeColor = Color.Black;
             panelLoginIn.Controls.Clear();
             panelLoginIn.Controls.Add(panelPassword);
             panelPassword.Dock = DockStyle.Fill;
@@ -191,10 +191,10 @@ namespace ICSharpCode.SharpDevelop
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void jsmButton2_Click(object sender, EventArgs e)
+        private void btnTwoCodeLogin_Click(object sender, EventArgs e)
         {
-            jsmButton1.ForeColor = Color.Black;
-            jsmButton2.ForeColor = Color.CornflowerBlue;
+            btnPasswordLogin.ForeColor = Color.Black;
+            btnTwoCodeLogin.ForeColor = Color.CornflowerBlue;
             panelLoginIn.Controls.Clear();
             panelLoginIn.Controls.Add(panelTwoCode);
             panelTwoCode.Dock = DockStyle.Fill;
