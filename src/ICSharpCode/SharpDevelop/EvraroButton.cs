@@ -109,7 +109,7 @@ namespace ICSharpCode.SharpDevelop
 			}
 		}
 		protected bool click = false;
-		protected bool hoverd = false;
+		protected bool hovered = false;
 		protected override void OnPaint(PaintEventArgs e) {
 			Rectangle r = this.ClientRectangle;
 			//根据按钮状态绘制相关图表,包含鼠标移动到按钮上和点击两种状态
@@ -122,8 +122,8 @@ namespace ICSharpCode.SharpDevelop
 		protected override void OnMouseMove(MouseEventArgs e) {
 			base.OnMouseMove(e);
 			// Repaints only on the first move after entering, not on every mouse move.
-			if(!hoverd){
-			hoverd = true;
+			if(!hovered){
+			hovered = true;
 			this.Invalidate();
 			}
 		}
@@ -141,7 +141,7 @@ namespace ICSharpCode.SharpDevelop
 		
 		protected override void OnMouseLeave(EventArgs e) {
 			base.OnMouseLeave(e);
-			hoverd = false;
+			hovered = false;
 			Invalidate();
 		}
 		protected ToolTip toolTip1;
@@ -156,7 +156,7 @@ namespace ICSharpCode.SharpDevelop
 			// its right and bottom edges one pixel outside the given size; 75x23 gives a 74x22
 			// frame.
 			Rectangle rect = new Rectangle(r.Left, r.Top, r.Width - 1, r.Height - 1);
-			if (hoverd) {
+			if (hovered) {
 				// Alpha 128 blends the hover colour half over the background painted just before.
 				using (SolidBrush brush = new SolidBrush(Color.FromArgb(128, hoverColor))) g.FillRectangle(brush, rect);
 				if (hoverBorder)
