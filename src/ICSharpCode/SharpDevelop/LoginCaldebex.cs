@@ -96,14 +96,14 @@ namespace ICSharpCode.SharpDevelop
             this.btnPasswordLogin_Click(null, null);
         }
 
-        private Queue<Control> GetAllControls(Control control, Queue<Control> query)
+        private Queue<Control> GetAllControls(Control control, Queue<Control> queue)
         {
             foreach (Control child in control.Controls)
             {
-                if (child.Controls.Count > 0) { GetAllControls(child, query); }
-                query.Enqueue(child);
+                if (child.Controls.Count > 0) { GetAllControls(child, queue); }
+                queue.Enqueue(child);
             }
-            return query;
+            return queue;
         }
         private string headPngPath = "";
         private string bodyPngPath = "";
