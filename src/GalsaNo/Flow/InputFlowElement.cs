@@ -118,7 +118,7 @@ namespace GalsaNo.Flow
                 fontPtSize = false;
                 if (jobj["page"] != null && jobj["page"]["fontPtSize"] != null) 
                 {
-                    fontPtSize = GetHtmlBoolen(jobj["page"]["fontPtSize"].ToString()); //获取临时设置
+                    fontPtSize = GetHtmlBoolean(jobj["page"]["fontPtSize"].ToString()); //获取临时设置
                 }
                 
                 if (jobj["theme"] != null)
@@ -162,7 +162,6 @@ namespace GalsaNo.Flow
                             // else, including entries with no name, becomes a shape.
                             foreach (JToken tk in elements.Values())
                             {
-                                string jtkStr = tk.ToString();
                                 JObject tkObj = tk as JObject;
                                 if (tkObj != null)
                                 {
@@ -299,9 +298,9 @@ namespace GalsaNo.Flow
                 {
                     JObject fontStyle = shape["fontStyle"] as JObject;
                     ElementFontStyle fStyle = new ElementFontStyle();
-                    if (fontStyle["bold"] != null) fStyle.Bold = GetHtmlBoolen(fontStyle["bold"].ToString());
-                    if (fontStyle["italic"] != null) fStyle.Italic = GetHtmlBoolen(fontStyle["italic"].ToString());
-                    if (fontStyle["underline"] != null) fStyle.Underline = GetHtmlBoolen(fontStyle["underline"].ToString());
+                    if (fontStyle["bold"] != null) fStyle.Bold = GetHtmlBoolean(fontStyle["bold"].ToString());
+                    if (fontStyle["italic"] != null) fStyle.Italic = GetHtmlBoolean(fontStyle["italic"].ToString());
+                    if (fontStyle["underline"] != null) fStyle.Underline = GetHtmlBoolean(fontStyle["underline"].ToString());
                     if (fontStyle["color"] != null) fStyle.Color = fontStyle["color"].ToString();
                     if (fontStyle["fontFamily"] != null) fStyle.FontFamily = fontStyle["fontFamily"].ToString();
                     if (fontStyle["size"] != null) fStyle.Size = GetHtmlFontPt(float.Parse(fontStyle["size"].ToString()));
@@ -350,9 +349,9 @@ namespace GalsaNo.Flow
                 {
                     JObject fontStyle = linker["fontStyle"] as JObject;
                     ElementFontStyle fStyle = new ElementFontStyle();
-                    if (fontStyle["bold"] != null) fStyle.Bold = GetHtmlBoolen(fontStyle["bold"].ToString());
-                    if (fontStyle["italic"] != null) fStyle.Italic = GetHtmlBoolen(fontStyle["italic"].ToString());
-                    if (fontStyle["underline"] != null) fStyle.Underline = GetHtmlBoolen(fontStyle["underline"].ToString());
+                    if (fontStyle["bold"] != null) fStyle.Bold = GetHtmlBoolean(fontStyle["bold"].ToString());
+                    if (fontStyle["italic"] != null) fStyle.Italic = GetHtmlBoolean(fontStyle["italic"].ToString());
+                    if (fontStyle["underline"] != null) fStyle.Underline = GetHtmlBoolean(fontStyle["underline"].ToString());
                     if (fontStyle["color"] != null) fStyle.Color = fontStyle["color"].ToString();
                     if (fontStyle["fontFamily"] != null) fStyle.FontFamily = fontStyle["fontFamily"].ToString();
                     if (fontStyle["size"] != null) fStyle.Size = GetHtmlFontPt(float.Parse(fontStyle["size"].ToString()));
@@ -428,85 +427,85 @@ namespace GalsaNo.Flow
         /// </summary>
         private ElementBase CreateElement(string name,JObject element) 
         {
-            ElementBase element1 = new ElementBase();
-            ElementSchema.InitDefaultElement(element1);
+            ElementBase shape = new ElementBase();
+            ElementSchema.InitDefaultElement(shape);
 
-            element1.Name = name;
+            shape.Name = name;
             if (element["id"] != null)
             {
-                element1.Id = element["id"].ToString();
+                shape.Id = element["id"].ToString();
             }
             if (element["title"] != null)
             {
-                element1.Title = element["title"].ToString();
+                shape.Title = element["title"].ToString();
             }
             if (element["category"] != null)
             {
-                element1.Category = element["category"].ToString();
+                shape.Category = element["category"].ToString();
             }
             if (element["content"] != null)
             {
-                element1.Content = element["content"].ToString();
+                shape.Content = element["content"].ToString();
             }
             if (element["contentHash"] != null)
             {
-                element1.ContentHash = element["contentHash"].ToString();
+                shape.ContentHash = element["contentHash"].ToString();
             }
 
             if (element["locked"] != null)
             {
-                element1.Locked = GetHtmlBoolen(element["locked"].ToString());
+                shape.Locked = GetHtmlBoolean(element["locked"].ToString());
             }
             if (element["togglered"] != null)
             {
-                element1.Togglered = GetHtmlBoolen(element["togglered"].ToString());
+                shape.Togglered = GetHtmlBoolean(element["togglered"].ToString());
             }
             if (element["togglerId"] != null)
             {
-                element1.TogglerId = element["togglerId"].ToString();
+                shape.TogglerId = element["togglerId"].ToString();
             }
             if (element["tags"] != null)
             {
-                element1.Tags = element["tags"].ToString();
+                shape.Tags = element["tags"].ToString();
             }
             if (element["groupID"] != null)
             {
-                element1.GroupID = element["groupID"].ToString();
+                shape.GroupID = element["groupID"].ToString();
             }
 
             if (element["boxInfo"] != null)
             {
                 JObject boxInfo = element["boxInfo"] as JObject;
-                ElementBoxInfo boxInfo2 = new ElementBoxInfo();
-                if (boxInfo["boxGUID"] != null) boxInfo2.BoxGUID = boxInfo["boxGUID"].ToString();
-                if (boxInfo["boxTag"] != null) boxInfo2.BoxTag = boxInfo["boxTag"].ToString();
-                if (boxInfo["boxText"] != null) boxInfo2.BoxText = boxInfo["boxText"].ToString();
-                if (boxInfo["boxType"] != null) boxInfo2.BoxType = boxInfo["boxType"].ToString();
-                element1.BoxInfo = boxInfo2;
+                ElementBoxInfo info = new ElementBoxInfo();
+                if (boxInfo["boxGUID"] != null) info.BoxGUID = boxInfo["boxGUID"].ToString();
+                if (boxInfo["boxTag"] != null) info.BoxTag = boxInfo["boxTag"].ToString();
+                if (boxInfo["boxText"] != null) info.BoxText = boxInfo["boxText"].ToString();
+                if (boxInfo["boxType"] != null) info.BoxType = boxInfo["boxType"].ToString();
+                shape.BoxInfo = info;
             }
 
             if (element["shortLinkInfo"] != null)
             {
-                element1.ShortLinkInfo = new List<ElementBoxInfo>();
+                shape.ShortLinkInfo = new List<ElementBoxInfo>();
                 JArray shortLinkList = element["shortLinkInfo"] as JArray;
 
                 if (shortLinkList.Count > 0)
                 {
                     foreach (JObject boxInfo in shortLinkList)
                     {
-                        ElementBoxInfo eleboxInfo2 = new ElementBoxInfo();
-                        if (boxInfo["boxGUID"] != null) eleboxInfo2.BoxGUID = boxInfo["boxGUID"].ToString();
-                        if (boxInfo["boxTag"] != null) eleboxInfo2.BoxTag = boxInfo["boxTag"].ToString();
-                        if (boxInfo["boxText"] != null) eleboxInfo2.BoxText = boxInfo["boxText"].ToString();
-                        if (boxInfo["boxType"] != null) eleboxInfo2.BoxType = boxInfo["boxType"].ToString();
-                        element1.ShortLinkInfo.Add(eleboxInfo2);
+                        ElementBoxInfo info = new ElementBoxInfo();
+                        if (boxInfo["boxGUID"] != null) info.BoxGUID = boxInfo["boxGUID"].ToString();
+                        if (boxInfo["boxTag"] != null) info.BoxTag = boxInfo["boxTag"].ToString();
+                        if (boxInfo["boxText"] != null) info.BoxText = boxInfo["boxText"].ToString();
+                        if (boxInfo["boxType"] != null) info.BoxType = boxInfo["boxType"].ToString();
+                        shape.ShortLinkInfo.Add(info);
                     }                
                 }
             }
 
             if (element["customPropertys"] != null)
             {
-                element1.CustomPropertys = new List<CustomPropertyInfo>();
+                shape.CustomPropertys = new List<CustomPropertyInfo>();
                 JArray customList = element["customPropertys"] as JArray;
 
                 if (customList.Count > 0)
@@ -514,14 +513,14 @@ namespace GalsaNo.Flow
                     foreach (JObject propertyInfo in customList)
                     {
                         CustomPropertyInfo shapePropertyInfo = CreateCustomProperty( propertyInfo);
-                        element1.CustomPropertys.Add(shapePropertyInfo);
+                        shape.CustomPropertys.Add(shapePropertyInfo);
                     }
                 }
             }
 
             if (element["customRulers"] != null)
             {
-                element1.CustomRulers = new List<ShapeCustomRuler>();
+                shape.CustomRulers = new List<ShapeCustomRuler>();
                 JArray rulerList = element["customRulers"] as JArray;
 
                 if (rulerList.Count > 0)
@@ -529,7 +528,7 @@ namespace GalsaNo.Flow
                     foreach (JObject propertyInfo in rulerList)
                     {
                         ShapeCustomRuler ruler = CreateCustomRuler(propertyInfo);
-                        element1.CustomRulers.Add(ruler);
+                        shape.CustomRulers.Add(ruler);
                     }
                 }
             }
@@ -538,7 +537,7 @@ namespace GalsaNo.Flow
             // because its fields are read without a null check.
             if (element["textBlock"] != null) 
             {
-                element1.TextBlock = new List<ElementTextBlock>();
+                shape.TextBlock = new List<ElementTextBlock>();
                 JArray textBlockObj = element["textBlock"] as JArray;
                 if (textBlockObj.Count > 0)
                 {
@@ -576,9 +575,9 @@ namespace GalsaNo.Flow
                         {
                             JObject fontStyle = tObj["fontStyle"] as JObject;
                             ElementFontStyle fStyle = new ElementFontStyle();
-                            if (fontStyle["bold"] != null) fStyle.Bold = GetHtmlBoolen(fontStyle["bold"].ToString());
-                            if (fontStyle["italic"] != null) fStyle.Italic = GetHtmlBoolen(fontStyle["italic"].ToString());
-                            if (fontStyle["underline"] != null) fStyle.Underline = GetHtmlBoolen(fontStyle["underline"].ToString());
+                            if (fontStyle["bold"] != null) fStyle.Bold = GetHtmlBoolean(fontStyle["bold"].ToString());
+                            if (fontStyle["italic"] != null) fStyle.Italic = GetHtmlBoolean(fontStyle["italic"].ToString());
+                            if (fontStyle["underline"] != null) fStyle.Underline = GetHtmlBoolean(fontStyle["underline"].ToString());
                             if (fontStyle["color"] != null) fStyle.Color = fontStyle["color"].ToString();
                             if (fontStyle["fontFamily"] != null) fStyle.FontFamily = fontStyle["fontFamily"].ToString();
                             if (fontStyle["size"] != null) fStyle.Size = GetHtmlFontPt(float.Parse(fontStyle["size"].ToString()));
@@ -587,7 +586,7 @@ namespace GalsaNo.Flow
                             if (fontStyle["vAlign"] != null) fStyle.VAlign = fontStyle["vAlign"].ToString();
                             tBlock.FontStyle = fStyle;
                         }
-                        element1.TextBlock.Add(tBlock);
+                        shape.TextBlock.Add(tBlock);
                     }
                 
                 }
@@ -596,31 +595,31 @@ namespace GalsaNo.Flow
             if (element["props"] != null)
             {
                 JObject props = element["props"] as JObject;
-                element1.Props = new ElementProps();
-                if (props["x"] != null) element1.Props.X = float.Parse(props["x"].ToString());
-                if (props["y"] != null) element1.Props.Y = float.Parse(props["y"].ToString());
-                if (props["w"] != null) element1.Props.W = float.Parse(props["w"].ToString());
-                if (props["h"] != null) element1.Props.H = float.Parse(props["h"].ToString());
-                if (props["angle"] != null) element1.Props.Angle = float.Parse(props["angle"].ToString());
+                shape.Props = new ElementProps();
+                if (props["x"] != null) shape.Props.X = float.Parse(props["x"].ToString());
+                if (props["y"] != null) shape.Props.Y = float.Parse(props["y"].ToString());
+                if (props["w"] != null) shape.Props.W = float.Parse(props["w"].ToString());
+                if (props["h"] != null) shape.Props.H = float.Parse(props["h"].ToString());
+                if (props["angle"] != null) shape.Props.Angle = float.Parse(props["angle"].ToString());
                 // Z-order goes through GetHtmlZindex, which turns long integer strings into
                 // decimals.
-                if (props["zindex"] != null) element1.Props.Zindex = GetHtmlZindex(props["zindex"].ToString());
+                if (props["zindex"] != null) shape.Props.Zindex = GetHtmlZindex(props["zindex"].ToString());
             }
 
             if (element["fontStyle"] != null) //字体样式
             {
                 JObject fontStyle = element["fontStyle"] as JObject;
                 ElementFontStyle fStyle = new ElementFontStyle();
-                if (fontStyle["bold"] != null) fStyle.Bold = GetHtmlBoolen(fontStyle["bold"].ToString());
-                if (fontStyle["italic"] != null) fStyle.Italic = GetHtmlBoolen(fontStyle["italic"].ToString());
-                if (fontStyle["underline"] != null) fStyle.Underline = GetHtmlBoolen(fontStyle["underline"].ToString());
+                if (fontStyle["bold"] != null) fStyle.Bold = GetHtmlBoolean(fontStyle["bold"].ToString());
+                if (fontStyle["italic"] != null) fStyle.Italic = GetHtmlBoolean(fontStyle["italic"].ToString());
+                if (fontStyle["underline"] != null) fStyle.Underline = GetHtmlBoolean(fontStyle["underline"].ToString());
                 if (fontStyle["color"] != null) fStyle.Color = fontStyle["color"].ToString();
                 if (fontStyle["fontFamily"] != null) fStyle.FontFamily = fontStyle["fontFamily"].ToString();
                 if (fontStyle["size"] != null) fStyle.Size = GetHtmlFontPt(float.Parse(fontStyle["size"].ToString()));
                 if (fontStyle["textAlign"] != null) fStyle.TextAlign = fontStyle["textAlign"].ToString();
                 if (fontStyle["orientation"] != null) fStyle.Orientation = fontStyle["orientation"].ToString();
                 if (fontStyle["vAlign"] != null) fStyle.VAlign = fontStyle["vAlign"].ToString();
-                element1.FontStyle = fStyle;
+                shape.FontStyle = fStyle;
             }
             if (element["lineStyle"] != null) //线条样式
             {
@@ -629,7 +628,7 @@ namespace GalsaNo.Flow
                 if (lineStyle["lineColor"] != null) lStyle.LineColor = lineStyle["lineColor"].ToString();
                 if (lineStyle["lineStyle"] != null) lStyle.LineStyle = lineStyle["lineStyle"].ToString();
                 if (lineStyle["lineWidth"] != null) lStyle.LineWidth = int.Parse(lineStyle["lineWidth"].ToString());
-                element1.LineStyle = lStyle;
+                shape.LineStyle = lStyle;
             }
             if (element["fillStyle"] != null) //填充样式
             {
@@ -649,7 +648,7 @@ namespace GalsaNo.Flow
                 if (fillStyle["imageY"] != null) fStyle.ImageY = fillStyle["imageY"].ToString();
                 if (fillStyle["imageH"] != null) fStyle.ImageH = fillStyle["imageH"].ToString();
                 if (fillStyle["imageW"] != null) fStyle.ImageW = fillStyle["imageW"].ToString();
-                element1.FillStyle = fStyle;
+                shape.FillStyle = fStyle;
             }
 
             if (element["shapeStyle"] != null) //图形样式
@@ -657,13 +656,13 @@ namespace GalsaNo.Flow
                 JObject shapeStyle = element["shapeStyle"] as JObject;
                 ElementShapeStyle sStyle = new ElementShapeStyle();
                 if (shapeStyle["alpha"] != null) sStyle.Alpha = float.Parse(shapeStyle["alpha"].ToString());
-                element1.ShapeStyle = sStyle;
+                shape.ShapeStyle = sStyle;
             }
 
             // Each path receives the whole element JSON as well as the path object.
             if (element["path"] != null)
             {
-                element1.Path = new List<ElementPath>();
+                shape.Path = new List<ElementPath>();
                 JArray pathObj = element["path"] as JArray;
                 if (pathObj.Count > 0)
                 {
@@ -671,13 +670,13 @@ namespace GalsaNo.Flow
                     {
                         ElementPath path = CreatePath(p, element);
 
-                        element1.Path.Add(path);
+                        shape.Path.Add(path);
                     }
                 }
             }
             if (element["drawIcon"] != null)
             {
-                element1.DrawIcon = new List<ElementPath>();
+                shape.DrawIcon = new List<ElementPath>();
                 JArray pathObj = element["drawIcon"] as JArray;
                 if (pathObj.Count > 0)
                 {
@@ -685,14 +684,14 @@ namespace GalsaNo.Flow
                     {
                         ElementPath path = CreatePath(p, element);
 
-                        element1.DrawIcon.Add(path);
+                        shape.DrawIcon.Add(path);
                     }
                 }
             }
 
             if (element["anchors"] != null)
             {
-                element1.Anchors = new List<ElementAnchor>();
+                shape.Anchors = new List<ElementAnchor>();
                 JArray pointObj = element["anchors"] as JArray;
                 if (pointObj.Count > 0)
                 {
@@ -702,36 +701,36 @@ namespace GalsaNo.Flow
                         ElementAnchor anchor = new ElementAnchor();
                         if (jObj["x"] != null) anchor.X = jObj["x"].ToString();
                         if (jObj["y"] != null) anchor.Y = jObj["y"].ToString();
-                        element1.Anchors.Add(anchor);
+                        shape.Anchors.Add(anchor);
                     }
                 }
             }
 
             if (element["resizeDir"] != null)
             {
-                element1.ResizeDir = new List<string>();
+                shape.ResizeDir = new List<string>();
                 JArray dirObj = element["resizeDir"] as JArray;
                 foreach (JToken t in dirObj)
                 {
                     string s = t.ToString();
-                    element1.ResizeDir.Add(s);
+                    shape.ResizeDir.Add(s);
                 }
                 // A list that holds exactly the four corners gains the four edge directions as
                 // well. For example, [tl,tr,br,bl] becomes eight entries. Any other list is kept
                 // as given.
-                if (element1.ResizeDir.Count == 4)
+                if (shape.ResizeDir.Count == 4)
                 {
-                    if (element1.ResizeDir.Contains("tl") && element1.ResizeDir.Contains("tr") && element1.ResizeDir.Contains("br") && element1.ResizeDir.Contains("bl"))
+                    if (shape.ResizeDir.Contains("tl") && shape.ResizeDir.Contains("tr") && shape.ResizeDir.Contains("br") && shape.ResizeDir.Contains("bl"))
                     {
-                        element1.ResizeDir.Add("t");
-                        element1.ResizeDir.Add("r");
-                        element1.ResizeDir.Add("b");
-                        element1.ResizeDir.Add("l");
+                        shape.ResizeDir.Add("t");
+                        shape.ResizeDir.Add("r");
+                        shape.ResizeDir.Add("b");
+                        shape.ResizeDir.Add("l");
                     }
                 }
             }
 
-            return element1;
+            return shape;
         
         }
 
@@ -823,7 +822,7 @@ namespace GalsaNo.Flow
             if (propertyInfo["propertyValue"] != null)
             {
                 string propertyValue = propertyInfo["propertyValue"].ToString();
-                shapePropertyInfo.SetValue((object)propertyValue);
+                shapePropertyInfo.SetValue(propertyValue);
             }
             if (propertyInfo["propertyType"] != null)
             {
@@ -834,7 +833,7 @@ namespace GalsaNo.Flow
                 JObject propertyFormat = propertyInfo["propertyFormat"] as JObject;
                 if (propertyFormat != null)
                 {
-                    object obj = MindJsonManage.CreateObjectByJson((JObject)propertyFormat, CustomPropertyValueCreator.CreatePropertyFormat(ptype));
+                    object obj = MindJsonManage.CreateObjectByJson(propertyFormat, CustomPropertyValueCreator.CreatePropertyFormat(ptype));
 
                     CustomPropertyFormat format = obj as CustomPropertyFormat;
                     shapePropertyInfo.PropertyFormat = format;
@@ -849,8 +848,8 @@ namespace GalsaNo.Flow
 
             if (propertyInfo["group"] != null) shapeCustomRuler.Group = propertyInfo["group"].ToString();
             if (propertyInfo["resultPropertyName"] != null) shapeCustomRuler.ResultPropertyName = propertyInfo["resultPropertyName"].ToString();
-            if (propertyInfo["enable"] != null) shapeCustomRuler.Enable = GetHtmlBoolen(propertyInfo["enable"].ToString());
-            if (propertyInfo["valid"] != null) shapeCustomRuler.Valid = GetHtmlBoolen(propertyInfo["valid"].ToString());
+            if (propertyInfo["enable"] != null) shapeCustomRuler.Enable = GetHtmlBoolean(propertyInfo["enable"].ToString());
+            if (propertyInfo["valid"] != null) shapeCustomRuler.Valid = GetHtmlBoolean(propertyInfo["valid"].ToString());
             if (propertyInfo["rulerText"] != null) shapeCustomRuler.RulerText = propertyInfo["rulerText"].ToString();
             return shapeCustomRuler;
         }
@@ -861,74 +860,74 @@ namespace GalsaNo.Flow
         /// </summary>
         private LinkerBase CreateLinker(string name, JObject element)
         {
-            LinkerBase element1 = new LinkerBase();
-            element1.Name = name;
+            LinkerBase linker = new LinkerBase();
+            linker.Name = name;
             if (element["id"] != null)
             {
-                element1.Id = element["id"].ToString();
+                linker.Id = element["id"].ToString();
             }
             if (element["linkerType"] != null)
             {
-                element1.LinkerType = element["linkerType"].ToString();
+                linker.LinkerType = element["linkerType"].ToString();
             }
             if (element["text"] != null)
             {
-                element1.Text = element["text"].ToString();
+                linker.Text = element["text"].ToString();
             }
             if (element["locked"] != null)
             {
-                element1.Locked = GetHtmlBoolen(element["locked"].ToString());
+                linker.Locked = GetHtmlBoolean(element["locked"].ToString());
             }
             if (element["togglered"] != null)
             {
-                element1.Togglered = GetHtmlBoolen(element["togglered"].ToString());
+                linker.Togglered = GetHtmlBoolean(element["togglered"].ToString());
             }
             if (element["togglerId"] != null)
             {
-                element1.TogglerId = element["togglerId"].ToString();
+                linker.TogglerId = element["togglerId"].ToString();
             }
             if (element["tags"] != null)
             {
-                element1.Tags = element["tags"].ToString();
+                linker.Tags = element["tags"].ToString();
             }
             if (element["groupID"] != null)
             {
-                element1.GroupID = element["groupID"].ToString();
+                linker.GroupID = element["groupID"].ToString();
             }
 
             if (element["to"] != null)
             {
                 JObject to = element["to"] as JObject;
-                element1.To = new LinkerConnection();
-                if (to["id"] != null) element1.To.Id = to["id"].ToString();
-                if (to["x"] != null) element1.To.X = float.Parse(to["x"].ToString());
-                if (to["y"] != null) element1.To.Y = float.Parse(to["y"].ToString());
+                linker.To = new LinkerConnection();
+                if (to["id"] != null) linker.To.Id = to["id"].ToString();
+                if (to["x"] != null) linker.To.X = float.Parse(to["x"].ToString());
+                if (to["y"] != null) linker.To.Y = float.Parse(to["y"].ToString());
                 // An empty angle string leaves Angle at its default, where float.Parse would
                 // otherwise throw.
-                if (to["angle"] != null && !string.IsNullOrEmpty(to["angle"].ToString())) element1.To.Angle = float.Parse(to["angle"].ToString());
-                if (to["movePointX"] != null) element1.To.MovePointX = float.Parse(to["movePointX"].ToString());
-                if (to["movePointY"] != null) element1.To.MovePointY = float.Parse(to["movePointY"].ToString());
-                if (to["linkLinkerID"] != null) element1.To.LinkLinkerID = to["linkLinkerID"].ToString();
-                if (to["linkLinkerPoint"] != null) element1.To.LinkLinkerPoint = to["linkLinkerPoint"].ToString();
+                if (to["angle"] != null && !string.IsNullOrEmpty(to["angle"].ToString())) linker.To.Angle = float.Parse(to["angle"].ToString());
+                if (to["movePointX"] != null) linker.To.MovePointX = float.Parse(to["movePointX"].ToString());
+                if (to["movePointY"] != null) linker.To.MovePointY = float.Parse(to["movePointY"].ToString());
+                if (to["linkLinkerID"] != null) linker.To.LinkLinkerID = to["linkLinkerID"].ToString();
+                if (to["linkLinkerPoint"] != null) linker.To.LinkLinkerPoint = to["linkLinkerPoint"].ToString();
             }
             if (element["from"] != null)
             {
                 JObject from = element["from"] as JObject;
-                element1.From = new LinkerConnection();
-                if (from["id"] != null) element1.From.Id = from["id"].ToString();
-                if (from["x"] != null) element1.From.X = float.Parse(from["x"].ToString());
-                if (from["y"] != null) element1.From.Y = float.Parse(from["y"].ToString());
-                if (from["angle"] != null && !string.IsNullOrEmpty(from["angle"].ToString())) element1.From.Angle = float.Parse(from["angle"].ToString());
-                if (from["movePointX"] != null) element1.From.MovePointX = float.Parse(from["movePointX"].ToString());
-                if (from["movePointY"] != null) element1.From.MovePointY = float.Parse(from["movePointY"].ToString());
-                if (from["linkLinkerID"] != null) element1.From.LinkLinkerID = from["linkLinkerID"].ToString();
-                if (from["linkLinkerPoint"] != null) element1.From.LinkLinkerPoint = from["linkLinkerPoint"].ToString();
+                linker.From = new LinkerConnection();
+                if (from["id"] != null) linker.From.Id = from["id"].ToString();
+                if (from["x"] != null) linker.From.X = float.Parse(from["x"].ToString());
+                if (from["y"] != null) linker.From.Y = float.Parse(from["y"].ToString());
+                if (from["angle"] != null && !string.IsNullOrEmpty(from["angle"].ToString())) linker.From.Angle = float.Parse(from["angle"].ToString());
+                if (from["movePointX"] != null) linker.From.MovePointX = float.Parse(from["movePointX"].ToString());
+                if (from["movePointY"] != null) linker.From.MovePointY = float.Parse(from["movePointY"].ToString());
+                if (from["linkLinkerID"] != null) linker.From.LinkLinkerID = from["linkLinkerID"].ToString();
+                if (from["linkLinkerPoint"] != null) linker.From.LinkLinkerPoint = from["linkLinkerPoint"].ToString();
             }
 
             if (element["points"] != null)
             {
                 JArray points = element["points"] as JArray;
-                element1.Points = new List<LinkerPoint>();
+                linker.Points = new List<LinkerPoint>();
                 if (points.Count > 0)
                 {
                     foreach (JToken tk in points)
@@ -937,7 +936,7 @@ namespace GalsaNo.Flow
                         LinkerPoint point = new LinkerPoint();
                         if (tkObj["x"] != null) point.X = float.Parse(tkObj["x"].ToString());
                         if (tkObj["y"] != null) point.Y = float.Parse(tkObj["y"].ToString());
-                        element1.Points.Add(point);
+                        linker.Points.Add(point);
                     }
                 }
             }
@@ -945,39 +944,39 @@ namespace GalsaNo.Flow
             if (element["props"] != null)
             {
                 JObject props = element["props"] as JObject;
-                element1.Props = new ElementProps();
-                if (props["zindex"] != null) element1.Props.Zindex = GetHtmlZindex(props["zindex"].ToString());
+                linker.Props = new ElementProps();
+                if (props["zindex"] != null) linker.Props.Zindex = GetHtmlZindex(props["zindex"].ToString());
             }
             
             if (element["lineStyle"] != null) //线条样式
             {
                 JObject lineStyle = element["lineStyle"] as JObject;
-                element1.LineStyle = new ElementLineStyle();
-                if (lineStyle["beginArrowStyle"] != null) element1.LineStyle.BeginArrowStyle = lineStyle["beginArrowStyle"].ToString();
-                if (lineStyle["endArrowStyle"] != null) element1.LineStyle.EndArrowStyle = lineStyle["endArrowStyle"].ToString();
-                if (lineStyle["lineColor"] != null) element1.LineStyle.LineColor = lineStyle["lineColor"].ToString();
-                if (lineStyle["lineStyle"] != null) element1.LineStyle.LineStyle = lineStyle["lineStyle"].ToString();
-                if (lineStyle["lineWidth"] != null) element1.LineStyle.LineWidth = int.Parse(lineStyle["lineWidth"].ToString());
+                linker.LineStyle = new ElementLineStyle();
+                if (lineStyle["beginArrowStyle"] != null) linker.LineStyle.BeginArrowStyle = lineStyle["beginArrowStyle"].ToString();
+                if (lineStyle["endArrowStyle"] != null) linker.LineStyle.EndArrowStyle = lineStyle["endArrowStyle"].ToString();
+                if (lineStyle["lineColor"] != null) linker.LineStyle.LineColor = lineStyle["lineColor"].ToString();
+                if (lineStyle["lineStyle"] != null) linker.LineStyle.LineStyle = lineStyle["lineStyle"].ToString();
+                if (lineStyle["lineWidth"] != null) linker.LineStyle.LineWidth = int.Parse(lineStyle["lineWidth"].ToString());
             }
             if (element["fontStyle"] != null) //字体样式
             {
                 JObject fontStyle = element["fontStyle"] as JObject;
                 ElementFontStyle fStyle = new ElementFontStyle();
-                if (fontStyle["bold"] != null) fStyle.Bold = GetHtmlBoolen(fontStyle["bold"].ToString());
-                if (fontStyle["italic"] != null) fStyle.Italic = GetHtmlBoolen(fontStyle["italic"].ToString());
-                if (fontStyle["underline"] != null) fStyle.Underline = GetHtmlBoolen(fontStyle["underline"].ToString());
+                if (fontStyle["bold"] != null) fStyle.Bold = GetHtmlBoolean(fontStyle["bold"].ToString());
+                if (fontStyle["italic"] != null) fStyle.Italic = GetHtmlBoolean(fontStyle["italic"].ToString());
+                if (fontStyle["underline"] != null) fStyle.Underline = GetHtmlBoolean(fontStyle["underline"].ToString());
                 if (fontStyle["color"] != null) fStyle.Color = fontStyle["color"].ToString();
                 if (fontStyle["fontFamily"] != null) fStyle.FontFamily = fontStyle["fontFamily"].ToString();
                 if (fontStyle["size"] != null) fStyle.Size = GetHtmlFontPt(float.Parse(fontStyle["size"].ToString()));
                 if (fontStyle["textAlign"] != null) fStyle.TextAlign = fontStyle["textAlign"].ToString();
                 if (fontStyle["orientation"] != null) fStyle.Orientation = fontStyle["orientation"].ToString();
                 if (fontStyle["vAlign"] != null) fStyle.VAlign = fontStyle["vAlign"].ToString();
-                element1.FontStyle = fStyle;
+                linker.FontStyle = fStyle;
             }
 
             if (element["customRulers"] != null)
             {
-                element1.CustomRulers = new List<ShapeCustomRuler>();
+                linker.CustomRulers = new List<ShapeCustomRuler>();
                 JArray rulerList = element["customRulers"] as JArray;
 
                 if (rulerList.Count > 0)
@@ -985,13 +984,13 @@ namespace GalsaNo.Flow
                     foreach (JObject propertyInfo in rulerList)
                     {
                         ShapeCustomRuler ruler = CreateCustomRuler(propertyInfo);
-                        element1.CustomRulers.Add(ruler);
+                        linker.CustomRulers.Add(ruler);
                     }
                 }
             }
 
 
-            return element1;
+            return linker;
         }
 
 
@@ -1091,7 +1090,7 @@ namespace GalsaNo.Flow
         /// Accepts "1" and "0" as well as "true" and "false" in any letter case. Any other text
         /// makes bool.Parse throw.
         /// </summary>
-        private bool GetHtmlBoolen(string b)
+        private bool GetHtmlBoolean(string b)
         {
             if (b == "1")
             {
@@ -1113,15 +1112,15 @@ namespace GalsaNo.Flow
         /// paths containing "images/" are appended to the site root, and bare ids are placed into
         /// the site's file-id address.
         /// </summary>
-        public string GetImageWebUrl(string filedId)
+        public string GetImageWebUrl(string fileId)
         {
             string s = "";
             string b = "";
-            if (filedId.IndexOf("http")==0)
+            if (fileId.IndexOf("http")==0)
             {
-                s = filedId;
+                s = fileId;
                 
-                string p = filedId;
+                string p = fileId;
                 if (p.IndexOf("://") > 0)
                 {
                     p = p.Substring(p.IndexOf("://")+3);
@@ -1136,13 +1135,13 @@ namespace GalsaNo.Flow
                     p += ".png";
                 } 
             }
-            else if (filedId.IndexOf("images/") >= 0)
+            else if (fileId.IndexOf("images/") >= 0)
             {
-                s = "https://www.processon.com" + filedId;
+                s = "https://www.processon.com" + fileId;
             }
             else
             {
-                s = "https://www.processon.com/file/id/" + filedId + "/diagram_user_image";
+                s = "https://www.processon.com/file/id/" + fileId + "/diagram_user_image";
                 
             }
 
@@ -1231,15 +1230,15 @@ namespace GalsaNo.Flow
                     string[] ary = color.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     if (ary.Length == 3)
                     {
-                        int p1 = int.Parse(ary[0]);
-                        int p2 = int.Parse(ary[1]);
-                        int p3 = int.Parse(ary[2]);
+                        int r = int.Parse(ary[0]);
+                        int g = int.Parse(ary[1]);
+                        int b = int.Parse(ary[2]);
                         // Negative parts are raised to 0 in this form only. Values above 255 still
                         // make FromArgb throw.
-                        if (p1 < 0) { p1 = 0; }
-                        if (p2 < 0) { p2 = 0; }
-                        if (p3 < 0) { p3 = 0; }
-                        c = Color.FromArgb(p1, p2, p3);
+                        if (r < 0) { r = 0; }
+                        if (g < 0) { g = 0; }
+                        if (b < 0) { b = 0; }
+                        c = Color.FromArgb(r, g, b);
                     }
                 }
                 
