@@ -57,18 +57,18 @@ namespace GalsaNo.Flow
             // Moves each channel 60/255 of the way toward 255. For example, R=100 gives 100 +
             // 155×60/255 = 136.5, rounded to 136 (Math.Round rounds halves to even), and 255 stays
             // 255.
-            int intR = (int)(System.Math.Round((double)(R + (((255 - R) * 1f / 255f) * increment))));
+            int intR = (int)(System.Math.Round(R + (((255 - R) * 1f / 255f) * increment)));
             if (intR > 255)
             {
                 intR = 255;
             }
-            int intG = (int)(System.Math.Round((double)(G + (((255 - G) * 1f / 255f) * increment))));
+            int intG = (int)(System.Math.Round(G + (((255 - G) * 1f / 255f) * increment)));
             if (intG > 255)
             {
                 intG = 255;
             }
 
-            int intB = (int)(System.Math.Round((double)(B + (((255 - B) * 1f / 255f) * increment))));
+            int intB = (int)(System.Math.Round(B + (((255 - B) * 1f / 255f) * increment)));
             if (intB > 255)
             {
                 intB = 255;
@@ -91,19 +91,19 @@ namespace GalsaNo.Flow
 
             // Scales each channel down by 60/255. For example, 200 gives 200 − 47.06 = 152.9,
             // rounded to 153, and 0 stays 0.
-            int intR = (int)(System.Math.Round((double)(R - (R * 1f / 255f * increment))));
+            int intR = (int)(System.Math.Round(R - (R * 1f / 255f * increment)));
             if (intR < 0)
             {
                 intR = 0;
             }
 
-            int intG = (int)(System.Math.Round((double)(G - (G * 1f / 255f * increment))));
+            int intG = (int)(System.Math.Round(G - (G * 1f / 255f * increment)));
             if (intG < 0)
             {
                 intG = 0;
             }
 
-            int intB = (int)(System.Math.Round((double)(B - (B * 1f / 255f * increment))));
+            int intB = (int)(System.Math.Round(B - (B * 1f / 255f * increment)));
             if (intB < 0)
             {
                 intB = 0;
@@ -177,8 +177,7 @@ namespace GalsaNo.Flow
         {
             // Writes the form that the comma branch of GetHtmlColor reads back, for example
             // "255,239,201". Alpha is not kept.
-            string ret = c.R + "," + c.G + "," + c.B;
-            return ret;
+            return c.R + "," + c.G + "," + c.B;
         }
 
 

@@ -78,7 +78,7 @@ namespace GalsaNo.Flow
                     float val = float.Parse(values1);
                     if (val == -1f)
                         continue;
-                    jo[pName] = (float)val;
+                    jo[pName] = val;
                 }
                 else
                 {

@@ -102,8 +102,7 @@ namespace GalsaNo.Flow
 
             // The JSON is wrapped as a script statement assigning the variable "definition", so
             // the text is meant to be loaded as script, not parsed as pure JSON.
-            string json = "var definition = " + objRoot.ToString() + ";";
-            return json;
+            return "var definition = " + objRoot.ToString() + ";";
         }
 
         /// <summary>
@@ -143,8 +142,7 @@ namespace GalsaNo.Flow
             }
             root["addShape"] = shapeList;
 
-            string str = "var definition = " + root.ToString() + ";";
-            return str;
+            return "var definition = " + root.ToString() + ";";
         }
 
         /// <summary>
@@ -208,7 +206,7 @@ namespace GalsaNo.Flow
                 JArray rulersArray = new JArray();
                 foreach (ShapeCustomRuler item in data.CustomRulers)
                 {
-                    JObject contentObj = CreateJsonObject((ShapeCustomRuler)item);
+                    JObject contentObj = CreateJsonObject(item);
                     rulersArray.Add(contentObj);
                 }
                 dataObj["customRulers"] = rulersArray;
@@ -241,7 +239,7 @@ namespace GalsaNo.Flow
                 JArray array = new JArray();
                 foreach (ElementBoxInfo item in elementBase.ShortLinkInfo)
                 {
-                    JObject contentObj = CreateJsonObject((ElementBoxInfo)item);
+                    JObject contentObj = CreateJsonObject(item);
                     array.Add(contentObj);
                 }
                 elementObj["shortLinkInfo"] = array;
@@ -271,7 +269,7 @@ namespace GalsaNo.Flow
                 JArray rulersArray = new JArray();
                 foreach (ShapeCustomRuler item in elementBase.CustomRulers)
                 {
-                    JObject contentObj = CreateJsonObject((ShapeCustomRuler)item);
+                    JObject contentObj = CreateJsonObject(item);
                     rulersArray.Add(contentObj);
                 }
                 elementObj["customRulers"] = rulersArray;
@@ -306,9 +304,8 @@ namespace GalsaNo.Flow
             JArray pathArray = new JArray();
             if (elementBase.Path != null)
             {
-                foreach (ElementPath item in elementBase.Path)
+                foreach (ElementPath pathItem in elementBase.Path)
                 {
-                    ElementPath pathItem = (ElementPath)item;
                     JObject contentObj = new JObject();
                     // A path with no actions is still written, as an object with no "actions" key.
                     if (pathItem.Actions != null && pathItem.Actions.Count > 0)
@@ -316,8 +313,7 @@ namespace GalsaNo.Flow
                         JArray actionArray = new JArray();
                         foreach (ElementPathAction action in pathItem.Actions)
                         {
-                            ElementPathAction pointItem = (ElementPathAction)action;
-                            JObject actionObj = CreateJsonObject((ElementPathAction)pointItem);
+                            JObject actionObj = CreateJsonObject(action);
                             actionArray.Add(actionObj);
                         }
                         contentObj["actions"] = actionArray;
@@ -337,17 +333,15 @@ namespace GalsaNo.Flow
             if (elementBase.DrawIcon != null)
             {
                 JArray iconArray = new JArray();
-                foreach (ElementPath item in elementBase.DrawIcon)
+                foreach (ElementPath pathItem in elementBase.DrawIcon)
                 {
-                    ElementPath pathItem = (ElementPath)item;
                     JObject contentObj = new JObject();
                     if (pathItem.Actions != null && pathItem.Actions.Count > 0)
                     {
                         JArray actionArray = new JArray();
                         foreach (ElementPathAction action in pathItem.Actions)
                         {
-                            ElementPathAction pointItem = (ElementPathAction)action;
-                            JObject actionObj = CreateJsonObject((ElementPathAction)pointItem);
+                            JObject actionObj = CreateJsonObject(action);
                             actionArray.Add(actionObj);
                         }
                         contentObj["actions"] = actionArray;
@@ -371,7 +365,7 @@ namespace GalsaNo.Flow
             {
                 foreach (ElementAnchor item in elementBase.Anchors)
                 {
-                    JObject pointObj = CreateJsonObject((ElementAnchor)item);
+                    JObject pointObj = CreateJsonObject(item);
                     anchorArray.Add(pointObj);
                 }
             }
@@ -393,54 +387,54 @@ namespace GalsaNo.Flow
         /// <summary>
         /// 创建连接线图形
         /// </summary>
-        /// <param name="elementBase"></param>
+        /// <param name="linkerBase"></param>
         /// <returns></returns>
-        private JObject CreateLinker(EvraroFlow.Map.Core.LinkerBase elementBase)
+        private JObject CreateLinker(EvraroFlow.Map.Core.LinkerBase linkerBase)
         {
             JObject linkerObj = new JObject();
-            linkerObj["name"] = elementBase.Name;
-            linkerObj["id"] = elementBase.Id;
-            linkerObj["linkerType"] = elementBase.LinkerType;
-            linkerObj["text"] = elementBase.Text;
-            linkerObj["locked"] = elementBase.Locked;
-            linkerObj["togglered"] = elementBase.Togglered;
-            linkerObj["togglerId"] = elementBase.TogglerId;
-            linkerObj["tags"] = elementBase.Tags;
-            linkerObj["groupID"] = elementBase.GroupID;
+            linkerObj["name"] = linkerBase.Name;
+            linkerObj["id"] = linkerBase.Id;
+            linkerObj["linkerType"] = linkerBase.LinkerType;
+            linkerObj["text"] = linkerBase.Text;
+            linkerObj["locked"] = linkerBase.Locked;
+            linkerObj["togglered"] = linkerBase.Togglered;
+            linkerObj["togglerId"] = linkerBase.TogglerId;
+            linkerObj["tags"] = linkerBase.Tags;
+            linkerObj["groupID"] = linkerBase.GroupID;
 
-            if (elementBase.To != null)
+            if (linkerBase.To != null)
             {
-                linkerObj["to"] = CreateJsonObject(elementBase.To);
+                linkerObj["to"] = CreateJsonObject(linkerBase.To);
             }
-            if (elementBase.From != null)
+            if (linkerBase.From != null)
             {
-                linkerObj["from"] = CreateJsonObject(elementBase.From);
+                linkerObj["from"] = CreateJsonObject(linkerBase.From);
             }
             JArray pathArray = new JArray();
-            if (elementBase.Points != null)
+            if (linkerBase.Points != null)
             {
-                foreach (LinkerPoint item in elementBase.Points)
+                foreach (LinkerPoint item in linkerBase.Points)
                 {
-                    JObject contentObj = CreateJsonObject((LinkerPoint)item);
+                    JObject contentObj = CreateJsonObject(item);
                     pathArray.Add(contentObj);
                 }
             }
             linkerObj["points"] = pathArray;
-            if (elementBase.CustomRulers != null && elementBase.CustomRulers.Count > 0)
+            if (linkerBase.CustomRulers != null && linkerBase.CustomRulers.Count > 0)
             {
                 JArray rulersArray = new JArray();
-                foreach (ShapeCustomRuler item in elementBase.CustomRulers)
+                foreach (ShapeCustomRuler item in linkerBase.CustomRulers)
                 {
-                    JObject contentObj = CreateJsonObject((ShapeCustomRuler)item);
+                    JObject contentObj = CreateJsonObject(item);
                     rulersArray.Add(contentObj);
                 }
                 linkerObj["customRulers"] = rulersArray;
             }
 
             // For linkers, props and styles are written only when present.
-            if (elementBase.Props != null) linkerObj["props"] = CreateJsonObject(elementBase.Props);
-            if (elementBase.LineStyle != null) linkerObj["lineStyle"] = CreateJsonObject(elementBase.LineStyle);
-            if (elementBase.FontStyle != null) linkerObj["fontStyle"] = CreateJsonObject(elementBase.FontStyle);
+            if (linkerBase.Props != null) linkerObj["props"] = CreateJsonObject(linkerBase.Props);
+            if (linkerBase.LineStyle != null) linkerObj["lineStyle"] = CreateJsonObject(linkerBase.LineStyle);
+            if (linkerBase.FontStyle != null) linkerObj["fontStyle"] = CreateJsonObject(linkerBase.FontStyle);
 
             return linkerObj;
         }
@@ -521,7 +515,7 @@ namespace GalsaNo.Flow
                         if (result == -1) continue;
                         // Floats are parsed back from their culture-formatted text, so this round
                         // trip depends on the current culture reading its own output.
-                        propertyObj[propertyName] = (float)result;
+                        propertyObj[propertyName] = result;
                     }
                     else
                     {
@@ -538,7 +532,7 @@ namespace GalsaNo.Flow
                             // With point units turned off, a size of 9 becomes round(9 * 4 / 3 +
                             // 0.4) = round(12.4) = 12, and 10.5 becomes round(14.4) = 14.
                             s1=GetHtmlFontPt(s1);
-                            propertyObj[propertyName] = (float)s1;
+                            propertyObj[propertyName] = s1;
                         }
                     }
                 }
@@ -610,8 +604,7 @@ namespace GalsaNo.Flow
         private string GetColorStr(Color c)
         {
             // Alpha is dropped; the result reads like "255,255,255".
-            string color = c.R + "," + c.G + "," + c.B;
-            return color;
+            return c.R + "," + c.G + "," + c.B;
         }
         #endregion
 
