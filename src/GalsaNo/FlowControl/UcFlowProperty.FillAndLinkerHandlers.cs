@@ -180,10 +180,10 @@ namespace GalsaNo.FlowControl
             // An alpha of -1 in the stored style (the selected region's, else the shape's) means
             // unset and is treated as fully opaque, so picking 100 on an unset shape writes nothing.
             ElementFillStyle fillStyle = flowView.SelectedShapePathIndex < 0 ? element.FillStyle : element.Path[flowView.SelectedShapePathIndex].FillStyle;
-            float oldAplha = 1f;
+            float oldAlpha = 1f;
             if (fillStyle != null && fillStyle.Alpha != -1f)
-                oldAplha = fillStyle.Alpha;
-            if (oldAplha == alpha) return;
+                oldAlpha = fillStyle.Alpha;
+            if (oldAlpha == alpha) return;
 
             if (flowView.SelectedShapePathIndex < 0)
             {
@@ -236,9 +236,9 @@ namespace GalsaNo.FlowControl
             LinkerBase linker = flowView.SelectedLinker;
             if (linker == null) return;
             ElementFontStyle fontStyle = flowView.GetLinkerFontStyle(linker);
-            int v = (int)fontStyle.Size - 1;
-            if (v < 6) v = 6;
-            flowView.SetLinkerFontStyle(linker,"Size",v);
+            int size = (int)fontStyle.Size - 1;
+            if (size < 6) size = 6;
+            flowView.SetLinkerFontStyle(linker,"Size",size);
         }
         /// <summary>
         /// Grows the connector font by one point, capped at 60, e.g. 59.7 becomes 60.
@@ -248,9 +248,9 @@ namespace GalsaNo.FlowControl
             LinkerBase linker = flowView.SelectedLinker;
             if (linker == null) return;
             ElementFontStyle fontStyle = flowView.GetLinkerFontStyle(linker);
-            int v = (int)fontStyle.Size + 1;
-            if (v > 60) v = 60;
-            flowView.SetLinkerFontStyle(linker ,"Size", v);
+            int size = (int)fontStyle.Size + 1;
+            if (size > 60) size = 60;
+            flowView.SetLinkerFontStyle(linker ,"Size", size);
         }
 
         private void btnFlowLinkerFontUnderline_Click(object sender, EventArgs e)
@@ -263,8 +263,8 @@ namespace GalsaNo.FlowControl
             // follow the same pattern.
             btnFlowLinkerFontUnderline.Selected = !btnFlowLinkerFontUnderline.Selected;
             this.ucSelectLinkerFont.btnFlowLinkerFontUnderline.Selected = btnFlowLinkerFontUnderline.Selected;
-            bool v = btnFlowLinkerFontUnderline.Selected;
-            flowView.SetLinkerFontStyle(linker, "Underline", v);
+            bool underline = btnFlowLinkerFontUnderline.Selected;
+            flowView.SetLinkerFontStyle(linker, "Underline", underline);
         }
         private void btnFlowLinkerFontItaic_Click(object sender, EventArgs e)
         {
@@ -272,8 +272,8 @@ namespace GalsaNo.FlowControl
             if (linker == null) return;
             btnFlowLinkerFontItaic.Selected = !btnFlowLinkerFontItaic.Selected;
             this.ucSelectLinkerFont.btnFlowLinkerFontItaic.Selected = btnFlowLinkerFontItaic.Selected;
-            bool v = btnFlowLinkerFontItaic.Selected;
-            flowView.SetLinkerFontStyle(linker, "Italic", v);
+            bool italic = btnFlowLinkerFontItaic.Selected;
+            flowView.SetLinkerFontStyle(linker, "Italic", italic);
         }
         private void btnFlowLinkerFontBlod_Click(object sender, EventArgs e)
         {
@@ -281,8 +281,8 @@ namespace GalsaNo.FlowControl
             if (linker == null) return;
             btnFlowLinkerFontBlod.Selected = !btnFlowLinkerFontBlod.Selected;
             this.ucSelectLinkerFont.btnFlowLinkerFontBlod.Selected = btnFlowLinkerFontBlod.Selected;
-            bool v = btnFlowLinkerFontBlod.Selected;
-            flowView.SetLinkerFontStyle(linker, "Bold", v);
+            bool bold = btnFlowLinkerFontBlod.Selected;
+            flowView.SetLinkerFontStyle(linker, "Bold", bold);
         }
         private void btnFlowLinkerFontColor_Click(object sender, EventArgs e)
         {
@@ -361,8 +361,8 @@ namespace GalsaNo.FlowControl
             if (dplistFlowLinkerLineWidth.SelectedItem == null) return;
             string lineWidth = dplistFlowLinkerLineWidth.SelectedItem.Value;
             // The width item values must be integer text, or Convert.ToInt32 throws.
-            int v = Convert.ToInt32(lineWidth);
-            flowView.SetLinkerLineStyle(linker, "LineWidth", v);
+            int width = Convert.ToInt32(lineWidth);
+            flowView.SetLinkerLineStyle(linker, "LineWidth", width);
         }
 
         private void dplistFlowLinkerFontSize_SelectedValueChanged(object sender, EventArgs e)
@@ -374,8 +374,8 @@ namespace GalsaNo.FlowControl
             DropDownListView dplist = sender as DropDownListView;
             if (dplist.SelectedItem == null) return;
             string value = dplist.SelectedItem.Value;
-            int v = Convert.ToInt32(value);
-            flowView.SetLinkerFontStyle(linker, "Size",v);
+            int size = Convert.ToInt32(value);
+            flowView.SetLinkerFontStyle(linker, "Size",size);
         }
 
         private void dplistFlowLinkerFontName_SelectedValueChanged(object sender, EventArgs e)
@@ -394,9 +394,8 @@ namespace GalsaNo.FlowControl
             if (linker == null) return;
             DropDownListView dplist = sender as DropDownListView;
             if (dplist.SelectedItem == null) return;
-            // The selected value is a link type even though the variable is named fontFamily.
-            string fontFamily = dplist.SelectedItem.Value;
-            flowView.SetLinkerLinkType(linker, fontFamily);
+            string linkType = dplist.SelectedItem.Value;
+            flowView.SetLinkerLinkType(linker, linkType);
         }
         #endregion
     }

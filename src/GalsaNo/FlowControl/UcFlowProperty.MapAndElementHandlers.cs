@@ -105,21 +105,19 @@ namespace GalsaNo.FlowControl
             {
                 // Margins are written to both this panel and the font popup so the two stay in
                 // step.
-                numFlowElementSpaceTop.Value = (decimal)elementNode.TextBlock[0].Position.SpaceTop;
-                numFlowElementSpaceBottom.Value = (decimal)elementNode.TextBlock[0].Position.SpaceBottom;
-                numFlowElementSpaceLeft.Value = (decimal)elementNode.TextBlock[0].Position.SpaceLeft;
-                numFlowElementSpaceRight.Value = (decimal)elementNode.TextBlock[0].Position.SpaceRight;
-                ucSelectElementFont.numFlowElementSpaceTop.Value = (decimal)elementNode.TextBlock[0].Position.SpaceTop;
-                ucSelectElementFont.numFlowElementSpaceBottom.Value = (decimal)elementNode.TextBlock[0].Position.SpaceBottom;
-                ucSelectElementFont.numFlowElementSpaceLeft.Value = (decimal)elementNode.TextBlock[0].Position.SpaceLeft;
-                ucSelectElementFont.numFlowElementSpaceRight.Value = (decimal)elementNode.TextBlock[0].Position.SpaceRight;
+                numFlowElementSpaceTop.Value = elementNode.TextBlock[0].Position.SpaceTop;
+                numFlowElementSpaceBottom.Value = elementNode.TextBlock[0].Position.SpaceBottom;
+                numFlowElementSpaceLeft.Value = elementNode.TextBlock[0].Position.SpaceLeft;
+                numFlowElementSpaceRight.Value = elementNode.TextBlock[0].Position.SpaceRight;
+                ucSelectElementFont.numFlowElementSpaceTop.Value = elementNode.TextBlock[0].Position.SpaceTop;
+                ucSelectElementFont.numFlowElementSpaceBottom.Value = elementNode.TextBlock[0].Position.SpaceBottom;
+                ucSelectElementFont.numFlowElementSpaceLeft.Value = elementNode.TextBlock[0].Position.SpaceLeft;
+                ucSelectElementFont.numFlowElementSpaceRight.Value = elementNode.TextBlock[0].Position.SpaceRight;
             }
-            // Position and size assume the element is a ShapeBase; the cast throws for any other
-            // element type.
-            numElementPropX.Value = (decimal)((ShapeBase)elementNode).Props.X;
-            numElementPropY.Value = (decimal)((ShapeBase)elementNode).Props.Y;
-            numElementPropW.Value = (decimal)((ShapeBase)elementNode).Props.W;
-            numElementPropH.Value = (decimal)((ShapeBase)elementNode).Props.H;
+            numElementPropX.Value = (decimal)elementNode.Props.X;
+            numElementPropY.Value = (decimal)elementNode.Props.Y;
+            numElementPropW.Value = (decimal)elementNode.Props.W;
+            numElementPropH.Value = (decimal)elementNode.Props.H;
 
             dplistFlowElementFontName.SelectedValueSet = fontStyle.FontFamily;
             // Font size is rounded to a whole number to match the size list items; for example
@@ -424,7 +422,7 @@ namespace GalsaNo.FlowControl
             // Differences under one unit are ignored, so loading the selected shape into this box
             // does not send a change straight back, and fractional sizes are not rounded by a
             // refresh.
-            if (Math.Abs(((ShapeBase)elementNode).Props.H - h) < 1.0) return;
+            if (Math.Abs(elementNode.Props.H - h) < 1.0) return;
             flowView.ChangeElementProps(elementNode, new ShapeProps { H = h });
         }
 
@@ -434,7 +432,7 @@ namespace GalsaNo.FlowControl
             if (elementNode == null) return;
             NumericUpDown numberBox = sender as NumericUpDown;
             float w = (float)numberBox.Value;
-            if (Math.Abs(((ShapeBase)elementNode).Props.W - w) < 1.0) return;
+            if (Math.Abs(elementNode.Props.W - w) < 1.0) return;
             flowView.ChangeElementProps(elementNode, new ShapeProps { W = w });
         }
 
@@ -444,7 +442,7 @@ namespace GalsaNo.FlowControl
             if (elementNode == null) return;
             NumericUpDown numberBox = sender as NumericUpDown;
             float y = (float)numberBox.Value;
-            if (Math.Abs(((ShapeBase)elementNode).Props.Y - y) < 1.0) return;
+            if (Math.Abs(elementNode.Props.Y - y) < 1.0) return;
             flowView.ChangeElementProps(elementNode, new ShapeProps { Y = y });
         }
 
@@ -454,7 +452,7 @@ namespace GalsaNo.FlowControl
             if (elementNode == null) return;
             NumericUpDown numberBox = sender as NumericUpDown;
             float x = (float)numberBox.Value;
-            if (Math.Abs(((ShapeBase)elementNode).Props.X - x) < 1.0) return;
+            if (Math.Abs(elementNode.Props.X - x) < 1.0) return;
             flowView.ChangeElementProps(elementNode, new ShapeProps { X = x });
         }
 
@@ -505,15 +503,15 @@ namespace GalsaNo.FlowControl
         {
             btnFlowElementFontItaic.Selected = !btnFlowElementFontItaic.Selected;
             ucSelectElementFont.btnFlowElementFontItaic.Selected = btnFlowElementFontItaic.Selected;
-            bool itaic = btnFlowElementFontItaic.Selected;
+            bool italic = btnFlowElementFontItaic.Selected;
             ElementBase elementNode = flowView.SelectedElement;
             if (elementNode != null)
             {
-                flowView.SetElementFontStyle(elementNode, "Italic", itaic);
+                flowView.SetElementFontStyle(elementNode, "Italic", italic);
             }
             else
             {
-                flowView.SetFontStyle("Italic", itaic);
+                flowView.SetFontStyle("Italic", italic);
             }
         }
 
