@@ -78,7 +78,7 @@ namespace ShareDevelop.Tests
 			form = new FrmShowMobanMap(records) { Width = 1000, Height = 700 };
 			form.Show();
 			view = Get<MindDocView>(form, "flowView");
-			panel = Get<UcFlowProperty>(form, "ucFlowPropery");
+			panel = Get<UcFlowProperty>(form, "ucFlowProperty");
 			a = view.Elements.FirstOrDefault();
 			b = view.Elements.ElementAtOrDefault(1);
 			l = view.Linkers.FirstOrDefault();

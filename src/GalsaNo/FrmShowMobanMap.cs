@@ -19,23 +19,23 @@ namespace GalsaNo
 
         private DirectorySolution mindSolution = null;
         private MindDocView flowView = null;
-        private UcFlowProperty ucFlowPropery = null;
+        private UcFlowProperty ucFlowProperty = null;
 
 
-        private string __inputJson = "";
+        private string inputJson = "";
 
 
         public FrmShowMobanMap(string inputJson)
         {
             InitializeComponent();
-            __inputJson = inputJson;
+            this.inputJson = inputJson;
             // InitFormControl must run first: it creates flowView, and AttachFlowClickEvent and
-            // LoadFlowPropery both use it.
+            // LoadFlowProperty both use it.
             this.InitFormControl();
             this.AttachFlowClickEvent();
             // The property panel is bound to flowView here, so flowView has to exist and already
             // sit in its panel.
-            this.LoadFlowPropery();
+            this.LoadFlowProperty();
             this.FormClosing += new FormClosingEventHandler(FrmShowMobanMap_FormClosing);
         }
 
@@ -59,7 +59,7 @@ namespace GalsaNo
             DanganBoxManage dbManage = new DanganBoxManage();
             // The JSON passed to the constructor is only parsed here, when the form loads, not
             // when it is built.
-            dbManage.LoadMap(this.flowView, __inputJson);
+            dbManage.LoadMap(this.flowView, inputJson);
             this.flowView.FlushAction();
         }
 
@@ -78,9 +78,9 @@ namespace GalsaNo
 
         private void FrmShowMobanMap_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // ucFlowPropery can still be null if the constructor stopped before LoadFlowPropery.
-            if (this.ucFlowPropery != null)
-                this.ucFlowPropery.ClearForm();
+            // ucFlowProperty can still be null if the constructor stopped before LoadFlowProperty.
+            if (this.ucFlowProperty != null)
+                this.ucFlowProperty.ClearForm();
         }
 
         #region --流程图事件
@@ -103,12 +103,12 @@ namespace GalsaNo
         /// <summary>
         /// 加载流程图属性控件
         /// </summary>
-        private void LoadFlowPropery()
+        private void LoadFlowProperty()
         {
-            this.ucFlowPropery = new UcFlowProperty(this.flowView);
-            this.ucFlowPropery.Dock = DockStyle.Fill;
-            this.panelFlowProperty.Controls.Add(this.ucFlowPropery);
-            this.ucFlowPropery.ShowFlowMapProperty();
+            this.ucFlowProperty = new UcFlowProperty(this.flowView);
+            this.ucFlowProperty.Dock = DockStyle.Fill;
+            this.panelFlowProperty.Controls.Add(this.ucFlowProperty);
+            this.ucFlowProperty.ShowFlowMapProperty();
         }
 
 
@@ -123,13 +123,13 @@ namespace GalsaNo
             if (this.flowView.SelectedElement != null)
             {
                 //显示节点属性
-                if (ucFlowPropery != null)
-                    ucFlowPropery.ShowFlowElementProperty(this.flowView.SelectedElement, -1);
+                if (ucFlowProperty != null)
+                    ucFlowProperty.ShowFlowElementProperty(this.flowView.SelectedElement, -1);
             }
             else if (this.flowView.SelectedLinker != null)
             {
                 //显示连接线属性
-                this.ucFlowPropery.ShowFlowLinkerProperty(this.flowView.SelectedLinker);
+                this.ucFlowProperty.ShowFlowLinkerProperty(this.flowView.SelectedLinker);
             }
             else if (this.flowView.SelectedIds.Count > 0)
             {
@@ -143,11 +143,11 @@ namespace GalsaNo
                     // is treated as an element.
                     if (li.Name == "linker")
                     {
-                        this.ucFlowPropery.ShowFlowLinkerProperty(li as EvraroFlow.Map.Core.LinkerBase);
+                        this.ucFlowProperty.ShowFlowLinkerProperty(li as EvraroFlow.Map.Core.LinkerBase);
                     }
                     else
                     {
-                        ucFlowPropery.ShowFlowElementProperty(li as ElementBase, -1);
+                        ucFlowProperty.ShowFlowElementProperty(li as ElementBase, -1);
                     }
                     break;
                 }
@@ -155,8 +155,8 @@ namespace GalsaNo
             else
             {
                 //显示流程图属性
-                if (this.ucFlowPropery != null)
-                    this.ucFlowPropery.ShowFlowMapProperty();
+                if (this.ucFlowProperty != null)
+                    this.ucFlowProperty.ShowFlowMapProperty();
             }
 
             //修改流程图附加属性功能按键是否可用
@@ -178,7 +178,7 @@ namespace GalsaNo
                 if (flowView.SelectedShapePathIndex < 0) return;
 
                 //显示节点属性
-                ucFlowPropery.ShowFlowElementProperty(this.flowView.SelectedElement, this.flowView.SelectedShapePathIndex);
+                ucFlowProperty.ShowFlowElementProperty(this.flowView.SelectedElement, this.flowView.SelectedShapePathIndex);
             }
 
         }
@@ -400,7 +400,7 @@ namespace GalsaNo
             if (this.flowView.SelectedLinker == null)
                 return;
 
-            this.ucFlowPropery.SetFlowLinkerType("broken");
+            this.ucFlowProperty.SetFlowLinkerType("broken");
         }
 
         private void tsmFlowLinkerLineCurve_Click(object sender, EventArgs e)
@@ -408,7 +408,7 @@ namespace GalsaNo
             if (this.flowView.SelectedLinker == null)
                 return;
 
-            this.ucFlowPropery.SetFlowLinkerType("curve");
+            this.ucFlowProperty.SetFlowLinkerType("curve");
         }
 
         private void tsmFlowLinkerLineNormal_Click(object sender, EventArgs e)
@@ -416,7 +416,7 @@ namespace GalsaNo
             if (this.flowView.SelectedLinker == null)
                 return;
 
-            this.ucFlowPropery.SetFlowLinkerType("normal");
+            this.ucFlowProperty.SetFlowLinkerType("normal");
         }
 
         #endregion
