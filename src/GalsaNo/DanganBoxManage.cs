@@ -89,11 +89,9 @@ namespace GalsaNo
 			// startX grows by each chart's width plus a 20-pixel gap, e.g. a 300-wide chart at 100
 			// moves the next one to 420; startY stays 100, so charts share one top edge. startX is
 			// not reset between calls.
-			int x = startX;
-			int y = startY;
 			// The shift moves the chart's bounding box corner to (startX, startY).
-			float deviation_X = x - cntBoundRect.X;
-			float deviation_Y = y - cntBoundRect.Y;
+			float deviation_X = startX - cntBoundRect.X;
+			float deviation_Y = startY - cntBoundRect.Y;
 			ResetShapePosition(deviation_X, deviation_Y, lst);
 			startX += (int)cntBoundRect.Width + 20;
 			return lst;
@@ -102,35 +100,34 @@ namespace GalsaNo
 		/// <summary>
 		/// 重新设置位置
 		/// </summary>
-		private void ResetShapePosition(float A, float z,
-												List<ShapeBase> lstClipboradShape)
+		private void ResetShapePosition(float offsetX, float offsetY,
+												List<ShapeBase> shapes)
 		{
-			List<String> lstIndex = new List<string>();
-			for (int i = 0; i < lstClipboradShape.Count; i++)
+			for (int i = 0; i < shapes.Count; i++)
 			{
-				ShapeBase shape = lstClipboradShape[i];
+				ShapeBase shape = shapes[i];
 				// Elements move by their Props position; linkers are shifted separately through
 				// both end points and their bend points.
 				if (shape.Name != "linker")
 				{
 					ElementBase one = shape as ElementBase;
-					one.Props.X = one.Props.X + A;
-					one.Props.Y = one.Props.Y + z;
+					one.Props.X = one.Props.X + offsetX;
+					one.Props.Y = one.Props.Y + offsetY;
 				}
 			}
 
-			for (int i = 0; i < lstClipboradShape.Count; i++)
+			for (int i = 0; i < shapes.Count; i++)
 			{
-				ShapeBase shape = lstClipboradShape[i];
+				ShapeBase shape = shapes[i];
 				if (shape.Name == "linker")
 				{
 					LinkerBase one = shape as LinkerBase;
-					one.From.X = one.From.X + A;
-					one.From.Y = one.From.Y + z;
-					one.To.X = one.To.X + A;
-					one.To.Y = one.To.Y + z;
+					one.From.X = one.From.X + offsetX;
+					one.From.Y = one.From.Y + offsetY;
+					one.To.X = one.To.X + offsetX;
+					one.To.Y = one.To.Y + offsetY;
 					if (one.Points != null)
-						one.Points.ForEach(p => { p.X += A; p.Y += z; });
+						one.Points.ForEach(p => { p.X += offsetX; p.Y += offsetY; });
 				}
 			}
 		}

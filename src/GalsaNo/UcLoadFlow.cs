@@ -106,8 +106,7 @@ namespace GalsaNo
         /// </summary>
         public List<ShapeBase> GetShape()
         {
-            List<ShapeBase> shapes = flowView.GetShapePaste();
-            return shapes;
+            return flowView.GetShapePaste();
         }
 
         /// <summary>

@@ -166,8 +166,8 @@ namespace GalsaNo.FlowControl
                 return;
 
             // Converts the percent text to a scale factor, e.g. "150" gives 1.5f.
-            float scal = System.Convert.ToSingle(cbZoomFlow.SelectedValue) / 100.0f;
-            flowView.ZoomMap(scal);
+            float scale = System.Convert.ToSingle(cbZoomFlow.SelectedValue) / 100.0f;
+            flowView.ZoomMap(scale);
         }
 
         void flowView_FlowDocZoomChanged(object sender, EventArgs e)
@@ -197,8 +197,7 @@ namespace GalsaNo.FlowControl
         {
             flowView.MapStyle.ShowRulerLine = showRuler;
             flowView.MapStyle.ShowGridLine = showGrid;
-            Image var = flowView.GetThumbnailView(showBound, true, showGrid);
-             return var;
+            return flowView.GetThumbnailView(showBound, true, showGrid);
         }
 
         public int GetPageRow()

@@ -51,7 +51,7 @@ namespace GalsaNo.FlowControl
                 if (button.Image != null) button.Image.Dispose();
             this.pictureView.ImageButtons.Clear();
             string schemaPath = Path.Combine(Application.StartupPath, @"AppData\sysdata\schema\theme");
-            InputFlowElement flowMl = new InputFlowElement();
+            InputFlowElement input = new InputFlowElement();
 
             string json = "";
             if (Directory.Exists(schemaPath))
@@ -73,7 +73,7 @@ namespace GalsaNo.FlowControl
                     if (json != "")
                     {
                         // A null theme is skipped, so an unreadable file adds no button.
-                        FlowTheme theme = flowMl.InputTheme(json);
+                        FlowTheme theme = input.InputTheme(json);
                         // Only the extension changes, so a folder name containing ".js" is kept.
                         string picPath = Path.ChangeExtension(file, ".png");
                         Image img = null;

@@ -22,7 +22,7 @@ namespace GalsaNo.Output
         private int printTopMargin = 0;
 
         /// <summary>
-        /// Pixels per view unit, set by LoadThumnail; every screen-to-page mapping divides by it.
+        /// Pixels per view unit, set by LoadThumbnail; every screen-to-page mapping divides by it.
         /// </summary>
         private float rate = 1.0f;
 
@@ -52,7 +52,7 @@ namespace GalsaNo.Output
             set
             {
                 thumbnailImage = value;
-                LoadThumnail();
+                LoadThumbnail();
                 this.Invalidate();
             }
         }
@@ -79,7 +79,7 @@ namespace GalsaNo.Output
             set
             {
                 viewRect = value;
-                LoadThumnail();
+                LoadThumbnail();
                 this.Invalidate();
             }
         }
@@ -93,7 +93,7 @@ namespace GalsaNo.Output
             set
             {
                 viewWidth = value;
-                LoadThumnail();
+                LoadThumbnail();
                 this.Invalidate();
             }
         }
@@ -107,7 +107,7 @@ namespace GalsaNo.Output
             set
             {
                 viewHeight = value;
-                LoadThumnail();
+                LoadThumbnail();
                 this.Invalidate();
             }
         }
@@ -167,7 +167,7 @@ namespace GalsaNo.Output
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
-            LoadThumnail();
+            LoadThumbnail();
             this.Invalidate();
         }
 
@@ -368,7 +368,7 @@ namespace GalsaNo.Output
             return rate;
         }
 
-        private void LoadThumnail()
+        private void LoadThumbnail()
         {
             int width = this.ClientRectangle.Width;
             int height = this.ClientRectangle.Height;
