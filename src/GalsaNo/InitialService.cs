@@ -12,7 +12,7 @@ namespace GalsaNo
 		{
 			// The constructed PubData is not kept; only its constructor's effect with ip is relied
 			// on.
-			PubData p = new PubData(ip);
+			new PubData(ip);
 		}
 
 		public InitialService()

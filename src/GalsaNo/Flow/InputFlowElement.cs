@@ -1047,9 +1047,7 @@ namespace GalsaNo.Flow
                 {
                     double fpt = ((f * 3) / 4);
 
-                    int k = (int)Math.Round(fpt);
-
-                    return k;                
+                    return (int)Math.Round(fpt);
                 }
                 else
                 {

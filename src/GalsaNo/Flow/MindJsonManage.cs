@@ -100,7 +100,6 @@ namespace GalsaNo.Flow
                 foreach (JToken item in json.Values())
                 {
 
-                    JObject j1 = item as JObject;
                     // The key is the text after the last dot of the token path.
                     string pname = item.Path.Substring(item.Path.LastIndexOf(".") + 1);
                     string values = item.ToString();

@@ -597,8 +597,7 @@ namespace GalsaNo.Flow
                 // Adding 0.4 before rounding pushes most fractional results up, for example 12.1 +
                 // 0.4 = 12.5, which Math.Round's default banker's rounding takes to 12, while 12.2
                 // gives 13.
-                int result = (int)Math.Round(temp + 0.4);
-                return result;
+                return (int)Math.Round(temp + 0.4);
             }
         }
         private string GetColorStr(Color c)

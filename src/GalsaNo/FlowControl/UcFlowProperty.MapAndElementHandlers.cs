@@ -302,8 +302,8 @@ namespace GalsaNo.FlowControl
 
         private void ckFlowGridSnap_Click(object sender, EventArgs e)
         {
-            bool visible = ckFlowGridSnap.Checked;
-            flowView.SetMapStyle("SnapGridLine", visible);
+            bool snap = ckFlowGridSnap.Checked;
+            flowView.SetMapStyle("SnapGridLine", snap);
         }
 
         private void dplistFlowGridSize_SelectedValueChanged(object sender, EventArgs e)
@@ -315,20 +315,20 @@ namespace GalsaNo.FlowControl
 
         private void ckFlowBrushRangeStyle_Click(object sender, EventArgs e)
         {
-            bool visible = ckFlowBrushRangeStyle.Checked;
-            flowView.SetMapStyle("BrushStyle", visible);
+            bool brushStyle = ckFlowBrushRangeStyle.Checked;
+            flowView.SetMapStyle("BrushStyle", brushStyle);
         }
 
         private void ckFlowBrushRangeProperty_Click(object sender, EventArgs e)
         {
-            bool visible = ckFlowBrushRangeProperty.Checked;
-            flowView.SetMapStyle("BrushProperty", visible);
+            bool brushProperty = ckFlowBrushRangeProperty.Checked;
+            flowView.SetMapStyle("BrushProperty", brushProperty);
         }
 
         private void ckFlowBrushRangeRuler_Click(object sender, EventArgs e)
         {
-            bool visible = ckFlowBrushRangeRuler.Checked;
-            flowView.SetMapStyle("BrushRuler", visible);
+            bool brushRuler = ckFlowBrushRangeRuler.Checked;
+            flowView.SetMapStyle("BrushRuler", brushRuler);
         }
 
         /// <summary>

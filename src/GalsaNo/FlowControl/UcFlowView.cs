@@ -175,8 +175,7 @@ namespace GalsaNo.FlowControl
             float zoom = flowView.ZoomValue;
             // Truncates the view's zoom to a whole percent, e.g. 0.756 gives "75"; a value with no
             // matching item is still written to the box.
-            string scalValue = ((int)(zoom * 100)).ToString();
-            this.cbZoomFlow.SelectedValueSet = scalValue;
+            this.cbZoomFlow.SelectedValueSet = ((int)(zoom * 100)).ToString();
         }
 
         void flowView_FlowDocZoomIn(object sender, EventArgs e)
