@@ -86,8 +86,10 @@ namespace ShareDevelop.Tests
 				};
 				timer.Start();
 				// Mono's file dialog opens in the folder it used last, saved in the user's settings, and refuses a file while
-				// that folder is gone: it opens in one that is there.
-				typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetTempPath() });
+				// that folder is gone; and it can hang on closing while it still makes thumbnails of the pictures it shows: it
+				// opens in an empty folder.
+				string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sdtest-dialog")).FullName;
+				typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", folder });
 				action();
 			}
 		}
